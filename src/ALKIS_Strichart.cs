@@ -1,0 +1,81 @@
+using PelroTro.CadBase;
+
+/// <summary>
+/// Klasse ALKIS Strichart
+/// </summary>
+public sealed class ALKIS_Strichart : IALKIS_Strichart
+{
+    private string _Name;
+
+    internal double Einzug        { get; set; }
+    internal double Linienbreite  { get; set; }
+    internal double AbstandZwischenDenLinien  { get; set; }
+
+    internal bool IstAbstand2 { get; set; }
+    internal bool IstAbstand3 { get; set; }
+
+    /// <summary>
+    /// Built from widths, the pattern always holds one dash followed by one gap, in that order. The
+    /// parameterless constructor leaves it empty.
+    /// </summary>
+    public System.Collections.Generic.List<object> ACAD_Muster { get; set; }
+
+    internal ALKIS_Strichart()
+    {
+        ACAD_Muster = new System.Collections.Generic.List<object>();
+    }
+
+    internal ALKIS_Strichart(double einzug, double linienbreite, double abstandzwischendenlinien)
+    {
+        ACAD_Muster = new System.Collections.Generic.List<object>();
+        this.Einzug = einzug;
+
+        ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
+        ACAD_Muster.Add(new ALKIS_Strichart_Lücke(abstandzwischendenlinien));
+
+    }
+
+    internal ALKIS_Strichart(double einzug, double linienbreite, double abstandzwischendenlinien, double Abstand2)
+    {
+        ACAD_Muster = new System.Collections.Generic.List<object>();
+        this.Einzug = einzug;
+
+        ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
+        ACAD_Muster.Add(new ALKIS_Strichart_Lücke(abstandzwischendenlinien));
+
+        IstAbstand2 = true;
+    }
+
+    /// <summary>
+    /// This sets both flags, and the pattern is the same single dash and gap as in the shorter
+    /// forms.
+    /// </summary>
+    internal ALKIS_Strichart(double einzug, double linienbreite, double abstandzwischendenlinien, double Abstand2, double Abstand3)
+    {
+        ACAD_Muster = new System.Collections.Generic.List<object>();
+        this.Einzug = einzug;
+
+        ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
+        ACAD_Muster.Add(new ALKIS_Strichart_Lücke(abstandzwischendenlinien));
+
+        IstAbstand2 = true;
+        IstAbstand3 = true;
+    }
+
+    /// <summary>
+    /// The getter always puts "ALKIS_" in front, so writing back a read name doubles the prefix:
+    /// set "Weg", read "ALKIS_Weg", set that, read "ALKIS_ALKIS_Weg".
+    /// </summary>
+    public string Name
+    {
+        get
+        {
+            return "ALKIS_" + this._Name;
+        }
+
+        set
+        {
+            this._Name = value;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace PelroTro.CadBase
+{
+    /// <summary>
+    /// The static constructor is empty, so type initialisation has no side effects.
+    /// </summary>
+    public static class GlobalsInterfacesMocks
+    {
+        static GlobalsInterfacesMocks()
+        {
+        }
+    }
+}

@@ -1,0 +1,43 @@
+using PelroTro.FM_AttributesBase;
+using PelroTro.FM_XmlBasis;
+
+namespace PelroTro.FenteNor
+{
+	/// <summary>
+	/// Key list for the railway category; PosSignatur groups these keys into plain-track and
+	/// symbol-on-line cases.
+	/// </summary>
+	public sealed class AX_Bahnkategorie_Gleis : FM_NAS_SchlüsselWerte
+	{
+		static IFM_NAS_SchlüsselWerte_WerteListe Liste;
+		static AX_Bahnkategorie_Gleis()
+		{
+			Liste = CreateIFM_NAS_SchlüsselWerte_WerteListe();
+
+			Liste.Add("1100","Eisenbahn");
+			Liste.Add("1102","Güterverkehr");
+			Liste.Add("1104","S-Bahn");
+			Liste.Add("1200","Stadtbahn");
+			Liste.Add("1201","Straßenbahn");
+			Liste.Add("1202","U-Bahn");
+			Liste.Add("1300","Bergbahn, Seilbahn");
+			Liste.Add("1301","Zahnradbahn");
+			Liste.Add("1302","Standseilbahn");
+			Liste.Add("1400","Museumsbahn");
+			Liste.Add("1500","Bahn im Freizeitpark");
+			Liste.Add("1600","Magnetschwebebahn");
+			Liste.Add("9999","Sonstiges");
+		}
+		
+		/// <summary>
+		/// Starts with a four-space key until a value is read.
+		/// </summary>
+		public AX_Bahnkategorie_Gleis() : this("    ") {}
+		
+		private AX_Bahnkategorie_Gleis(string schlüssel) : base(schlüssel, "bahnkategorie", "BKT") 
+		{ 
+			
+			InterneListe = Liste;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+#region Using-Direktiven
+
+
+using PelroTro.FM_HelpersLib;
+using PelroTro.FM_XmlBasis;
+
+using GCR_NAS_Tools.Basis_Xml;
+using GCR_NAS_Tools.NAS_BasisDll;
+using GCR.Helpers.Basis_Files;
+using GCR.Helpers.Basis_XML_Reader;
+using GCR.Helpers.Basis_XML_Writer;
+using GCRGlobalsInterfaces.GratisHelper;
+
+#endregion
+
+namespace PelroTro.FenteNor {
+    /// <summary>
+    /// Survey marker code for a control point, written under the element "vermarkung_Marke" with
+    /// tag "VMA"; the value list comes from the static Liste used by AX_Marke.
+    /// </summary>
+    public sealed class AX_Marke_Netzpunkt : AX_Marke {
+        /// <summary>
+        /// A four-space key stands for no code chosen yet.
+        /// </summary>
+        public AX_Marke_Netzpunkt() : this("    ") { }
+
+        public AX_Marke_Netzpunkt(string schlüssel) : base(schlüssel, "vermarkung_Marke", "VMA") {
+            InterneListe = Liste;
+        }
+    }
+}

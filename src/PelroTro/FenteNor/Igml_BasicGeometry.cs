@@ -1,0 +1,10 @@
+namespace PelroTro.FenteNor
+{
+  /// <summary>
+  /// Tags a geometry with its curve kind from KindOfGeometry.
+  /// </summary>
+  public interface Igml_BasicGeometry
+  {
+    KindOfGeometry Geometry { get; set; }
+  }
+}

@@ -1,0 +1,5 @@
+using PelroTro;
+
+namespace PelroTro
+{
+}

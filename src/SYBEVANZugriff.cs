@@ -1,0 +1,3 @@
+using GrafikFunktionen;
+using System.Windows.Forms;
+using PelroTro.Html;
