@@ -1,5 +1,4 @@
 using System.Xml.Schema;
-using SYBEVANGlobalsInterfaces;
 
 /// <summary>
 /// Named colours for imported map data. Each value has the form colour word, then C, M, Y and K

@@ -1,3 +1,2 @@
-using GrafikFunktionen;
 using System.Windows.Forms;
 using PelroTro.Html;

@@ -1,4 +1,3 @@
-using National.Expression;
 using NUnit.Framework;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using System.IO.Compression;
-using National.Expression;
 
 namespace GCR60
 {

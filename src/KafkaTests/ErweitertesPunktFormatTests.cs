@@ -1,7 +1,6 @@
 #region Using
 
 using PelroTro.SYBEVANFileFormats;
-using PelroTro.Globals;
 using NUnit.Framework;
 
 #endregion

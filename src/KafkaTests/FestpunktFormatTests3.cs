@@ -3,7 +3,6 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using PelroTro.SYBEVANFileFormats;
-using PelroTro.Globals;
 using NUnit.Framework;
 
 #endregion

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 
-using SYBEVANGlobalsInterfaces;
 using PelroTro.CadBase;
 using PelroTro.FenteNor;
 

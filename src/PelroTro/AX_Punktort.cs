@@ -3,15 +3,12 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_CountrySpecific;
 
 namespace PelroTro
 {
     namespace FenteNor {
         using static FM_XmlBasis.gml_;
 
-        using GCR;
-        using GCR.SC13;
 
         public abstract class AX_Punktort : AX_FM_BasisGeometrieobjekt
             , IAX_Punktort

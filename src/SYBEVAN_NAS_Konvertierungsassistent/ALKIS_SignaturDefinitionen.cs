@@ -1,5 +1,4 @@
 using PelroTro.CadBase;
-using PelroTro.FM_64Bit_Erweiterungen;
 using PelroTro.FenteNor;
 using System.Xml.Serialization;
 using System.Windows.Forms;

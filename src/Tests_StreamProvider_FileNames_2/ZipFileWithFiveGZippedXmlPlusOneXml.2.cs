@@ -3,7 +3,6 @@ using NUnit.Framework;    //Verweis->Hinzufügen->NUnit-Bibliothek!
 using System.IO;
 
 using MelreRa;
-using SYBEVANGlobalsInterfaces;
 
 namespace Tests_StreamProvider_FileNames_2
 {

@@ -2,7 +2,6 @@ using System;
 using NUnit.Framework;    //Verweis->Hinzufügen->NUnit-Bibliothek!
 
 using MelreRa;
-using SYBEVANGlobalsInterfaces;
 
 namespace Tests_StreamProvider_FileNames_2
 {

@@ -1,4 +1,3 @@
-using PelroTro.SYBEVANGlobals;
 using PelroTro.FenteNor;
 using PelroTro.CadBase;
 

@@ -1,5 +1,4 @@
 using PelroTro.CadBase;
-using PelroTro.LayerSystemBasis;
 using PelroTro.FenteNor;
 namespace PelroTro.CadBase
 {

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using System.Xml.Serialization;
-using SYBEVAN.CAD_Jalbelia;
 
 using PelroTro;
 using PelroTro.FenteNor;

@@ -1,5 +1,3 @@
-using FMGlobals;
-using FMGlobals.Interfaces;
 using NUnit.Framework;
 using System;
 

@@ -2,7 +2,6 @@ namespace PelroTro.CadBase
 {
     using System;
     using System.Runtime.InteropServices;
-    using Berg.VTK.DXF;
     using System.Text;
 
     /// <summary>

@@ -1,4 +1,3 @@
-using FMGlobals.Interfaces;
 
 namespace PelroTro.CadBase
 {

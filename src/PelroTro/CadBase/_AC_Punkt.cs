@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using PelroTro.CSharpBase;
 
 namespace PelroTro.CadBase {
     /// <summary>

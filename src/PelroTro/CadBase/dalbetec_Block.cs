@@ -1,8 +1,6 @@
-using FMData;
 using System;
 using System.Text;
 using PelroTro.CadBase;
-using PelroTro.Routinen;
 
 namespace PelroTro.CadBase
 {

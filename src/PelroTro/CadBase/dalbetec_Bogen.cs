@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
-using Autodesk.AutoCAD.Interop;
 using NUnit.Framework;
 
 [assembly: InternalsVisibleTo("SYBEVANRuleInterfaces"), InternalsVisibleTo("CADBase.Tests")]

@@ -2,8 +2,6 @@ using System;
 using System.Xml;
 using System.Text;
 using System.Xml.Serialization;
-using _Schnittstelle_UTM;
-using PelroTro.Xsd;
 
 // NAS ファイル読み込み
 namespace PelroTro.FM_XmlBasis

@@ -1,6 +1,3 @@
-using SYBEVAN.SYBEVANStatics;
-using SYBEVAN.SYBEVANStatics.MathStuff;
-using SYBEVANGlobalsInterfaces.FM_XmlBasis;
 using NUnit.Framework;
 using System;
 

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Xml;
-using Basis_GCR_NAS;
 
 namespace PelroTro.FM_XmlBasis
 {

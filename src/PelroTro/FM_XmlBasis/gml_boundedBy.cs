@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Xml; 
-using Basis_GCR_NAS;
 using System.IO.Compression;
 using NUnit.Framework;
 

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text;
 using System.Xml;
-using Basis_GCR_NAS;
 using NUnit.Framework;
 
 namespace PelroTro.FM_XmlBasis

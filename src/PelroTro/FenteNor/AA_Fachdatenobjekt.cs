@@ -6,8 +6,6 @@ namespace PelroTro.FenteNor
 
 	using FM_XmlBasis;
 
-	using SYBEVAN_Globals;
-	using SYBEVANGlobalsLogFile;
 
 	using NUnit.Framework;
 

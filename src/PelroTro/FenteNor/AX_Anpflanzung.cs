@@ -3,7 +3,6 @@ using System.Text;
 using System.Xml;
 using PelroTro.VelbeTra;
 using PelroTro.FenteNor;
-using SYBEVANGlobalsInterfaces;
 
 
 

@@ -1,5 +1,4 @@
 using PelroTro.FM_XmlBasis; 
-using PelroTro.Basis;
 using MelreRa; 
 
 namespace PelroTro.FenteNor

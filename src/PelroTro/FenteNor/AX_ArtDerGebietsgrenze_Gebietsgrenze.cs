@@ -1,6 +1,5 @@
 using System;
 using PelroTro.FM_XmlBasis;
-using GCRGlobalsInterfaces;
 namespace PelroTro.FenteNor 
 {
     /// <summary>

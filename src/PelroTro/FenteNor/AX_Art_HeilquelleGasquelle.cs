@@ -1,5 +1,4 @@
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_AttributesBase;
 
 namespace PelroTro.FenteNor
 {

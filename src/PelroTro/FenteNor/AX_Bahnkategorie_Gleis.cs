@@ -1,4 +1,3 @@
-using PelroTro.FM_AttributesBase;
 using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor

@@ -1,6 +1,5 @@
 using System.Text;
 using System.Xml;
-using FM_ArcView3Files;
 
 namespace PelroTro.FenteNor
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Xml;
 
 using PelroTro.FM_XmlBasis;
-using GCR_GlobalsInterfaces;
 
 
 namespace PelroTro.FenteNor

@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 using System.IO.Compression;
-using PelroTro.PelnoLix;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_Basis;
-using PelroTro.FM_InterfaceBasis;
-using PelroTro.FM_Algorithmen;
 
 
 

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
-using PelroTro.FM_Basis;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_TopoBasis;
-using PelroTro.FM_ZusatzBasis;
 
 
 namespace PelroTro.FenteNor

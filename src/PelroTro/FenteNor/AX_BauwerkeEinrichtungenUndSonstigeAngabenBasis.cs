@@ -1,10 +1,8 @@
 using System.Text;
 
 
-using FM_WinForms;
 using System.Windows.Forms;
 using System.Xml;
-using GCRGlobalsInterfaces;
 using System.IO.Compression;
 
 namespace PelroTro.FenteNor

@@ -1,6 +1,4 @@
-using FM_WinForms;
 using System.Windows.Forms;
-using GCRGlobalsInterfaces;
 using System.IO.Compression;
 
 namespace PelroTro.FenteNor

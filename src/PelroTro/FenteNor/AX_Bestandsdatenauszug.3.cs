@@ -3,12 +3,10 @@ using System.Collections.Generic;
 
 using System.Linq;
 using System.Windows.Forms;
-using NAS2Object;
 using System.Xml;
 using System.Xml.Linq;
 using PelroTro.FM_XmlBasis;
 using PelroTro.FenteNor;
-using PelroTro.FM_GML2gmlBasis;
 
 namespace PelroTro.FenteNor
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Xml;
 
-using PelroTro.FM_Operation_Code;
 using PelroTro.FM_XmlBasis;
 
-using NAS_FME;
 
 namespace PelroTro.FenteNor
 {

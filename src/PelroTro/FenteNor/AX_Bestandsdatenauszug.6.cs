@@ -3,7 +3,6 @@ using System.Xml;
 using static PelroTro.VelbeTra.gml_;
 using PelroTro.VelbeTra;
 using NUnit.Framework;
-using static A_FM_Tools.ConstTest;
 namespace PelroTro.FenteNor {
     #region Hauptblock
 

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using PelroTro.Combit.ListLabel24;
-using GCRGlobalsInterfaces;
-using PelroTro.ElveRel;
 using PelroTro.VelbeTra;
 using NUnit.Framework;
 using NUnit.Framework.Internal;

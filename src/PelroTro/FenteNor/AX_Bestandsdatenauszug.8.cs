@@ -1,7 +1,5 @@
 using System;
 
-using PelroTro.FM_BasisLibrary;
-using GCRGlobalsInterfaces;
 
 
 namespace PelroTro.FenteNor

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using System.Globalization;
 using PelroTro.FM_XmlBasis;
 
-using Stab = PelroTro.FM_XmlBasis.StringTable;
 using au = PelroTro.FM_XmlBasis.gml_Auszug;
-using core = PelroTro.FM_XmlBasis.PelnoLix;
 
 
 namespace PelroTro.FenteNor

@@ -1,5 +1,3 @@
-using PelroTro.FM_StatistikBasis; using PelroTro.FM_GmlBasis;
-using PelroTro.FM_SaGBasis;
 using NUnit.Framework;
 using System;
 using System.Collections.Generic;

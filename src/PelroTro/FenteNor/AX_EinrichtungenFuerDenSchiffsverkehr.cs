@@ -1,9 +1,6 @@
 using System.Text;
 using System.Xml;
-using PelroTro.FM_Basis;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_TopoBasis;
-using PelroTro.FM_ZusatzBasis;
 
 namespace PelroTro.FenteNor
 

@@ -2,7 +2,6 @@ using System.Text;
 using System.Xml;
 
 using PelroTro.FM_XmlBasis;
-using PelroTro.FenteNor.SYBEVAN_Converter;
 
 
 namespace PelroTro.FenteNor

@@ -1,11 +1,8 @@
 using System.Xml;
 using System.Text;
 
-using PelroTro.FM_NAS.SOLDEVAN;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_Html;
 
-using _IntersectionManager;
 namespace PelroTro.FenteNor
 {
     // ------------------------------------------------------------------------------------------------------------

@@ -1,6 +1,4 @@
 using PelroTro.FM_XmlBasis;
-using PelroTro.SOLDEVAN_Modell_Basis;
-using PelroTro.FenteNor.SYBEVAN_Converter;
 
 namespace PelroTro.FenteNor
 {

@@ -2,14 +2,6 @@ using System;
 using System.Text;
 using PelroTro.FM_XmlBasis;
 using System.Xml;
-using GetIntersect;
-using GetGML_InProcess;
-using FM_NAS_GmlCoreInterfaces;
-using FM_NAS_GmlCore;
-using FM_NAS_GmlBasis;
-using FM_NAS_GmlInspireCore;
-using FM_NAS_FeatureStore;
-using FM_NAS_GmlRuntime;
 
 namespace PelroTro.FenteNor
 

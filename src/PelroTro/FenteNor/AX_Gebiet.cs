@@ -1,6 +1,5 @@
 using PelroTro.FM_XmlBasis;
 using System.Xml;
-using GCRGlobalsInterfaces;
 namespace PelroTro.FenteNor 
 {
     /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using PelroTro.FM_XmlBasis;
 using System.Xml;
-using GCRGlobalsInterfaces;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

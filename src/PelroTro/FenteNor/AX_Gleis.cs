@@ -1,5 +1,4 @@
 using System.Xml;
-using PelroTro.FM_AttributesBase;
 using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor

@@ -1,6 +1,5 @@
 using System.Xml;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_AttributesBase;
 
 namespace PelroTro.FenteNor
 {

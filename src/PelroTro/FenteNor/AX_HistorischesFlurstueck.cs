@@ -3,7 +3,6 @@ namespace PelroTro.FenteNor
 	using System.Windows.Forms;
 	using System.Xml;
 	using PelroTro.FM_XmlBasis;
-	using PelroTro.FM_Geometrie;
 
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using System.Xml;
 using System.Text;
 
-using PelroTro.GIS_Utility;
 using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor

@@ -1,15 +1,8 @@
 #region Using-Direktiven
 
 
-using PelroTro.FM_HelpersLib;
 using PelroTro.FM_XmlBasis;
 
-using GCR_NAS_Tools.Basis_Xml;
-using GCR_NAS_Tools.NAS_BasisDll;
-using GCR.Helpers.Basis_Files;
-using GCR.Helpers.Basis_XML_Reader;
-using GCR.Helpers.Basis_XML_Writer;
-using GCRGlobalsInterfaces.GratisHelper;
 
 #endregion
 

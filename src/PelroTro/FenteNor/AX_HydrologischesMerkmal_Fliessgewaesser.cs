@@ -1,5 +1,4 @@
 using PelroTro.FM_XmlBasis;
-using PelroTro.SOLDEVAN_Modell_Basis;
 
 namespace PelroTro.FenteNor
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_GeometrieBasis;
 using System.Xml;
 using System.Text;
 using NUnit.Framework;

@@ -1,5 +1,4 @@
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_GeometrieBasis;
 using System.Xml;
 using System.Text;
 using NUnit.Framework;

@@ -1,4 +1,3 @@
-using PelroTro.FM_SaGBasis;
 using PelroTro.FM_XmlBasis;
 using System.Text;
 using System.Xml;

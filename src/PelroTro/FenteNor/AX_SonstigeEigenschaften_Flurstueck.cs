@@ -2,9 +2,7 @@ using System.Text;
 using System.Xml;
 using System.Windows;
 
-using PelroTro.FM_Basis;
 using PelroTro.FM_XmlBasis;
-using Tools = GCR_Globals_Interface.Tools;
 
 namespace PelroTro.FenteNor
 {

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-using PelroTro.FM_GlobalBasis;
 using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor

@@ -1,11 +1,8 @@
 using System.Text;
 using System.Xml;
 
-using PelroTro.DebugLogging;
 
 using PelroTro.FM_XmlBasis;
-using PelroTro.SOLDEVAN_Basis;
-using GCRGlobalsInterface;
 
 namespace PelroTro.FenteNor
 {

@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Text;
 using PelroTro.FM_XmlBasis;
-using PelroTro.TelviRo;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

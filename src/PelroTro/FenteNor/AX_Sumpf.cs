@@ -1,8 +1,6 @@
 using System.Xml;
 
 using PelroTro.FM_XmlBasis;
-using PelroTro.SOLDEVAN_Basis;
-using GCRGlobalsInterface;
 
 namespace PelroTro.FenteNor
 {

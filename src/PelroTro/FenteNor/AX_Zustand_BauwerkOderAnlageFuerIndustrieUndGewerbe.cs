@@ -1,8 +1,4 @@
-using PelroTro.PelnoLix;
 using PelroTro.FM_XmlBasis;
-using PelroTro.FM_Basis;
-using PelroTro.FM_InterfaceBasis;
-using GeoInfoDok;
 
 namespace PelroTro.FenteNor
 	{

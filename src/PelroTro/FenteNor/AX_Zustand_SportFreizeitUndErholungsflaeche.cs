@@ -1,4 +1,3 @@
-using PelroTro.SOLDEVAN_Basis;
 using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.IO.Compression;
 
 using PelroTro.CadBase;
-using PelroTro.Globals;
 
 namespace PelroTro.FenteNor
 {

@@ -1,5 +1,4 @@
 using System;
-using PelroTro.FormMessage;
 
 namespace PelroTro.FenteNor
 {

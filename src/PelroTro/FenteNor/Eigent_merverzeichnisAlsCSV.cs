@@ -2,7 +2,6 @@
 
 using System.Text;
 using PelroTro.SolneTor;
-using GCR_NAS_Basis;
 using NUnit.Framework;
 
 #endregion

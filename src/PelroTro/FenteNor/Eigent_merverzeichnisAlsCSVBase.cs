@@ -2,8 +2,6 @@
 
 using System;
 using PelroTro.SolneTor;
-using GCRDateTime;
-using GCR_NAS_Basis;
 
 #endregion
 

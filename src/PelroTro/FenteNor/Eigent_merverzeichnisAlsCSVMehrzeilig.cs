@@ -3,7 +3,6 @@
 using System.Collections.Generic;
 using System.Text;
 using PelroTro.SolneTor;
-using GCR_NAS_Basis;
 
 #endregion
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using PelroTro.FM_BasisLibrary;
-using GCRGlobalsInterfaces;
 
 namespace PelroTro.FenteNor
 {

@@ -2,7 +2,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.IO.Compression;
 using System.Xml;
-using SYBEVANGlobalsInterfaces;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Linq;
 using PelroTro.CadBase;
-using PelroTro.Utility;
 using PelroTro.SolneTor;
 
 namespace PelroTro.FenteNor

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using GCRGlobalsInterfaces.Application;
-using GCRGlobalsInterfaces.Parser;
 
 namespace PelroTro.FenteNor {
     /// <summary>

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.IO.Compression;
 using System.Collections.Concurrent;
 
-using GCR.GCR_Datenbank.Administration;
 using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor

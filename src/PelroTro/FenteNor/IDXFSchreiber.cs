@@ -1,6 +1,5 @@
 using System;
 using PelroTro.CadBase;
-using PelroTro.FormMessage;
 namespace PelroTro.FenteNor
 {
   /// <summary>

@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml;
 using NUnit.Framework;
 using PelroTro;
-using PelroTro_Logger;
 
 namespace PelroTro.FenteNor
 {

@@ -1,5 +1,4 @@
 using System;
-using PelroTro.FM_BasisLibrary;
 
 namespace PelroTro.FenteNor
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using PelroTro.Nas3;
-using PelroTro.CoordinatenTransformation;
-using PelroTro.IDBearbeitung;
 
 
 namespace PelroTro.FenteNor

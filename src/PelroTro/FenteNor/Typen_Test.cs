@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 using PelroTro.FM_XmlBasis;
-using SYBEVAN.SYBEVANGlobalsInterfaces;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

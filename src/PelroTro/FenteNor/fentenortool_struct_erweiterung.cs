@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using PelroTro.Xml;
 using PelroTro.CadBase;
 
 namespace PelroTro.FenteNor

@@ -1,5 +1,3 @@
-using static PelroTro.FenteNor.DBBasic;
-using SYBEVAN.Utilities;
 
 namespace PelroTro.FenteNor
 {

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using NUnit.Framework;
 using System.Diagnostics.CodeAnalysis;
 using XSharp;
-using PelroTro.Misc;
 
 namespace PelroTro.GCRFileFormats
 {

@@ -1,4 +1,3 @@
-using PelroTro.Ausnahmefehler;
 
 namespace PelroTro.Html
 {

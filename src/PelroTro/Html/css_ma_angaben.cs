@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using PelroTro.Ausnahmefehler;
 
 namespace PelroTro.Html
 {

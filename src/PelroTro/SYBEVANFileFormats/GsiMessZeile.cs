@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using SYBEVAN.SYBEVANCalcBasic;
 using NUnit.Framework;
 
 namespace PelroTro.SYBEVANFileFormats

@@ -1,7 +1,6 @@
 using System;
 using NUnit.Framework;
 using PelroTro;
-using SYBEVAN.SYBEVANCalcBasic;
 
 namespace PelroTro.SYBEVANFileFormats
 {

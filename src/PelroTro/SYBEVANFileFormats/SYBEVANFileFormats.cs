@@ -1,4 +1,3 @@
-using SYBEVANGlobalsInterfaces;
 using NUnit.Framework;
 using System;
 using System.Collections.Generic;

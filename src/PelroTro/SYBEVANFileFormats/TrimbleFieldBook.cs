@@ -5,7 +5,6 @@ using System.IO;
 using System.Globalization;
 using System.Xml;
 using System.Windows.Forms;
-using PelroTro.Jobkalkulation;
 
 namespace PelroTro.SYBEVANFileFormats
 {

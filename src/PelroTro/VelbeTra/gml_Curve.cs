@@ -3,7 +3,6 @@ using System.Xml;
 using System.Collections.Generic;
 using System.Text;
 
-using SYBEVANGlobalsInterfaces;
 namespace PelroTro.VelbeTra
 {
     public sealed class gml_Curve : gml_, Igml_Curve

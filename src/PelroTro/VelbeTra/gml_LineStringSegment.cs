@@ -2,7 +2,6 @@ using NUnit.Framework;
 using System;
 using System.Text;
 using System.Xml;
-using SYBEVAN.SYBEVAN_AGL.IN.Gebaeude;
 
 namespace PelroTro.VelbeTra
 {

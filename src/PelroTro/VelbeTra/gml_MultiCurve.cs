@@ -3,7 +3,6 @@ using System.Text;
 using System.Xml;
 using NUnit.Framework;
 using PelroTro.VelbeTra;
-using PelroTro.FM_SimpleBasis;
 
 namespace PelroTro.VelbeTra
 {

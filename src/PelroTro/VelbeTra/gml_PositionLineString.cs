@@ -1,4 +1,3 @@
-using SYBEVAN.SYBEVAN_AGL.IN.Gebaeude;
 using NUnit.Framework;
 using System;
 using System.Collections.Generic;
