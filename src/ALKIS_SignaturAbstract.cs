@@ -2,6 +2,7 @@ using System.Text;
 
 using PelroTro;
 using PelroTro.CadBase;
+using PelroTro.FenteNor;
 using PelroTro.FM_XmlBasis;
 
 /// <summary>

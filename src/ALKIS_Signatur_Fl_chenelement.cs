@@ -2,6 +2,7 @@ using NUnit.Framework;
 using System.Text;
 using PelroTro;
 using PelroTro.CadBase;
+using PelroTro.FenteNor;
 using System;
 using System.Collections.Generic;
 

@@ -3,6 +3,7 @@ using System.Text;
 using NUnit.Framework;
 using PelroTro;
 using PelroTro.CadBase;
+using PelroTro.FenteNor;
 
 /// <summary>
 /// Line-string element of a signature: colour, width, line ends, corner shape and a position text

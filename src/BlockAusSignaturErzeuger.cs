@@ -1,5 +1,6 @@
 using System;
 using PelroTro.CadBase;
+using PelroTro.FenteNor;
 using PelroTro;
 
 /// <summary>

@@ -9,6 +9,13 @@ namespace PelroTro
 	{
 		protected bool m_IsEmpty;
 
+		/// <summary> True when the element read was empty. </summary>
+		protected bool IsEmpty
+		{
+			get { return m_IsEmpty; }
+			set { m_IsEmpty = value; }
+		}
+
 		private static DelegateFM_SchreibeMeldungCallback _SchreibeMeldungCallback;
         
         public static string _ActualTagname {get;set;}

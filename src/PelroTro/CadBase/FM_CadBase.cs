@@ -3,14 +3,14 @@ using System.Collections.Generic;
 namespace PelroTro.CadBase
 {
 	[System.Runtime.InteropServices.ComVisibleAttribute(false)]
-	public sealed class CadBaseException : PelroTro.Globals.FM_BasisException
+	public sealed class CadBaseException : PelroTro.FM_BasisException
 	{
-	  public  CadBaseException(Globals.LogEventType type, string message) :
+	  public  CadBaseException(LogEventType type, string message) :
 	  base("CadBase", type, message)
 	  {
 	  	
 	  }
-	  public  CadBaseException(Globals.LogEventType type, string message, System.Exception innerException)
+	  public  CadBaseException(LogEventType type, string message, System.Exception innerException)
 	  :base("CadBase", type, message,innerException)
 	  {}
 

@@ -414,7 +414,7 @@ namespace PelroTro.FenteNor {
             /// the same process.
             /// </summary>
             public void Init2ReaderErst7() {
-                VelbeTra.NortaZa.XanaDu = false;
+                FM_XmlBasis.NortaZa.XanaDu = false;
                 Eingabe = InputErstabgabe7();
 
                 PelroTro.VelbeTra.gml_.VorgabeKoordinatenSystem = "ETRS89_UTM33";
@@ -429,7 +429,7 @@ namespace PelroTro.FenteNor {
             /// existing extract.
             /// </summary>
             public void Init2ReaderHinzu7() {
-                VelbeTra.NortaZa.XanaDu = false;
+                FM_XmlBasis.NortaZa.XanaDu = false;
                 Eingabe = InputErstabgabe7();
 
                 PelroTro.VelbeTra.gml_.VorgabeKoordinatenSystem = "ETRS89_UTM33";
@@ -444,7 +444,7 @@ namespace PelroTro.FenteNor {
             /// Same base data, then an update file containing a deletion is applied.
             /// </summary>
             public void Init2ReaderHinzuDelete7() {
-                VelbeTra.NortaZa.XanaDu = false;
+                FM_XmlBasis.NortaZa.XanaDu = false;
                 Eingabe = InputErstabgabe7();
 
                 PelroTro.VelbeTra.gml_.VorgabeKoordinatenSystem = "ETRS89_UTM33";

@@ -643,7 +643,7 @@ namespace PelroTro.FenteNor
         public static IAX_Flurstueck CreateTestFlurstück(string Eingabe)
         {
             string Zeile1_Reader = "<AX_Flurstueck xmlns:xlink=\"http://www.xlink\" xmlns:gmd=\"http://www.gmd\" xmlns:gml=\"http://www.gml\" xmlns:gco=\"http://www.gml\" gml:id=\"DEBBAL680003HZG6\">\r\n";
-            IAX_Flurstueck _Rückgabe = new AX_Flurstueck(PelroTro.FM_XmlBasis.PelnoLix.CreateReader(Zeile1_Reader + Eingabe));
+            IAX_Flurstueck _Rückgabe = new AX_Flurstueck(PelroTro.PelnoLix.CreateReader(Zeile1_Reader + Eingabe));
             return _Rückgabe;
         }
 
@@ -654,7 +654,7 @@ namespace PelroTro.FenteNor
         public static IAX_Flurstueck CreateTestFlurstückEinfach(string Eingabe)
         {
             string Zeile1_Reader = "<AX_Flurstueck xmlns:xlink=\"http://www.xlink\" xmlns:gmd=\"http://www.gmd\" xmlns:gml=\"http://www.gml\" xmlns:gmlx=\"http://www.gmlx\" xmlns:gco=\"http://www.gml\" gmlx:id=\"DEBBAL680003HZG6\">\r\n";
-            IAX_Flurstueck _Rückgabe = new AX_Flurstueck(PelroTro.FM_XmlBasis.PelnoLix.CreateReader(Zeile1_Reader + Eingabe));
+            IAX_Flurstueck _Rückgabe = new AX_Flurstueck(PelroTro.PelnoLix.CreateReader(Zeile1_Reader + Eingabe));
             return _Rückgabe;
         }
 

@@ -1,7 +1,7 @@
 #region using
 
 using System.Text;
-using PelroTro.SolneTor;
+using PelroTro.GARTEVO_HelperClasses;
 using NUnit.Framework;
 
 #endregion

@@ -1,7 +1,7 @@
 #region using
 
 using System;
-using PelroTro.SolneTor;
+using PelroTro.GARTEVO_HelperClasses;
 
 #endregion
 

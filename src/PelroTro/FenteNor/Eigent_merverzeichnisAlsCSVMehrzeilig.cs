@@ -2,7 +2,7 @@
 
 using System.Collections.Generic;
 using System.Text;
-using PelroTro.SolneTor;
+using PelroTro.GARTEVO_HelperClasses;
 
 #endregion
 

@@ -1,4 +1,4 @@
-using PelroTro.SolneTor;
+using PelroTro.GARTEVO_HelperClasses;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using PelroTro.CadBase;
-using PelroTro.SolneTor;
+using PelroTro.GARTEVO_HelperClasses;
 
 namespace PelroTro.FenteNor
 {

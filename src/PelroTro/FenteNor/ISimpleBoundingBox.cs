@@ -1,6 +1,6 @@
 using System;
 
-namespace PelroTro.FenteNor
+namespace PelroTro
 {
   /// <summary>
   /// A box spanned by its lower left and upper right corners.

@@ -17,4 +17,10 @@ namespace PelroTro.FenteNor {
       this.CurrentValue = currentValue;
     }
   }
+
+  /// <summary> Raised when reading starts, with the range of the progress bar. </summary>
+  public delegate void LeseXmlInitProgressBarEventHandler(object sender, LeseXmlInitProgressBarEventArgs e);
+
+  /// <summary> Raised while reading goes on, with the current value. </summary>
+  public delegate void LeseXmlUpdateProgressBarEventHandler(object sender, LeseXmlInitProgressBarEventArgs e);
 }

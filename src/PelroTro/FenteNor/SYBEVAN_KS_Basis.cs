@@ -215,13 +215,13 @@ namespace PelroTro.FenteNor
       {
         // XanaDu is set through the type name, so it is static. It is set before the reader is
         // built so that reading and writing in this test see the same value.
-        PelroTro.VelbeTra.NortaZa.XanaDu = false;
+        PelroTro.FM_XmlBasis.NortaZa.XanaDu = false;
         Zeile1_Input = "<asdkom:KS_Vegetationsmerkmal xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.opengis.net/xlink\" xmlns:asdkom=\"http://www.opengis.net/dkom\" gml:id=\"DEBBAL680003HZG6\">\r\n";
         // The expected first line has no namespace declarations, because Write_XML writes only
         // gml:id. Everything after it must come back unchanged, including tabs and \r\n.
         Zeile1_Output = "<asdkom:KS_Vegetationsmerkmal gml:id=\"DEBBAL680003HZG6\">\r\n";
         Eingabe = GetEingabe();
-        _KS_Vegetationsmerkmal = new KS_Vegetationsmerkmal(PelroTro.VelbeTra.PelnoLix.CreateReader(Zeile1_Input + Eingabe));
+        _KS_Vegetationsmerkmal = new KS_Vegetationsmerkmal(PelroTro.PelnoLix.CreateReader(Zeile1_Input + Eingabe));
         xml_out = new StringBuilder();
       }
 
@@ -498,11 +498,11 @@ namespace PelroTro.FenteNor
 
       public void InitReader()
       {
-        PelroTro.VelbeTra.NortaZa.XanaDu = false;
+        PelroTro.FM_XmlBasis.NortaZa.XanaDu = false;
         Zeile1_Input = "<asdkom:KS_SonstigesBauwerk xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.opengis.net/xlink\" xmlns:asdkom=\"http://www.opengis.net/dkom\" gml:id=\"DEBBAL680003HZG6\">\r\n";
         Zeile1_Output = "<asdkom:KS_SonstigesBauwerk gml:id=\"DEBBAL680003HZG6\">\r\n";
         Eingabe = GetEingabe();
-        _KS_SonstigesBauwerk = new KS_SonstigesBauwerk(PelroTro.VelbeTra.PelnoLix.CreateReader(Zeile1_Input + Eingabe));
+        _KS_SonstigesBauwerk = new KS_SonstigesBauwerk(PelroTro.PelnoLix.CreateReader(Zeile1_Input + Eingabe));
         xml_out = new StringBuilder();
       }
 
@@ -704,13 +704,13 @@ namespace PelroTro.FenteNor
 
       public void InitReader()
       {
-        PelroTro.VelbeTra.NortaZa.XanaDu = false;
+        PelroTro.FM_XmlBasis.NortaZa.XanaDu = false;
         Zeile1_Input = "<asdkom:KS_KommunalerBesitz xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:xlink=\"http://www.opengis.net/xlink\" xmlns:asdkom=\"http://www.opengis.net/dkom\" gml:id=\"DEBBAL680003HZG6\">\r\n";
         Zeile1_Output = "<asdkom:KS_KommunalerBesitz gml:id=\"DEBBAL680003HZG6\">\r\n";
         Eingabe = GetEingabe();
         // LocalName only inspects the current node and does not move the reader. Printing it
         // leaves the constructor starting at the same position.
-        System.Xml.XmlReader xtest = PelroTro.VelbeTra.PelnoLix.CreateReader(Zeile1_Input + Eingabe);
+        System.Xml.XmlReader xtest = PelroTro.PelnoLix.CreateReader(Zeile1_Input + Eingabe);
         Console.WriteLine("YYY " + Zeile1_Input + Eingabe + " ZZZ");
         Console.WriteLine("YYY " + xtest.LocalName);
         _KS_KommunalerBesitz = new KS_KommunalerBesitz(xtest);

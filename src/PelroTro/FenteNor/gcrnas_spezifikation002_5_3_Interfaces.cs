@@ -27,6 +27,36 @@ namespace PelroTro.FenteNor
         /// <param name="tabs">tabs</param>
         /// <param name="sNameSpace">überschreibendes NameSpace</param>
         void Write_XML(StringBuilder xml_out, string tabs, string sNameSpace);
+        /// <summary> Name of the XML element </summary>
+        string xmlBezeichnung { get; }
+    }
+
+    /// <summary> Plain text attribute. </summary>
+    public interface IFM_NAS_StringAttribut : IFM_NAS_AttributBase { }
+
+    /// <summary> Several text attributes of the same element. </summary>
+    public interface IFM_NAS_StringAttribute
+    {
+        void Add(IFM_NAS_StringAttribut attribut);
+        List<IFM_NAS_StringAttribut>.Enumerator GetEnumerator();
+    }
+
+    /// <summary> Date attribute written as a plain date. </summary>
+    public interface IFM_NAS_DatumAttribut : IFM_NAS_DateAttribut { }
+
+    /// <summary> Key values of one object, by key. </summary>
+    public interface IListeFM_NAS_SchlüsselWerte
+    {
+        IList<IFM_NAS_SchlüsselWerte> Values { get; }
+        void Add(string key, IFM_NAS_SchlüsselWerte value);
+        IFM_NAS_SchlüsselWerte this[string key] { get; set; }
+    }
+
+    /// <summary> A GML object with its id. </summary>
+    public interface Igml_Object
+    {
+        string id { get; set; }
+        string Objekt_Klassenname { get; }
     }
 }
 
@@ -401,7 +431,6 @@ namespace PelroTro.FenteNor
     /// <param name="e">StatusmeldungEventArgs</param>
     public delegate void StatusmeldungEventHandler(object sender, StatusmeldungEventArgs e);
     /// <summary> WinkelEinheit </summary>
-    public enum WinkelEinheit { rad }
 }
 namespace PelroTro.FenteNor
 {

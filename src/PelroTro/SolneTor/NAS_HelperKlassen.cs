@@ -4,7 +4,7 @@ using System.Linq;
 using System.Text;
 using PelroTro.FenteNor;
 
-namespace PelroTro.SolneTor
+namespace PelroTro.GARTEVO_HelperClasses
 {
 	/// <summary>
 	/// Ermittelt und stellt alle Flurstücksdaten zur Verfügung

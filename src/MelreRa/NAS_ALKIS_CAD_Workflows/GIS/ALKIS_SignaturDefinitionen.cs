@@ -16,7 +16,7 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
         {
             // Marks the catalogue as holding line signatures. It is set before any entry is added,
             // so every entry below belongs to that type.
-            SignaturTyp = CadBase.ALKIS_SignaturTyp.LinienSignatur;
+            SignaturTyp = FenteNor.ALKIS_SignaturTyp.LinienSignatur;
 
             // The variable l is reused for each signature and ll for each element. Each block must
             // create its own new objects before setting properties, or it would change the entry
@@ -35,8 +35,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
             // Stroke widths are whole numbers on the same scale as the dash lengths. The value 18
             // is the thin base line used by most entries.
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -55,8 +55,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -79,8 +79,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -104,8 +104,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
             ll.Strichstärke = 150;
             // Round end and corner style on the overlay element, unlike the cut-off, pointed first
             // element.
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -126,8 +126,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -141,8 +141,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -156,8 +156,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -171,8 +171,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -186,8 +186,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -201,8 +201,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -216,8 +216,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -231,8 +231,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -248,8 +248,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -263,8 +263,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_20;
 
@@ -280,8 +280,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -301,8 +301,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_20;
 
@@ -320,8 +320,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -341,8 +341,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_20;
 
@@ -363,8 +363,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // The ACAD_Muster cycle is 375 gap, dot, 450 gap, dot, 500 gap and a 700 dash. The
@@ -384,8 +384,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -401,8 +401,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // Flur pattern per cycle: a 500 dash then three dots separated by 275, 325, 325 and
@@ -422,8 +422,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -441,8 +441,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // Gemarkung uses two dots per cycle against three on Flur. The gaps 216 + 266 + 316
@@ -460,8 +460,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -479,8 +479,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
             // The national border has the widest stroke in the catalogue at 250. Its dots
             // therefore come out at 250 * 0.5 = 125.
             ll.Strichstärke = 250;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             ll.Strichart = new ALKIS_Strichart(1050, 900, 1050);
@@ -496,8 +496,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 250;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -513,8 +513,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 200;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // Bundesland cycle: 350 gap, dot, 550 gap, 800 dash, 350 gap, 800 dash. That is 2850
@@ -532,8 +532,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 200;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -548,8 +548,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // Regierungsbezirk cycle: 325 + 400 + 470 gaps around two dots, then 700 dash, 300
@@ -569,8 +569,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -586,8 +586,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // Gemeinde cycle: 200 gap, dot of 100 * 0.5 = 50, 200 gap, 500 dash. That is 900 units
@@ -603,8 +603,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -620,8 +620,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // Gemeindeteil uses dashes only, with no dot symbol: 100, 200, 100, 200, 500, giving
@@ -641,8 +641,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
             // The overlay here is wider than the base line, 160 against 100, while the other
             // boundaries use equal widths.
             ll.Strichstärke = 160;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -659,8 +659,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             ll.Strichart = new ALKIS_Strichart(800, 500, 800);
@@ -676,8 +676,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 160;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -694,8 +694,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
             // Verwaltungsgemeinschaft cycle: 375 + 450 + 525 gaps around two dots, then 700 dash,
@@ -715,8 +715,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeViolett_5_50_0_0;
 
@@ -741,8 +741,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -756,8 +756,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_20;
 
@@ -771,8 +771,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -788,8 +788,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -806,8 +806,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
             // The 35/35/35 values are shared by the underground feature types: short dashes and
@@ -827,8 +827,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -845,8 +845,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -863,8 +863,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -885,8 +885,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -903,8 +903,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -921,8 +921,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -936,8 +936,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             // Two stacked elements: a 100-wide white line and on it a 64-wide black dashed line.
             // The white element is added first and lies underneath in list order.
@@ -947,8 +947,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 64;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -967,8 +967,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -982,8 +982,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_40;
 
@@ -1002,8 +1002,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1017,8 +1017,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 70;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1032,8 +1032,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1050,8 +1050,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1065,8 +1065,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 150;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_20;
             // The outline settings give the 150-wide gray wall band an 18-wide black edge.
             ll.KonturStrichstärke = 18;
@@ -1082,8 +1082,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1100,8 +1100,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1120,8 +1120,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 25;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1135,8 +1135,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1150,8 +1150,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_40;
 
@@ -1164,8 +1164,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_30;
             ll.Strichart = new ALKIS_Strichart(100, 700, 100);
@@ -1183,8 +1183,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1198,8 +1198,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_50;
             ll.Strichart = new ALKIS_Strichart(0, 200, 100);
@@ -1216,8 +1216,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_50;
 
@@ -1231,8 +1231,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrün_100_0_100_50;
 
@@ -1246,8 +1246,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
 
@@ -1261,8 +1261,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
             ll.Strichart = new ALKIS_Strichart(100, 700, 100);
@@ -1280,8 +1280,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
             ll.Strichart = new ALKIS_Strichart(200, 400, 200);
@@ -1299,8 +1299,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             // The line colour is set to none and only an 18-wide black outline is set. The
             // 100-wide band is therefore shown by its edge outline alone.
@@ -1318,8 +1318,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1337,8 +1337,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1352,8 +1352,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1367,8 +1367,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             // Same outline-only style as 2521, but on an 18-wide band.
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeKeine;
@@ -1385,8 +1385,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_40;
 
@@ -1400,8 +1400,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_50;
 
@@ -1415,8 +1415,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_60_100_100_20;
 
@@ -1428,8 +1428,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_60_100_100_20;
             ll.Strichart = new ALKIS_Strichart(100, 200, 100);
@@ -1447,8 +1447,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_50;
 
@@ -1462,8 +1462,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_60_100_100_20;
 
@@ -1482,8 +1482,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 35;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_60_100_100_20;
 
@@ -1502,8 +1502,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 70;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_60_100_100_20;
 
@@ -1521,8 +1521,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
 
@@ -1540,8 +1540,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
 
@@ -1560,8 +1560,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
 
@@ -1579,8 +1579,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
 
@@ -1593,8 +1593,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
 
@@ -1612,8 +1612,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
             ll.Strichart = new ALKIS_Strichart(200, 100, 200);
@@ -1631,8 +1631,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_20;
 
@@ -1649,8 +1649,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_50;
 
@@ -1663,8 +1663,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_50;
 
@@ -1675,8 +1675,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrau_0_0_0_50;
 
@@ -1693,8 +1693,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_60_100_100_20;
 
@@ -1708,8 +1708,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_60_100_100_20;
 
@@ -1723,8 +1723,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1740,8 +1740,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
             // The 20 m contour is the only contour at width 25. The other contour intervals use 18
             // and differ by dash pattern.
             ll.Strichstärke = 25;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_10_30_30_0;
 
@@ -1755,8 +1755,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_10_30_30_0;
 
@@ -1770,8 +1770,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_10_30_30_0;
 
@@ -1790,8 +1790,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_10_30_30_0;
 
@@ -1808,8 +1808,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_10_30_30_0;
 
@@ -1826,8 +1826,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBraun_10_30_30_0;
 
@@ -1844,8 +1844,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 25;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrün_30_0_42_0;
 
@@ -1859,8 +1859,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrün_30_0_42_0;
 
@@ -1874,8 +1874,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrün_30_0_42_0;
 
@@ -1892,8 +1892,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrün_30_0_42_0;
 
@@ -1910,8 +1910,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrün_30_0_42_0;
 
@@ -1926,8 +1926,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeBlau_100_0_0_0;
             ll.Strichart = new ALKIS_Strichart(450, 300, 900);
@@ -1945,8 +1945,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1963,8 +1963,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1979,8 +1979,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -1995,8 +1995,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 50;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -2012,8 +2012,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeGrün_100_0_100_50;
 
@@ -2033,8 +2033,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -2048,8 +2048,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -2066,8 +2066,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -2075,8 +2075,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -2095,8 +2095,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 18;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Abgeschnitten;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Spitz;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Abgeschnitten;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Spitz;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 
@@ -2104,8 +2104,8 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
 
             ll = new ALKIS_Signatur_Linienzug();
             ll.Strichstärke = 100;
-            ll.Linienabschluss = CadBase.ALKIS_Linienabschluss.Rund;
-            ll.Linienscheitel = CadBase.ALKIS_Linienscheitel.Rund;
+            ll.Linienabschluss = FenteNor.ALKIS_Linienabschluss.Rund;
+            ll.Linienscheitel = FenteNor.ALKIS_Linienscheitel.Rund;
 
             ll.Linienfarbe = ALKIS_FarbNamen.LinienfarbeSchwarz;
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor.ViewModels
 {
