@@ -23,27 +23,27 @@ namespace PelroTro
         }
         #endregion
         #region implementation of XmlReader
-        int XmlReader.AttributeCount
+        public override int AttributeCount
         {
             get { return XmlR.AttributeCount; }
         }
 
-        bool XmlReader.EOF
+        public override bool EOF
         {
             get { return XmlR.EOF; }
         }
 
-        bool XmlReader.IsEmptyElement
+        public override bool IsEmptyElement
         {
             get { return XmlR.IsEmptyElement; }
         }
 
-        string XmlReader.LocalName
+        public override string LocalName
         {
             get { return XmlR.LocalName; }
         }
 
-        string XmlReader.Name
+        public override string Name
         {
             get { return XmlR.Name; }
         }
@@ -52,7 +52,7 @@ namespace PelroTro
         /// Node types without a case here, such as CDATA, ProcessingInstruction, XmlDeclaration,
         /// DocumentType and EntityReference, are reported as None.
         /// </summary>
-        XmlNodeType XmlReader.NodeType
+        public override XmlNodeType NodeType
         {
             get { switch (XmlR.NodeType)
                 {
@@ -73,7 +73,7 @@ namespace PelroTro
         /// <summary>
         /// Any state that is not listed is reported as Error.
         /// </summary>
-        ReadState XmlReader.ReadState
+        public override ReadState ReadState
         {
             get { switch (XmlR.ReadState)
                 {
@@ -87,20 +87,20 @@ namespace PelroTro
             }
         }
 
-        public string Value
+        public override string Value
         {
             get { return XmlR.Value; }
         }
-        public string GetAttribute(string name)
+        public override string GetAttribute(string name)
         {
             return XmlR.GetAttribute(name);
         }
-        void XmlReader.Close()
+        public override void Close()
         {
             XmlR.Close();
         }
 
-        bool XmlReader.MoveToElement()
+        public override bool MoveToElement()
         {
             return XmlR.MoveToElement();
         }
@@ -110,7 +110,7 @@ namespace PelroTro
         /// message and the original as its InnerException. Every other exception is rethrown as it
         /// is.
         /// </summary>
-        bool XmlReader.Read()
+        public override bool Read()
         {
             bool result;
             try
@@ -128,7 +128,7 @@ namespace PelroTro
             return result;
         }
 
-        public string ReadContentAsString()
+        public override string ReadContentAsString()
         {
             return XmlR.ReadContentAsString();
         }
@@ -136,7 +136,7 @@ namespace PelroTro
         /// <summary>
         /// The content-reading methods below wrap exceptions the same way Read does.
         /// </summary>
-        public bool ReadElementContentAsBoolean()
+        public override bool ReadElementContentAsBoolean()
         {
             bool result;
             try
@@ -154,7 +154,7 @@ namespace PelroTro
             return result;
         }
 
-        public double ReadElementContentAsDouble()
+        public override double ReadElementContentAsDouble()
         {
             double result;
             try
@@ -172,7 +172,7 @@ namespace PelroTro
             return result;
         }
 
-        public int ReadElementContentAsInt()
+        public override int ReadElementContentAsInt()
         {
             int result;
             try
@@ -190,7 +190,7 @@ namespace PelroTro
             return result;
         }
 
-        public string ReadElementContentAsString()
+        public override string ReadElementContentAsString()
         {
             string result;
             try
@@ -208,7 +208,7 @@ namespace PelroTro
             return result;
         }
 
-        public string ReadInnerXml()
+        public override string ReadInnerXml()
         {
             string result;
             try
@@ -226,7 +226,7 @@ namespace PelroTro
             return result;
         }
 
-        public string ReadOuterXml()
+        public override string ReadOuterXml()
         {
             string result;
             try
@@ -244,17 +244,85 @@ namespace PelroTro
             return result;
         }
 
-        void XmlReader.Skip()
+        public override void Skip()
         {
             XmlR.Skip();
         }
 
-        bool XmlReader.ReadToFollowing(string name)
+        public override bool ReadToFollowing(string name)
         {
             return XmlR.ReadToFollowing(name);
         }
+        public override string BaseURI
+        {
+            get { return XmlR.BaseURI; }
+        }
+
+        public override int Depth
+        {
+            get { return XmlR.Depth; }
+        }
+
+        public override string NamespaceURI
+        {
+            get { return XmlR.NamespaceURI; }
+        }
+
+        public override XmlNameTable NameTable
+        {
+            get { return XmlR.NameTable; }
+        }
+
+        public override string Prefix
+        {
+            get { return XmlR.Prefix; }
+        }
+
+        public override string GetAttribute(int i)
+        {
+            return XmlR.GetAttribute(i);
+        }
+
+        public override string GetAttribute(string name, string namespaceURI)
+        {
+            return XmlR.GetAttribute(name, namespaceURI);
+        }
+
+        public override string LookupNamespace(string prefix)
+        {
+            return XmlR.LookupNamespace(prefix);
+        }
+
+        public override bool MoveToAttribute(string name)
+        {
+            return XmlR.MoveToAttribute(name);
+        }
+
+        public override bool MoveToAttribute(string name, string ns)
+        {
+            return XmlR.MoveToAttribute(name, ns);
+        }
+
+        public override bool MoveToFirstAttribute()
+        {
+            return XmlR.MoveToFirstAttribute();
+        }
+
+        public override bool MoveToNextAttribute()
+        {
+            return XmlR.MoveToNextAttribute();
+        }
+
+        public override bool ReadAttributeValue()
+        {
+            return XmlR.ReadAttributeValue();
+        }
+
+        public override void ResolveEntity()
+        {
+            XmlR.ResolveEntity();
+        }
         #endregion
-         
         public static FMXmlReader CreateReader(System.IO.StreamReader streamReader)
         {
             return new FMXmlReader(streamReader, CreateStandardReaderSetting());
