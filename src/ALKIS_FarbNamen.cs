@@ -24,7 +24,7 @@ public static class ALKIS_FarbNamen
     public static string LinienfarbeBraun_60_100_100_20 = "Braun_C60_M100_Y100_K20_R080_G022_B026";
 
     public static string LinienfarbeGelb_0_0_30_0 = "Gelb_C0_M0_Y30_K0_R255_G255_B178";
-    public static string LinienfarbeGelb_0_10_100_0 = "Gelb_C0_M10_Y100_K0_R25_G229_B000";
+    public static string LinienfarbeGelb_0_10_100_0 = "Gelb_C0_M10_Y100_K0_R255_G229_B000";
 
     public static string LinienfarbeGrau_0_0_0_7 = "Grau_C0_M0_Y0_K7_R237_G237_B237";
     public static string LinienfarbeGrau_0_0_0_20 = "Grau_C0_M0_Y0_K20_R204_G204_B204";

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Xml;
+using PelroTro.FenteNor;
 using PelroTro;
 using PelroTro.CadBase;
 using NUnit.Framework;

@@ -1,4 +1,5 @@
 using System.Text;
+using System.Xml;
 
 using PelroTro;
 using PelroTro.CadBase;

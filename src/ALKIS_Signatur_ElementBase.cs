@@ -1,6 +1,7 @@
 using System;
 using PelroTro;
 using System.Text;
+using System.Xml;
 using PelroTro.CadBase;
 using PelroTro.FenteNor;
 

@@ -1,5 +1,6 @@
 using NUnit.Framework;
 using System.Text;
+using System.Xml;
 using PelroTro;
 using PelroTro.CadBase;
 using PelroTro.FenteNor;

@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Xml;
 using NUnit.Framework;
 using PelroTro;
 using PelroTro.CadBase;

@@ -1,6 +1,7 @@
 using System.Text;
 using System.Windows.Forms;
 using NUnit.Framework;
+using PelroTro.CadBase;
 	[TestFixture]
 	public sealed class ALKIS_Signatur_SchriftelementTests
 	{

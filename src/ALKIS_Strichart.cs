@@ -1,4 +1,5 @@
 using PelroTro.CadBase;
+using PelroTro.FenteNor;
 
 /// <summary>
 /// Klasse ALKIS Strichart
@@ -15,8 +16,8 @@ public sealed class ALKIS_Strichart : IALKIS_Strichart
     internal bool IstAbstand3 { get; set; }
 
     /// <summary>
-    /// Built from widths, the pattern always holds one dash followed by one gap, in that order. The
-    /// parameterless constructor leaves it empty.
+    /// Built from widths, the pattern holds one dash and one gap per given distance, in that order.
+    /// The parameterless constructor leaves it empty.
     /// </summary>
     public System.Collections.Generic.List<object> ACAD_Muster { get; set; }
 
@@ -42,13 +43,14 @@ public sealed class ALKIS_Strichart : IALKIS_Strichart
 
         ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
         ACAD_Muster.Add(new ALKIS_Strichart_Lücke(abstandzwischendenlinien));
+        ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
+        ACAD_Muster.Add(new ALKIS_Strichart_Lücke(Abstand2));
 
         IstAbstand2 = true;
     }
 
     /// <summary>
-    /// This sets both flags, and the pattern is the same single dash and gap as in the shorter
-    /// forms.
+    /// This sets both flags; the pattern is dash, gap, dash, second gap, dash, third gap.
     /// </summary>
     internal ALKIS_Strichart(double einzug, double linienbreite, double abstandzwischendenlinien, double Abstand2, double Abstand3)
     {
@@ -57,6 +59,10 @@ public sealed class ALKIS_Strichart : IALKIS_Strichart
 
         ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
         ACAD_Muster.Add(new ALKIS_Strichart_Lücke(abstandzwischendenlinien));
+        ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
+        ACAD_Muster.Add(new ALKIS_Strichart_Lücke(Abstand2));
+        ACAD_Muster.Add(new ALKIS_Strichart_Strich(linienbreite));
+        ACAD_Muster.Add(new ALKIS_Strichart_Lücke(Abstand3));
 
         IstAbstand2 = true;
         IstAbstand3 = true;

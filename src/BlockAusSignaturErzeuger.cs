@@ -492,8 +492,6 @@ public sealed class BlockAusSignaturErzeuger : IBlockAusSignaturErzeuger
             case "arc":
                 ErmittleCenterPoint();
                 ErmittleAngle();
-                // This step shifts point 0 of the definition, so it comes after the centre has
-                // been read into CenterPoint and after the angles have been read from point 1.
                 ErmittleMinMaxCenterpoint();
 
                 // newarc comes from the border path when MitRand is set, otherwise from the fill
@@ -566,15 +564,13 @@ public sealed class BlockAusSignaturErzeuger : IBlockAusSignaturErzeuger
     }
     private void ErmittleMinMaxCenterpoint()
     {
-        // Point 0 is a reference-type object inside the definition, so the two += lines shift the
-        // stored centre by the radius in place. ErmittleCenterPoint must run before this, because
-        // it reads the unshifted centre.
-        ALKIS_Signatur_Koordinatenpaar minmaxpaar = SigDefFL.Koordinatenpaare[0];
+        // A new pair, so the centre stored in the definition stays as it is.
+        ALKIS_Signatur_Koordinatenpaar minmaxpaar = new ALKIS_Signatur_Koordinatenpaar();
         // Only the upper-right corner (centre + radius) goes into the extent, not the lower-left
         // one. For example, centre (0, 0.7) with radius 2.1 registers (2.1, 2.8), which is where
         // HMax 2.8 in the 3312 test comes from.
-        minmaxpaar.Rechts += Radius;
-        minmaxpaar.Hoch += Radius;
+        minmaxpaar.Rechts = SigDefFL.Koordinatenpaare[0].Rechts + Radius;
+        minmaxpaar.Hoch = SigDefFL.Koordinatenpaare[0].Hoch + Radius;
         ErmittleMinMax(minmaxpaar);
     }
     /// <summary>

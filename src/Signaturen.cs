@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Xml;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
@@ -422,6 +423,7 @@ public sealed class ALKIS_Schraffuren : FM_AA_XmlBase
                 // stop the read.
                 IALKIS_Schraffur Signatur = new ALKIS_Schraffur(xmlNN);
                 this.Add(Signatur.Name, Signatur);
+                xmlNN.Read();
                 break;
 
             default:

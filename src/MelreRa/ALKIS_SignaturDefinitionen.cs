@@ -1,7 +1,7 @@
 using PelroTro.CadBase;
 using PelroTro.FenteNor;
 
-namespace MelreRa
+namespace PelroTro.CadBase
 {
     /// <summary>
     /// Zusatzdefinitions für ADV-ALKIS-Signaturen

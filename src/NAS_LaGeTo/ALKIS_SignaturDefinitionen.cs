@@ -5,7 +5,7 @@ using PelroTro.CadBase;
 using PelroTro.FenteNor;
 
 
-namespace NAS_LaGeTo
+namespace PelroTro.CadBase
    { 
    public sealed partial class ALKIS_SignaturDefinitionen : FM_AA_XmlBase, IALKIS_SignaturDefinitionen
       {

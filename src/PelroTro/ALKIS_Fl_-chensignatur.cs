@@ -2,6 +2,7 @@ using PelroTro.CadBase;
 using PelroTro.FenteNor;
 using NUnit.Framework;
 using System.Text;
+using System.Xml;
 
 namespace PelroTro
 {

@@ -1,5 +1,6 @@
 using PelroTro.CadBase;
 using PelroTro.FenteNor;
+using System.Xml;
 
 namespace PelroTro
 {

@@ -3,6 +3,7 @@ using PelroTro.FenteNor;
 using NUnit.Framework;
 using System.Diagnostics.CodeAnalysis;
 using System.Text;
+using System.Xml;
 
 namespace PelroTro
 {

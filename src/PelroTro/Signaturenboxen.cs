@@ -2,6 +2,7 @@ using PelroTro.CadBase;
 using PelroTro.FenteNor;
 using System.Collections.Generic;
 using System.Text;
+using System.Xml;
 
 namespace PelroTro
 {

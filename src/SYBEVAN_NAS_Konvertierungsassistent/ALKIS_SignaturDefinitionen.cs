@@ -3,7 +3,7 @@ using PelroTro.FenteNor;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-namespace SYBEVAN_NAS_Konvertierungsassistent
+namespace PelroTro.CadBase
 {
     /// <summary>
     /// Liste von Signaturen

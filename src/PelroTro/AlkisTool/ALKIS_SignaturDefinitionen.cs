@@ -1,7 +1,7 @@
 using PelroTro.FenteNor;
 using PelroTro.CadBase;
 
-namespace PelroTro.AlkisTool
+namespace PelroTro.CadBase
 {
     public sealed partial class ALKIS_SignaturDefinitionen : FM_AA_XmlBase, IALKIS_SignaturDefinitionen
     {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PelroTro.CadBase;
+using PelroTro.FenteNor;
 
 namespace PelroTro.CadBase
 {

@@ -4,6 +4,7 @@ using PelroTro.FenteNor;
 using NUnit.Framework;
 using System;
 using System.Text;
+using System.Xml;
 #endregion
 
 namespace PelroTro.CadBase
@@ -38,7 +39,7 @@ namespace PelroTro.CadBase
         }
 
         internal ALKIS_SchriftSignatur(string name, int darstellungspriorität, string schriftart, string schriftstil,
-            double schriftgrad, string schriftfarbe, string freistellung)
+            double schriftgrad, string schriftfarbe, string freistellung = "")
         {
             _Name = name;
             Darstellungsprioritaet = darstellungspriorität;

@@ -8,7 +8,7 @@ using PelroTro.CadBase;
 
 namespace PelroTro.CadBase
 {
-  public sealed partial class ALKIS_SignaturDefinitionen : PelroTro.FenteNor.FM_AA_XmlBase, PelroTro.CadBase.IALKIS_SignaturDefinitionen
+  public sealed partial class ALKIS_SignaturDefinitionen : FM_AA_XmlBase, IALKIS_SignaturDefinitionen
   {
     /// <summary>
     /// Fills the catalogue with area symbols, one per object key. Each symbol gets a draw priority

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Xml;
 using PelroTro;
 using NUnit.Framework;
 using PelroTro.FenteNor;

@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Xml;
 using PelroTro;
 using PelroTro.FenteNor;
 using PelroTro.CadBase;
 
-namespace PelroTro.DLL_NASTransformation
+namespace PelroTro.CadBase
 {
     public sealed partial class ALKIS_SignaturDefinitionen : FM_AA_XmlBase, IALKIS_SignaturDefinitionen
     {

@@ -1,8 +1,8 @@
 using PelroTro.FenteNor;
 
-namespace PelroTro.FenteNor
+namespace PelroTro.CadBase
 {
-	public sealed partial class ALKIS_SignaturDefinitionen : FM_AA_XmlBase, CadBase.IALKIS_SignaturDefinitionen
+	public sealed partial class ALKIS_SignaturDefinitionen : FM_AA_XmlBase, IALKIS_SignaturDefinitionen
 	{
 		#region private Methoden
 		/// <summary>

@@ -1,9 +1,9 @@
 using CadBase = PelroTro.CadBase;
 using FenteNor = PelroTro.FenteNor;
 
-namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
+namespace PelroTro.CadBase
 {
-    public sealed partial class ALKIS_SignaturDefinitionen : FenteNor.FM_AA_XmlBase, CadBase.IALKIS_SignaturDefinitionen
+    public sealed partial class ALKIS_SignaturDefinitionen : FenteNor.FM_AA_XmlBase, FenteNor.IALKIS_SignaturDefinitionen
     {
 
         /// <summary>
@@ -21,7 +21,7 @@ namespace MelreRa.NAS_ALKIS_CAD_Workflows.GIS
             // The variable l is reused for each signature and ll for each element. Each block must
             // create its own new objects before setting properties, or it would change the entry
             // that was already added.
-            CadBase.IALKIS_Liniensignatur l;
+            FenteNor.IALKIS_Liniensignatur l;
             ALKIS_Signatur_Linienzug ll;
 
             // Fallback entry. It uses the same thin black style as the feature-type entries below.
