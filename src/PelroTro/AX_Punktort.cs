@@ -101,7 +101,7 @@ namespace PelroTro
 
             private void Initialize()
             {
-                Position = new adv_Position(GCR.SC13.gml_PositionType.Point);
+                Position = new adv_Position(gml_PositionType.Point);
                 Position.Besitzer = this;
 
                 kartendarstellung = gml_Object.GetFM_NAS_BooleanAttribut("true", "kartendarstellung", "KDS");

@@ -866,6 +866,13 @@ namespace PelroTro
 			richt = CalreRio.T_RadGr(Math.Atan2(dy, dx));
 		}
 
+		/// <summary> wie VM_RP, Richtung im Rad 0..2π </summary>
+		public static void VM_RPRad(double dx, double dy, ref double richt, ref double s)
+		{
+			s = Math.Sqrt(dy * dy + dx * dx);
+			richt = CalreRio.T_ADJRiPi(Math.Atan2(dy, dx));
+		}
+
 
        /// <summary>
         /// Berechnet einen Schnittpunkt von zwei Geraden und gibts den Schnittpunkt und sppar einen Wert wo er rauskommt zurück

@@ -150,10 +150,10 @@ namespace PelroTro
 			double vr = 0;
 			double vh = 0;
 
-			// Only the similarity form with A1 and B1 is applied here. A2 and B2 from the affine
-			// fit are not used.
-			double rneu = B0 + B1 * quelle.Hoch + A1 * quelle.Rechts;
-			double hneu = A0 + A1 * quelle.Hoch - B1 * quelle.Rechts;
+			// The kept parameters choose the form: similarity, or affine after a 6-parameter fit.
+			ISimplePoint neu = Transformationsparameter.Transformiere(quelle);
+			double rneu = neu.Rechts;
+			double hneu = neu.Hoch;
 
 			// Spread residuals are added on top of the fitted position, so a point that lies on a
 			// control point gets that point's target coordinate back.
@@ -441,6 +441,10 @@ namespace PelroTro
 					iDo = false;
 				}
 			}
+			if (xPARAM == 6)
+			{
+				gk_aundl6(a, sralt, shalt, srneu, shneu, b, ident);
+			}
 
 			double back;
 			if (iDo)
@@ -671,6 +675,7 @@ namespace PelroTro
 			//Vierparameter Transformation
 			if (Is_Aen == 3)
 			{
+				this.A2 = this.B2 = 0;
 				this.A1 = xl2[2];
 				this.B1 = xl2[3];
 				// The fit is reduced to centroids, so the shift is the target centroid minus the
@@ -681,6 +686,7 @@ namespace PelroTro
 			}
 			if (Is_Aen == 4)
 			{
+				this.A2 = this.B2 = 0;
 				this.A1 = xl2[2];
 				this.B1 = xl2[3];
 				this.A0 = GK_S_ZH - A1 * GK_S_QH + B1 * GK_S_QR;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using NUnit.Framework;
+using Clipper2Lib;
 
 namespace PelroTro
 {
@@ -46,12 +48,13 @@ namespace PelroTro
 			this.Add(new SimplePoint(boundingBox.LowerLeftCorner.Rechts, boundingBox.LowerLeftCorner.Hoch));
 		}
 
-		public SimplePolygon(List<ClipperLib.IntPoint> path)
+		public SimplePolygon(Path64 path)
 		{
-			foreach (ClipperLib.IntPoint p in path)
+			foreach (Point64 p in path)
 			{
-				// Inverse of the *1000 scaling in GetClipperPath. The points get no Höhe.
-				this.AddPoint(p.X / 1000d, p.Y / 1000d);
+				// Inverse of the *1000000 scaling in GetClipperPath, rounded to 1/1000 (Clipper2
+				// cuts the decimals of intersection points). The points get no Höhe.
+				this.AddPoint(Math.Round(p.X / 1000d) / 1000d, Math.Round(p.Y / 1000d) / 1000d);
 			}
 		}
 
@@ -480,28 +483,29 @@ namespace PelroTro
 		/// <returns></returns>
 		public ISimplePolygon[] GetIntersectionPolygons(ISimplePolygon q)
 		{
-			List<ClipperLib.IntPoint> subject = this.GetClipperPath();
-			List<ClipperLib.IntPoint> clip = ((SimplePolygon)q).GetClipperPath();
+			Path64 subject = this.GetClipperPath();
+			Path64 clip = ((SimplePolygon)q).GetClipperPath();
 			// Built with no init options. The result is the region covered by both this polygon
 			// and q.
-			ClipperLib.Clipper clipper = new ClipperLib.Clipper(0);
+			Clipper64 clipper = new Clipper64();
 			// Both paths are scaled to integers by GetClipperPath. The returned rings are scaled
-			// back in the List<IntPoint> constructor, so result coordinates are quantised to
-			// 0.001, for example 34.484.
-			clipper.AddPath(subject, ClipperLib.PolyType.ptSubject, true);
-			clipper.AddPath(clip, ClipperLib.PolyType.ptClip, true);
-			List<List<ClipperLib.IntPoint>> solution = new List<List<ClipperLib.IntPoint>>();
-			clipper.Execute(ClipperLib.ClipType.ctIntersection, solution);
+			// back in the Path64 constructor, so result coordinates are quantised to 0.001, for
+			// example 34.484.
+			clipper.AddSubject(subject);
+			clipper.AddClip(clip);
+			Paths64 solution = new Paths64();
+			clipper.Execute(ClipType.Intersection, FillRule.EvenOdd, solution);
 			// No overlap gives an empty array, not null. One entry is returned per separate piece
 			// of the intersection.
 			SimplePolygon[] ret = new SimplePolygon[solution.Count];
 			int index = 0;
-			foreach (List<ClipperLib.IntPoint> path in solution)
+			foreach (Path64 path in solution)
 			{
 				ret[index] = new SimplePolygon(path);
 				index++;
 			}
-			return ret;
+			// Pieces from west to east, the order the former clipping library gave them.
+			return ret.OrderBy(p => p.Min(punkt => punkt.Rechts)).ToArray();
 		}
 
 		/// <summary>
@@ -625,16 +629,16 @@ namespace PelroTro
 			}
 		}
 
-		internal List<ClipperLib.IntPoint> GetClipperPath()
+		internal Path64 GetClipperPath()
 		{
-			List<ClipperLib.IntPoint> ret = new List<ClipperLib.IntPoint>();
+			Path64 ret = new Path64();
 			for (int i = 0; i <= this.Count - 1; i++)
 			{
 				ISimplePoint p = this[i];
-				// Multiplying by 1000 gives integer coordinates at 1/1000 of a unit, which is
-				// millimetres for input in metres. Finer detail is lost. The constructor from a
-				// path reverses this by dividing by 1000.
-				ret.Add(new ClipperLib.IntPoint(p.Rechts * 1000, p.Hoch * 1000));
+				// Multiplying by 1000000 gives integer coordinates at 1/1000000 of a unit. The
+				// constructor from a path reverses this and rounds to millimetres for input in
+				// metres.
+				ret.Add(new Point64(p.Rechts * 1000000, p.Hoch * 1000000));
 			}
 			return ret;
 		}

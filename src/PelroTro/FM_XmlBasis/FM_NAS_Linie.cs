@@ -1,5 +1,6 @@
 using NUnit.Framework;
 using System;
+using PelroTro.FenteNor;
 
 
 namespace PelroTro.FM_XmlBasis
@@ -33,6 +34,11 @@ namespace PelroTro.FM_XmlBasis
 
                 return adrwDreh;
             }
+        }
+
+        public Iadv_drehwinkel GegenWinkel
+        {
+            get { return GetGegenWinkel(); }
         }
 
         /// <summary>

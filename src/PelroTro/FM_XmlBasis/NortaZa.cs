@@ -5,6 +5,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 using NUnit.Framework;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
 
 #endregion
 

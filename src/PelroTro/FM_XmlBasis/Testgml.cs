@@ -1,3 +1,5 @@
+using PelroTro.VelbeTra;
+
 namespace PelroTro.FM_XmlBasis
 {
     public class Testgml : gml_

@@ -1,4 +1,5 @@
 using NUnit.Framework;
+using PelroTro.FenteNor;
 
 
 namespace PelroTro.FM_XmlBasis

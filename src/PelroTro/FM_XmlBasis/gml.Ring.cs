@@ -3,6 +3,8 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using NUnit.Framework;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {

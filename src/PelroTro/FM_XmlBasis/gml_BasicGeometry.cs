@@ -1,20 +1,6 @@
+using PelroTro.FenteNor;
+
 namespace PelroTro.FM_XmlBasis {
-    /// <summary>
-    /// Geometry kinds that a gml_BasicGeometry can report through Geometry.
-    /// </summary>
-    internal enum KindOfGeometry {
-        gml_LineString,
-        gml_LinearRing,
-        gml_LineStringSegment,
-        gml_Point
-    }
-
-    internal interface Igml_BasicGeometry {
-        KindOfGeometry Geometry { get; }
-        void Schieben(double deltaR);
-
-    }
-
     /// <summary>
     /// Base for GML geometries. The kind is set once in the constructor and cannot be changed
     /// afterwards.

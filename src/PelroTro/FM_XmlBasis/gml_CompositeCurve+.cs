@@ -4,6 +4,8 @@ using System.Xml;
 using System.Text;
 
 using NUnit.Framework;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {

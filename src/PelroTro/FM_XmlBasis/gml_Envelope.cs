@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Text;
 using System.Xml;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {

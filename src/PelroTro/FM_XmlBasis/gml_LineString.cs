@@ -1,4 +1,5 @@
 using System.Xml;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis {
 

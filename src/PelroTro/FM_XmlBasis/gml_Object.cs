@@ -2,6 +2,8 @@ using System;
 using System.Xml;
 using System.IO;
 using System.Text;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
 
 
 namespace PelroTro.FM_XmlBasis {

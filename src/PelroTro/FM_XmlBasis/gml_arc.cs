@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using NUnit.Framework;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {

@@ -1,6 +1,8 @@
 using System;
 using System.Xml;
 using System.Text;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using NUnit.Framework;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {

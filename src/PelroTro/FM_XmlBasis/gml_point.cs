@@ -3,6 +3,8 @@ using System.Text;
 using System.Xml;
 
 using NUnit.Framework;
+using PelroTro.FenteNor;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FM_XmlBasis
 {
@@ -305,7 +307,7 @@ namespace PelroTro.FM_XmlBasis
 			[Test()]
 			public void crs_Default()
 			{
-				PelroTro.FM_XmlBasis.gml_.__Initialize();
+				PelroTro.VelbeTra.gml_.__Initialize();
 				Init_Constructed2();
                 Assert.That(gml_point.crs, Is.EqualTo(null));
 			}
@@ -313,7 +315,7 @@ namespace PelroTro.FM_XmlBasis
 			[Test()]
 			public void SetHoch_50()
 			{
-				PelroTro.FM_XmlBasis.gml_.__Initialize();
+				PelroTro.VelbeTra.gml_.__Initialize();
 				Init_Constructed2();
 				gml_point.Hoch = 50;
 				Assert.That(gml_point.Hoch, Is.EqualTo(50));
@@ -323,7 +325,7 @@ namespace PelroTro.FM_XmlBasis
 			[Test()]
 			public void SetRechts_50()
 			{
-				PelroTro.FM_XmlBasis.gml_.__Initialize();
+				PelroTro.VelbeTra.gml_.__Initialize();
 				Init_Constructed2();
 				gml_point.Rechts = 50;
 				Assert.That(gml_point.Rechts, Is.EqualTo(50));

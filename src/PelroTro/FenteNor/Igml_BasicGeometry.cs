@@ -5,6 +5,7 @@ namespace PelroTro.FenteNor
   /// </summary>
   public interface Igml_BasicGeometry
   {
-    KindOfGeometry Geometry { get; set; }
+    KindOfGeometry Geometry { get; }
+    void Schieben(double deltaR);
   }
 }

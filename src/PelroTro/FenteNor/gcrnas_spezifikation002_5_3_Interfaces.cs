@@ -275,10 +275,14 @@ namespace PelroTro.FenteNor
         /// <summary> FillGeometryList(SimpleGeometryList simpleGeometryList) </summary>
         /// <param name="simpleGeometryList">zuzufügende Geometrien</param>
         void FillGeometryList(SimpleGeometryList simpleGeometryList);
+        /// <summary> wie FillGeometryList, in umgekehrter Richtung </summary>
+        void FillGeometryListReverse(SimpleGeometryList simpleGeometryList);
 
         /// <summary> bettet das zugrunde liegende Polygon in das übergebene Polygon ein </summary>
         /// <param name="Polygon">zum vergleichen mit ihm selbst</param>
         void UpdatePolygon(ISimplePolygon Polygon);
+        ISimpleSurfaceGeometry GetSimpleCurveGeometry();
+        ISimpleSurfaceGeometries GetSimpleCurveGeometries();
     }
 }
 namespace PelroTro.FenteNor
@@ -303,6 +307,7 @@ namespace PelroTro.FenteNor
     {
         /// <summary> Liste mit 0..n Curvemembern</summary>
         CurveMembers curveMembers { get; }
+        ISimpleSurfaceGeometries GetSimpleCurveGeometries();
     }
 }
 namespace PelroTro.FenteNor
@@ -323,6 +328,7 @@ namespace PelroTro.FenteNor
         List<Igml_Surface> surfaceMember { get; }
         /// <summary> es wird der erste 'bebaute' Punkt zurückgegeben </summary>
         ISimplePoint FindPunktInPolygon();
+        ISimpleSurfaceGeometries GetSimpleSurfaceGeometries();
 
     }
 }
@@ -368,6 +374,9 @@ namespace PelroTro.FenteNor
 
         /// <summary> übergibt die Säulen </summary>
         IEnumerable<SimpleGeometryList> FillInteriorGeometryList(SimpleGeometryList simpleGeometryList);
+        IEnumerable<SimpleGeometryList> FillInteriorGeometryList();
+        ISimpleSurfaceGeometry GetSimpleSurfaceGeometry();
+        ISimpleSurfaceGeometries GetSimpleSurfaceGeometries();
     }
 }
 namespace PelroTro.FenteNor

@@ -5,7 +5,12 @@ namespace PelroTro.VelbeTra
     using System.Globalization;
     using System.Text;
     using System.Xml;
+    using PelroTro.FenteNor;
+    using PelroTro.FM_XmlBasis;
     using NUnit.Framework;
+
+    /// <summary>Koordinatenpaar als Text für GML</summary>
+    public delegate string DelegateKoord2String(double rechts, double hoch);
 
     /// <summary>GML-Geometrie
     /// 20130803 ... 0.58, etwas Aufr&auml;umen; MultiPoly
@@ -30,7 +35,7 @@ namespace PelroTro.VelbeTra
         /// Shared by all instances; ALKIS format unless Is_Xplan switches it.
         /// </summary>
         internal static DelegateKoord2String DKoord2String;
-        protected static LorbeVan _DNUSM;
+        protected static DelegateFM_SchreibeMeldungCallback _DNUSM;
         private string _id;
         public abstract ISimpleBoundingBox BoundingBox { get; }
 
@@ -68,7 +73,7 @@ namespace PelroTro.VelbeTra
             DKoord2String = new DelegateKoord2String(Koord2StringALKIS);
         }
         // ----------------------------------------
-        public static LorbeVan Delegate_SchreibeMeldung
+        public static DelegateFM_SchreibeMeldungCallback Delegate_SchreibeMeldung
         {
             set { _DNUSM = value; }
         }
@@ -260,7 +265,7 @@ namespace PelroTro.VelbeTra
                 id = strAttr;
             else
             {
-                strAttr = GetIdFromAttributeId("gml:id", xmlR);
+                strAttr = GetIdFromAttributeId("gmlx:id", xmlR);
                 if (strAttr != null)
                     id = strAttr;
             }

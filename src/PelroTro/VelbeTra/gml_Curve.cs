@@ -2,6 +2,8 @@ using System;
 using System.Xml;
 using System.Collections.Generic;
 using System.Text;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

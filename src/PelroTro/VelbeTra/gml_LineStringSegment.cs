@@ -2,6 +2,8 @@ using NUnit.Framework;
 using System;
 using System.Text;
 using System.Xml;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

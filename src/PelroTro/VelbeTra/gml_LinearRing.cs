@@ -1,6 +1,8 @@
 using System;
 using System.Xml;
 using NUnit.Framework;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

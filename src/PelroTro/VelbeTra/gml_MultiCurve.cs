@@ -3,6 +3,8 @@ using System.Text;
 using System.Xml;
 using NUnit.Framework;
 using PelroTro.VelbeTra;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Text;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

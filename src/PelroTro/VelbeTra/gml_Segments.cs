@@ -1,6 +1,8 @@
 using System;
 using System.Text;
 using System.Xml;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

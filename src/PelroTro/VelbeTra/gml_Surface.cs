@@ -3,6 +3,8 @@ using System.Collections.Generic;  // For IEnumerable<>, IEnumerator<>
 using System.Text;
 using System.Xml;
 using NUnit.Framework; //Install-Package Nunit
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Xml;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

@@ -1,5 +1,7 @@
 using System.Text;
 using System.Xml;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.VelbeTra
 {

@@ -1,0 +1,112 @@
+using System.Text;
+using System.Xml;
+using PelroTro.FenteNor;
+using PelroTro.FM_XmlBasis;
+
+namespace PelroTro.VelbeTra
+{
+    /// <summary>
+    /// The geometry of a feature, the NAS element "position": one point, surface, multi-surface,
+    /// curve, composite curve, multi-curve or multi-point, chosen by the element inside it.
+    /// </summary>
+    public abstract class gml_positionBASE : PelnoLix
+    {
+        /// <summary> Objekt, zu dem die Position gehört </summary>
+        protected object m_Besitzer;
+
+        private gml_PositionType m_PositionType;
+        private Igml_ m_Geometrie;
+
+        /// <summary> leere Position der angegebenen Art, die Geometrie wird später gesetzt </summary>
+        protected gml_positionBASE(gml_PositionType gml_PositionType)
+        {
+            m_PositionType = gml_PositionType;
+        }
+
+        /// <summary>
+        /// Liest das Element position; danach steht der Reader hinter &lt;/position&gt;.
+        /// </summary>
+        protected gml_positionBASE(XmlReader xmlR)
+        {
+            // The geometry readers may read past their own end tag, so they get only the subtree.
+            SkipToNextElement(xmlR);
+            using (XmlReader position = xmlR.ReadSubtree())
+            {
+                ReadXmlNodes("position", position);
+            }
+            xmlR.Read();
+        }
+
+        public override void AnalyseXML(XmlReader xmlR)
+        {
+            switch (xmlR.LocalName)
+            {
+                case "Point": Setze(gml_PositionType.Point, new gml_point(xmlR)); break;
+                case "Surface": Setze(gml_PositionType.Surface, new gml_Surface(xmlR)); break;
+                case "Polygon": Setze(gml_PositionType.Surface, new gml_Polygon(xmlR)); break;
+                case "MultiSurface": Setze(gml_PositionType.MultiSurface, new gml_MultiSurface(xmlR)); break;
+                case "Curve": Setze(gml_PositionType.Curve, new gml_Curve(xmlR)); break;
+                case "LineString": Setze(gml_PositionType.Curve, new gml_PositionLineString(xmlR)); break;
+                case "CompositeCurve": Setze(gml_PositionType.CompositeCurve, new gml_CompositeCurve(xmlR)); break;
+                case "MultiCurve": Setze(gml_PositionType.MultiCurve, new gml_MultiCurve(xmlR)); break;
+                case "MultiPoint": Setze(gml_PositionType.MultiPoint, new gml_MultiPoint(xmlR)); break;
+                default:
+                    base.AnalyseXML(xmlR);
+                    return;
+            }
+            // The geometry readers stop at different depths; go on to the end of position.
+            while (!(xmlR.NodeType == XmlNodeType.EndElement && xmlR.LocalName == "position") && !xmlR.EOF)
+                xmlR.Read();
+        }
+
+        private void Setze(gml_PositionType positionType, Igml_ geometrie)
+        {
+            m_PositionType = positionType;
+            m_Geometrie = geometrie;
+        }
+
+        public Igml_point Point
+        {
+            get { return m_Geometrie as Igml_point; }
+            set { Setze(gml_PositionType.Point, value); }
+        }
+        public Igml_Surface Surface { get { return m_Geometrie as Igml_Surface; } }
+        public Igml_MultiSurface MultiSurface { get { return m_Geometrie as Igml_MultiSurface; } }
+        public Igml_Curve Curve { get { return m_Geometrie as Igml_Curve; } }
+        public Igml_CompositeCurve CompositeCurve { get { return m_Geometrie as Igml_CompositeCurve; } }
+
+        public bool IsPoint { get { return m_PositionType == gml_PositionType.Point; } }
+        public bool IsSurface { get { return m_PositionType == gml_PositionType.Surface; } }
+        public bool IsMultiSurface { get { return m_PositionType == gml_PositionType.MultiSurface; } }
+        public bool IsCurve { get { return m_PositionType == gml_PositionType.Curve; } }
+        public bool IsCompositeCurve { get { return m_PositionType == gml_PositionType.CompositeCurve; } }
+
+        /// <summary> Koordinatensystem der Geometrie, null ohne Geometrie </summary>
+        public string crs { get { return m_Geometrie == null ? null : m_Geometrie.crs; } }
+
+        /// <summary> BoundingBox der Geometrie, null ohne Geometrie </summary>
+        public ISimpleBoundingBox BoundingBox { get { return m_Geometrie == null ? null : m_Geometrie.BoundingBox; } }
+
+        /// <summary> setzt eine Fläche mit dem Polygon als Außengrenze </summary>
+        public void AddSurface(ISimplePolygon polygon)
+        {
+            Setze(gml_PositionType.Surface, new gml_Surface(polygon));
+        }
+
+        public void Schieben(double deltaR)
+        {
+            if (m_Geometrie != null)
+                m_Geometrie.Schieben(deltaR);
+        }
+
+        /// <summary> schreibt position mit der Geometrie eine Ebene tiefer; ohne Geometrie nichts </summary>
+        public override void Write_XML(StringBuilder xml_out, string tabs)
+        {
+            if (m_Geometrie == null)
+                return;
+            xml_out.AppendLine(tabs + "<position>");
+            m_Geometrie.Write_XML(xml_out, tabs + "\t");
+            xml_out.AppendLine(tabs + "</position>");
+        }
+    }
+}
