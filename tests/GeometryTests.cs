@@ -1,0 +1,105 @@
+using System.Linq;
+using NUnit.Framework;
+using PelroTro;
+
+namespace Tests
+{
+    /// <summary>
+    /// Geometry as the program reads and uses it: feature positions from NAS XML, polygon
+    /// clipping and the Helmert transformation.
+    /// </summary>
+    public class GeometryTests
+    {
+        static SimplePolygon Polygon(params double[] koordinaten)
+        {
+            SimplePolygon polygon = new SimplePolygon();
+            for (int i = 0; i < koordinaten.Length; i += 2)
+                polygon.AddPoint(koordinaten[i], koordinaten[i + 1]);
+            return polygon;
+        }
+
+        [Test]
+        public void Schnittpolygone_ZweiTeile_VonWestNachOst()
+        {
+            // A U open to the north, cut by a bar across both arms.
+            SimplePolygon u = Polygon(0, 0, 30, 0, 30, 20, 20, 20, 20, 10, 10, 10, 10, 20, 0, 20);
+            SimplePolygon balken = Polygon(-5, 12.5, 35, 12.5, 35, 15, -5, 15);
+
+            Assert.That(u.Overlaps(balken), Is.True);
+            ISimplePolygon[] teile = u.GetIntersectionPolygons(balken);
+
+            Assert.That(teile.Length, Is.EqualTo(2));
+            Assert.That(teile.Select(t => t.Area), Is.EqualTo(new[] { 25.0, 25.0 }));
+            Assert.That(teile[0].BoundingBox.LowerLeftCorner.Rechts, Is.EqualTo(0));
+            Assert.That(teile[1].BoundingBox.LowerLeftCorner.Rechts, Is.EqualTo(20));
+        }
+
+        static IHelmerttransformation Passpunkte(double[] quelle, double[] ziel)
+        {
+            IHelmerttransformation h = new Helmerttransformation();
+            for (int i = 0; i < quelle.Length; i += 2)
+                h.AddPasspunkte(new SimplePoint(quelle[i], quelle[i + 1]), new SimplePoint(ziel[i], ziel[i + 1]));
+            return h;
+        }
+
+        static readonly double[] Quelle = { 1000, 2000, 1100, 2000, 1100, 2150, 1000, 2150, 1050, 2080 };
+
+        [Test]
+        public void Helmert_SechsParameter_BildetQuelleAufZielAb()
+        {
+            // Affine: Rechts' = 500 + 1.001 Rechts + 0.002 Hoch, Hoch' = 300 - 0.003 Rechts + 0.999 Hoch
+            double[] ziel = new double[Quelle.Length];
+            for (int i = 0; i < Quelle.Length; i += 2)
+            {
+                ziel[i] = 500 + 1.001 * Quelle[i] + 0.002 * Quelle[i + 1];
+                ziel[i + 1] = 300 - 0.003 * Quelle[i] + 0.999 * Quelle[i + 1];
+            }
+            IHelmerttransformation h = Passpunkte(Quelle, ziel);
+            h.ErmittleTransformationsparameter(6);
+            Helmerttransformation helmert = (Helmerttransformation)h;
+
+            Assert.That(helmert.B2, Is.EqualTo(1.001).Within(1e-9));
+            Assert.That(helmert.A2, Is.EqualTo(0.002).Within(1e-9));
+            Assert.That(helmert.B1, Is.EqualTo(-0.003).Within(1e-9));
+            Assert.That(helmert.A1, Is.EqualTo(0.999).Within(1e-9));
+            Assert.That(h.MaxRestklaffeRechts + h.MaxRestklaffeHoch, Is.LessThan(1e-6));
+
+            SimplePoint neu = new SimplePoint();
+            h.Transformiere(new SimplePoint(1020, 2110), neu);
+            Assert.That(neu.Rechts, Is.EqualTo(500 + 1.001 * 1020 + 0.002 * 2110).Within(1e-6));
+            Assert.That(neu.Hoch, Is.EqualTo(300 - 0.003 * 1020 + 0.999 * 2110).Within(1e-6));
+            // The kept parameters give the same point, as used for all points when writing.
+            ISimplePoint gespeichert = helmert.Transformationsparameter.Transformiere(new SimplePoint(1020, 2110));
+            Assert.That(gespeichert.Rechts, Is.EqualTo(neu.Rechts).Within(1e-9));
+            Assert.That(gespeichert.Hoch, Is.EqualTo(neu.Hoch).Within(1e-9));
+        }
+
+        [Test]
+        public void Helmert_Vierparameter_RestklaffenVerteilt_PasspunkteTreffenZiel()
+        {
+            // Rotation by 30 gon, scale 1.0002, shift, plus small misfits at the pass points.
+            double w = 30 * System.Math.PI / 200, m = 1.0002;
+            double[] fehler = { 0.02, -0.01, -0.015, 0.005, 0.01, 0.02, -0.005, -0.01, 0, -0.012 };
+            double[] ziel = new double[Quelle.Length];
+            for (int i = 0; i < Quelle.Length; i += 2)
+            {
+                ziel[i] = 7000 + m * (System.Math.Cos(w) * Quelle[i] + System.Math.Sin(w) * Quelle[i + 1]) + fehler[i];
+                ziel[i + 1] = 9000 + m * (-System.Math.Sin(w) * Quelle[i] + System.Math.Cos(w) * Quelle[i + 1]) + fehler[i + 1];
+            }
+            IHelmerttransformation h = Passpunkte(Quelle, ziel);
+            ((Helmerttransformation)h).FaktorRestklaffenverteilung = 2;
+            h.ErmittleTransformationsparameter(4);
+
+            Assert.That(h.ZahlDerPasspunkte, Is.EqualTo(5));
+            Assert.That(h.Maßstab, Is.EqualTo(m).Within(1e-4));
+            Assert.That(h.MaxRestklaffeRechts, Is.GreaterThan(0.001).And.LessThan(0.05));
+            for (int i = 0; i < Quelle.Length; i += 2)
+            {
+                SimplePoint neu = new SimplePoint();
+                h.Transformiere(new SimplePoint(Quelle[i], Quelle[i + 1]), neu);
+                Assert.That(neu.Rechts, Is.EqualTo(ziel[i]).Within(1e-6));
+                Assert.That(neu.Hoch, Is.EqualTo(ziel[i + 1]).Within(1e-6));
+            }
+        }
+    }
+}
