@@ -14,13 +14,13 @@ namespace PelroTro.VelbeTra
         /// <summary> Objekt, zu dem die Position gehört </summary>
         protected object m_Besitzer;
 
-        private gml_PositionType m_PositionType;
         private Igml_ m_Geometrie;
 
-        /// <summary> leere Position der angegebenen Art, die Geometrie wird später gesetzt </summary>
+        /// <summary>
+        /// leere Position; die Geometrie der angegebenen Art wird später gesetzt (Point, AddSurface)
+        /// </summary>
         protected gml_positionBASE(gml_PositionType gml_PositionType)
         {
-            m_PositionType = gml_PositionType;
         }
 
         /// <summary>
@@ -41,15 +41,15 @@ namespace PelroTro.VelbeTra
         {
             switch (xmlR.LocalName)
             {
-                case "Point": Setze(gml_PositionType.Point, new gml_point(xmlR)); break;
-                case "Surface": Setze(gml_PositionType.Surface, new gml_Surface(xmlR)); break;
-                case "Polygon": Setze(gml_PositionType.Surface, new gml_Polygon(xmlR)); break;
-                case "MultiSurface": Setze(gml_PositionType.MultiSurface, new gml_MultiSurface(xmlR)); break;
-                case "Curve": Setze(gml_PositionType.Curve, new gml_Curve(xmlR)); break;
-                case "LineString": Setze(gml_PositionType.Curve, new gml_PositionLineString(xmlR)); break;
-                case "CompositeCurve": Setze(gml_PositionType.CompositeCurve, new gml_CompositeCurve(xmlR)); break;
-                case "MultiCurve": Setze(gml_PositionType.MultiCurve, new gml_MultiCurve(xmlR)); break;
-                case "MultiPoint": Setze(gml_PositionType.MultiPoint, new gml_MultiPoint(xmlR)); break;
+                case "Point": m_Geometrie = new gml_point(xmlR); break;
+                case "Surface": m_Geometrie = new gml_Surface(xmlR); break;
+                case "Polygon": m_Geometrie = new gml_Polygon(xmlR); break;
+                case "MultiSurface": m_Geometrie = new gml_MultiSurface(xmlR); break;
+                case "Curve": m_Geometrie = new gml_Curve(xmlR); break;
+                case "LineString": m_Geometrie = new gml_PositionLineString(xmlR); break;
+                case "CompositeCurve": m_Geometrie = new gml_CompositeCurve(xmlR); break;
+                case "MultiCurve": m_Geometrie = new gml_MultiCurve(xmlR); break;
+                case "MultiPoint": m_Geometrie = new gml_MultiPoint(xmlR); break;
                 default:
                     base.AnalyseXML(xmlR);
                     return;
@@ -59,27 +59,21 @@ namespace PelroTro.VelbeTra
                 xmlR.Read();
         }
 
-        private void Setze(gml_PositionType positionType, Igml_ geometrie)
-        {
-            m_PositionType = positionType;
-            m_Geometrie = geometrie;
-        }
-
         public Igml_point Point
         {
             get { return m_Geometrie as Igml_point; }
-            set { Setze(gml_PositionType.Point, value); }
+            set { m_Geometrie = value; }
         }
         public Igml_Surface Surface { get { return m_Geometrie as Igml_Surface; } }
         public Igml_MultiSurface MultiSurface { get { return m_Geometrie as Igml_MultiSurface; } }
         public Igml_Curve Curve { get { return m_Geometrie as Igml_Curve; } }
         public Igml_CompositeCurve CompositeCurve { get { return m_Geometrie as Igml_CompositeCurve; } }
 
-        public bool IsPoint { get { return m_PositionType == gml_PositionType.Point; } }
-        public bool IsSurface { get { return m_PositionType == gml_PositionType.Surface; } }
-        public bool IsMultiSurface { get { return m_PositionType == gml_PositionType.MultiSurface; } }
-        public bool IsCurve { get { return m_PositionType == gml_PositionType.Curve; } }
-        public bool IsCompositeCurve { get { return m_PositionType == gml_PositionType.CompositeCurve; } }
+        public bool IsPoint { get { return Point != null; } }
+        public bool IsSurface { get { return Surface != null; } }
+        public bool IsMultiSurface { get { return MultiSurface != null; } }
+        public bool IsCurve { get { return Curve != null; } }
+        public bool IsCompositeCurve { get { return CompositeCurve != null; } }
 
         /// <summary> Koordinatensystem der Geometrie, null ohne Geometrie </summary>
         public string crs { get { return m_Geometrie == null ? null : m_Geometrie.crs; } }
@@ -90,7 +84,7 @@ namespace PelroTro.VelbeTra
         /// <summary> setzt eine Fläche mit dem Polygon als Außengrenze </summary>
         public void AddSurface(ISimplePolygon polygon)
         {
-            Setze(gml_PositionType.Surface, new gml_Surface(polygon));
+            m_Geometrie = new gml_Surface(polygon);
         }
 
         public void Schieben(double deltaR)
