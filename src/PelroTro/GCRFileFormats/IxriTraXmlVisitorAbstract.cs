@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using NUnit.Framework;
 using System.Diagnostics.CodeAnalysis;
-using XSharp;
 
 namespace PelroTro.GCRFileFormats
 {
@@ -318,7 +317,7 @@ namespace PelroTro.GCRFileFormats
             {
                 get
                 {
-                    string Rechtswert = XSharp.Core.Functions.SubStr3(FMString.Str(this.Y, 7, 0), 2, 6);
+                    string Rechtswert = FMString.SubStr(FMString.Str(this.Y, 7, 0), 2, 6);
                     double re = Math.Abs(CalreRio.rVal(Rechtswert) - 500000);
                     return re;
                 }

@@ -171,7 +171,7 @@ namespace PelroTro.GCRFileFormats
 			double XReal;
 			if (Werte.ContainsKey(Wert))
 			{
-				XReal = PelroTro.Misc.FMString.ValReal(Werte[Wert]);
+				XReal = PelroTro.FMString.ValReal(Werte[Wert]);
 			}
 			else
 			{
@@ -185,7 +185,7 @@ namespace PelroTro.GCRFileFormats
 			double XReal;
 			if (Werte.ContainsKey(Wert))
 			{
-				XReal = PelroTro.Misc.FMString.ValReal(Werte[Wert]);
+				XReal = PelroTro.FMString.ValReal(Werte[Wert]);
 			}
 			else
 			{

@@ -565,6 +565,10 @@ namespace PelroTro.SYBEVANFileFormats
 		public QualityControl1 QualityControl1;
 	}
 
+}
+
+namespace PelroTro.GCRFileFormats
+{
 	/// <summary>
 	/// A GPS timestamp given as a week number plus seconds into that week.
 	/// </summary>
