@@ -517,9 +517,7 @@ namespace PelroTro.GCRFileFormats
                 if (EndeDerDatei) return;
                 if (isEndeBlock(Input))
                 {
-                    // This sets the end flag of the measured-value block, not
-                    // WarEndeGemessenePunkte.
-                    WarEndeMesswerte = true;
+                    WarEndeGemessenePunkte = true;
                     return;
                 }
 
@@ -544,7 +542,7 @@ namespace PelroTro.GCRFileFormats
                 if (EndeDerDatei) return;
                 if (isEndeBlock(Input))
                 {
-                    WarEndeMesswerte = true;
+                    WarEndeGemessenePunkte = true;
                     return;
                 }
 

@@ -906,7 +906,7 @@ namespace PelroTro.SYBEVANFileFormats
 		#region ToString()
 
 		/// <summary>
-		/// The words are always written in the order 41, 42, 43, 44, whatever order they were read
+		/// The words are always written in the order 41, 42, 43, 44, 45, 46, whatever order they were read
 		/// in.
 		/// </summary>
 		public override string ToString()
@@ -954,8 +954,13 @@ namespace PelroTro.SYBEVANFileFormats
 				stringbuilder.Append(GsiCodeWort.ToString());
 			}
 
-			// Info5 is read by the parser but is never written here, so a line read with a 46 word
-			// loses it on output.
+			if (_IsInfo5)
+			{
+				GsiCodeWort = new GsiCodeWort(GsiCodeWortInfo.Info5);
+				GsiCodeWort.Info = _Info5;
+				stringbuilder.Append(GsiCodeWort.ToString());
+			}
+
 			return stringbuilder.ToString();
 		}
 
