@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using PelroTro.FenteNor;
 
 namespace PelroTro.CadBase
 {

@@ -298,6 +298,26 @@ namespace PelroTro.CadBase
             return;
         }
 
+        public IFM_AC_Triple[] IntersectWith(Ifm_ac_Linie Element, acExtendOption IntersectionMode)
+        {
+            return null;
+        }
+
+        public IFM_AC_Triple[] IntersectWith(Ifm_ac_Bogen Element, acExtendOption IntersectionMode)
+        {
+            return null;
+        }
+
+        public void Move(IFM_AC_Triple StartPoint, IFM_AC_Triple EndPoint)
+        {
+            return;
+        }
+
+        public I_dalbetec_Element[] Offset(double Distance)
+        {
+            return null;
+        }
+
         public int DarstellungsPriorität
         {
             get

@@ -675,6 +675,54 @@ namespace PelroTro.CadBase
         }
 
         /// <summary>
+        /// Die Länge in der Ebene, wie Length aus der Elementkette des Konstruktors.
+        /// </summary>
+        public double Length2D
+        {
+            get
+            {
+                double length2D = 0.0;
+                foreach (Ifm_ac_LinearElement element in this.Original_VerticesList)
+                {
+                    switch (element.ElementTyp)
+                    {
+                        case "LINE":
+                        case "ARC":
+                            length2D += element.Length2D;
+                            break;
+                    }
+                }
+                return length2D;
+            }
+        }
+
+        public IFM_AC_Triple GetPointAtStation(double station)
+        {
+            return GetPointAtStation(station, 0.0);
+        }
+
+        /// <summary>
+        /// Point at the station along the element chain of the constructor, shifted by distance
+        /// to the right of the direction of travel; a station past the end continues the last
+        /// element. Null without elements.
+        /// </summary>
+        public IFM_AC_Triple GetPointAtStation(double station, double distance)
+        {
+            Ifm_ac_LinearElement letztes = null;
+            foreach (Ifm_ac_LinearElement element in this.Original_VerticesList)
+            {
+                if (element.ElementTyp != "LINE" && element.ElementTyp != "ARC")
+                    continue;
+                if (letztes != null)
+                    station -= letztes.Length;
+                letztes = element;
+                if (station <= element.Length)
+                    break;
+            }
+            return letztes == null ? null : letztes.GetPointAtStation(station, distance);
+        }
+
+        /// <summary>
         /// Gibt wieder, ob das Element die interne Polyline-Generierung benutzt
         /// </summary>
         public bool PlineGen { get; set; }
@@ -1730,7 +1778,7 @@ namespace PelroTro.CadBase
             public void T040_DXFRead_Init()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderLWP();
+                DXFReader dxfr = this.DXFRead_GetReaderLWP();
                 // Schritt 2 - Befehl ausführen
                 // Schritt 3 - Kontrolle des Ergebnisses
                 NUnit.Framework.Assert.That(dxfr.Current.AsString, NUnit.Framework.Is.EqualTo("LWPOLYLINE"));
@@ -1745,7 +1793,7 @@ namespace PelroTro.CadBase
             public void T041_DXFRead_ElementTyp()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderLWP();
+                DXFReader dxfr = this.DXFRead_GetReaderLWP();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1762,7 +1810,7 @@ namespace PelroTro.CadBase
             public void T042_DXFRead_Layer()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderLWP();
+                DXFReader dxfr = this.DXFRead_GetReaderLWP();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1779,7 +1827,7 @@ namespace PelroTro.CadBase
             public void T043_DXFRead_LTyp()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderLWP();
+                DXFReader dxfr = this.DXFRead_GetReaderLWP();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1796,7 +1844,7 @@ namespace PelroTro.CadBase
             public void T044_DXFRead_Count_3()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderLWP();
+                DXFReader dxfr = this.DXFRead_GetReaderLWP();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1813,7 +1861,7 @@ namespace PelroTro.CadBase
             public void T045_DXFRead_Vertex1Right()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderLWP();
+                DXFReader dxfr = this.DXFRead_GetReaderLWP();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1831,7 +1879,7 @@ namespace PelroTro.CadBase
             public void T046_DXFRead_Vertex3Heigh()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderLWP();
+                DXFReader dxfr = this.DXFRead_GetReaderLWP();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1852,7 +1900,7 @@ namespace PelroTro.CadBase
                 dxffileBandLWP += "EinfachEinEnde\r\n";
                 System.IO.StringReader dxfstring = new System.IO.StringReader(dxffileBandLWP);
 
-                Berg.VTK.DXF.DXFReader dxfr = new DXFReader(dxfstring);
+                DXFReader dxfr = new DXFReader(dxfstring);
                 // Findet den Datenanfang des Elementes, der Kopf (die erste Zeile) wird noch nicht verarbeitet
                 dxfr.ReadNextGroup();
                 return dxfr;
@@ -1870,7 +1918,7 @@ namespace PelroTro.CadBase
             public void T050_DXFRead_Init()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderPOLY();
+                DXFReader dxfr = this.DXFRead_GetReaderPOLY();
                 // Schritt 2 - Befehl ausführen
                 // Schritt 3 - Kontrolle des Ergebnisses
                 NUnit.Framework.Assert.That(dxfr.Current.AsString, NUnit.Framework.Is.EqualTo("POLYLINE"));
@@ -1885,7 +1933,7 @@ namespace PelroTro.CadBase
             public void T051_DXFRead_ElementTyp()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderPOLY();
+                DXFReader dxfr = this.DXFRead_GetReaderPOLY();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1902,7 +1950,7 @@ namespace PelroTro.CadBase
             public void T052_DXFRead_Layer()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderPOLY();
+                DXFReader dxfr = this.DXFRead_GetReaderPOLY();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1919,7 +1967,7 @@ namespace PelroTro.CadBase
             public void T053_DXFRead_LTyp()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderPOLY();
+                DXFReader dxfr = this.DXFRead_GetReaderPOLY();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1936,7 +1984,7 @@ namespace PelroTro.CadBase
             public void T054_DXFRead_Count_3()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderPOLY();
+                DXFReader dxfr = this.DXFRead_GetReaderPOLY();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 // Only the three VERTEX points count. The header point is not kept in legacy mode.
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
@@ -1954,7 +2002,7 @@ namespace PelroTro.CadBase
             public void T055_DXFRead_Vertex1Right()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderPOLY();
+                DXFReader dxfr = this.DXFRead_GetReaderPOLY();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1972,7 +2020,7 @@ namespace PelroTro.CadBase
             public void T056_DXFRead_Vertex3Heigh()
             {
                 // Schritt 1 - Zu testendes Element initialisieren und Daten einspeisen
-                Berg.VTK.DXF.DXFReader dxfr = this.DXFRead_GetReaderPOLY();
+                DXFReader dxfr = this.DXFRead_GetReaderPOLY();
                 dalbetec_Zeichnung fmdoc = new dalbetec_Zeichnung();
                 DALBETEC_LwPolyLine fmbza = new DALBETEC_LwPolyLine(fmdoc, dxfr);
                 // Schritt 2 - Befehl ausführen
@@ -1991,7 +2039,7 @@ namespace PelroTro.CadBase
                 dxffileBandPOLY += "EinfachEinEnde\r\n";
                 System.IO.StringReader dxfstring = new System.IO.StringReader(dxffileBandPOLY);
 
-                Berg.VTK.DXF.DXFReader dxfr = new DXFReader(dxfstring);
+                DXFReader dxfr = new DXFReader(dxfstring);
                 // Findet den Datenanfang des Elementes, der Kopf (die erste Zeile) wird noch nicht verarbeitet
                 dxfr.ReadNextGroup();
                 return dxfr;

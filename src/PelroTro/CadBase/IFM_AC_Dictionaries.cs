@@ -33,6 +33,16 @@ namespace PelroTro.CadBase
 	}
 
 	[System.Runtime.InteropServices.ComVisible(false)]  
+	public interface IFM_AC_DictionaryWithDefaultAbstract : IFM_AC_DictionaryAbstract
+	{
+		/// <summary>
+		/// Handle of the default entry (DXF group 340).
+		/// </summary>
+		string DefaultHandle
+		{get;}
+	}
+
+	[System.Runtime.InteropServices.ComVisible(false)]  
 	public interface IFM_AC_SimpleNameDictionary
 	{
 		string Handle

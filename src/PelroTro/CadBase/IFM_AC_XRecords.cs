@@ -32,6 +32,11 @@ namespace PelroTro.CadBase
 	}
 
 	[System.Runtime.InteropServices.ComVisible(false)]  
+	public interface IFM_AC_XRecordMattHeight : IFM_AC_XRecordAbstract
+	{
+	}
+
+	[System.Runtime.InteropServices.ComVisible(false)]  
 	public interface IFM_AC_XRecordsDictionary
 	{
 		Ifm_ac_Zeichnung Document

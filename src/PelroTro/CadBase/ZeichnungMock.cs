@@ -131,9 +131,13 @@ namespace PelroTro.CadBase
 
         public virtual int DECI_K1 { get { return 0; } set { return; } }
 
+        /// <summary>
+        /// Fixed at 2010: the expected DXF text in the style tests is built with the 2010 group
+        /// layout.
+        /// </summary>
         public virtual int AcadVersion
         {
-            get { return 0; }
+            get { return 2010; }
         }
 
         public virtual Ifm_ac_TextStylesCollection TextStyles

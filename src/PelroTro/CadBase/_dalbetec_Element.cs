@@ -440,8 +440,8 @@ namespace PelroTro.CadBase
                     this._LineWeight = group.AsInt32;
                     break;
                 case "420":
-                    // The RGB value read back goes into the first constructor argument.
-                    this._WahreFarbe = new dalbetec_TrueColor(group.AsInt32, 0, 0);
+                    // The RGB value read back is R * 65536 + G * 256 + B.
+                    this._WahreFarbe = new dalbetec_TrueColor(group.AsInt32 >> 16 & 255, group.AsInt32 >> 8 & 255, group.AsInt32 & 255);
                     break;
                 case "390":
                     this._PlotStyleHandle = group.AsString;

@@ -174,6 +174,43 @@ namespace PelroTro.CadBase
         }
 
         /// <summary>
+        /// Die Länge des Bogens (= ArcLength); der Bogen liegt in der Ebene, daher auch Length2D.
+        /// </summary>
+        public double Length { get { return ArcLength; } }
+
+        public double Length2D { get { return ArcLength; } }
+
+        /// <summary>
+        /// Ermittelt die Koordinaten an der Stelle (Bogenlänge ab Startpunkt).
+        /// </summary>
+        public IFM_AC_Triple GetPointAtStation(double station)
+        {
+            return GetPointAtStation(station, 0.0);
+        }
+
+        /// <summary>
+        /// Point at the arc length station from the start point, shifted by distance to the right
+        /// of the direction of travel (as for dalbetec_Linie and Offset: outwards when the arc
+        /// runs from AnfangsWinkel to EndWinkel, inwards in the other direction).
+        /// </summary>
+        public IFM_AC_Triple GetPointAtStation(double station, double distance)
+        {
+            double winkel, radius;
+            if (!_GegenUhrzeigerSinn)
+            {
+                winkel = _Anf_Winkel + station / _Radius;
+                radius = _Radius + distance;
+            }
+            else
+            {
+                winkel = _End_Winkel - station / _Radius;
+                radius = _Radius - distance;
+            }
+            return new DALBETEC_Triple(_MittelPunkt.Rechts + Math.Cos(winkel) * radius,
+                _MittelPunkt.Hoch + Math.Sin(winkel) * radius, _MittelPunkt.Hoehe);
+        }
+
+        /// <summary>
         /// Area of the circular segment between the arc and its chord: r²/2 · (θ - sin θ), with θ
         /// wrapped like ArcLength. Example (Beispiel1, Arc2): r = 5, θ = 2.214298, sin θ = 0.8;
         /// 12.5 × 1.414298 = 17.67872. Past θ = π the segment takes more than half the disk.

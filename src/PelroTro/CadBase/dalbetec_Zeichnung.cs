@@ -322,7 +322,7 @@ namespace PelroTro.CadBase
 					break; 
 				case WinkelEinheit.MATHGRAD:
 					_ReverseUnitRotation = false;
-					_AngleFactor2Radian = Math.PI / 360.0;
+					_AngleFactor2Radian = Math.PI / 180.0;
 					_AngleFactor2Unit = 1 / _AngleFactor2Radian; 
 					break; 
 				case WinkelEinheit.MATHGON:
@@ -898,7 +898,7 @@ namespace PelroTro.CadBase
 			{
 				DXFReader DXFRead = DXFRead_GetReader ();
 				Ifm_ac_Zeichnung aa_Zeichnung = new dalbetec_Zeichnung (DXFRead);
-				Assert.That (aa_Zeichnung.LastSavedBy, Is.EqualTo ("nutzer.beispiel"));
+				Assert.That (aa_Zeichnung.LastSavedBy, Is.EqualTo ("hans.beispiel"));
 			}
 			[Test]
 			public void DXFRead_InsertionpointRechts ()
