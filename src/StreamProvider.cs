@@ -61,18 +61,14 @@ public sealed class StreamProviderEnumerator : IEnumerator, IDisposable
         // reading Current before advancing.
         CloseStream();
         // Length holds the last valid index, so with three streams Index runs 0, 1, 2 and the
-        // fourth call returns false; with no streams the first call returns false.
-        if (Index < Length)
+        // fourth call returns false; with no streams the first call returns false. An entry that
+        // cannot be opened is passed over and the next one is tried.
+        Allowed = false;
+        while (!Allowed && Index < Length)
         {
             Index++;
             Item = StreamProvider.GetStreamDescription(Index);
             SetNextStreamDescription();
-        }
-        else
-        {
-            // Allowed is only set true by a successful open, so once false the enumeration stays
-            // finished until Reset.
-            Allowed = false;
         }
         return Allowed;
     }
@@ -84,7 +80,7 @@ public sealed class StreamProviderEnumerator : IEnumerator, IDisposable
     {
         if (StreamDescription != null)
         {
-            StreamDescription.Stream.Dispose();
+            StreamDescription.Close();
         }
         StreamDescription = new StreamDescription();
         StreamDescription.FileName = Item.FileName;
@@ -180,4 +176,135 @@ public sealed class StreamProviderEnumerator : IEnumerator, IDisposable
         CloseStream();
     }
 
+}
+
+/// <summary>
+/// How a stream of the StreamProvider is opened: a plain file, a gzip file, or a zip entry that is
+/// gzipped or not.
+/// </summary>
+public enum StreamMode
+{
+    File,
+    GZipFile,
+    GZipEntry,
+    ZipEntry
+}
+
+/// <summary>
+/// One stream handed out by the StreamProvider: the file or entry name, the open stream and its
+/// length (-1 when unknown).
+/// </summary>
+public sealed class StreamDescription
+{
+    public string FileName { get; set; }
+    public Stream Stream { get; set; }
+    public long Length { get; set; }
+
+    public void Close()
+    {
+        if (Stream != null)
+            Stream.Close();
+    }
+}
+
+/// <summary>
+/// Turns a list of file names into the streams to read: a plain file gives one stream, a .gz file
+/// its unpacked content, a .zip archive one stream per entry (gzipped entries unpacked, nested
+/// archives expanded). DoIt builds the list; the archives stay open until Dispose.
+/// </summary>
+public sealed class StreamProvider : IEnumerable, IDisposable
+{
+    private readonly List<string> FileNames;
+    private readonly List<InternalStreamDescription> Streams = new List<InternalStreamDescription>();
+    private readonly List<ZipArchive> Archives = new List<ZipArchive>();
+
+    public StreamProvider(string[] fileNames)
+    {
+        FileNames = new List<string>(fileNames);
+    }
+
+    public int FileNamesCount { get { return FileNames.Count; } }
+
+    public int StreamsCount { get { return Streams.Count; } }
+
+    /// <summary>
+    /// The name as given; an index outside the list throws ArgumentOutOfRangeException.
+    /// </summary>
+    public string GetFileName(int index)
+    {
+        return FileNames[index];
+    }
+
+    public string GetFileExtension(string fileName)
+    {
+        return Path.GetExtension(fileName);
+    }
+
+    internal InternalStreamDescription GetStreamDescription(int index)
+    {
+        return Streams[index];
+    }
+
+    public void DoIt()
+    {
+        Dispose();
+        Streams.Clear();
+        foreach (string fileName in FileNames)
+        {
+            string extension = GetFileExtension(fileName);
+            if (extension.Equals(".zip", StringComparison.OrdinalIgnoreCase))
+                AddArchive(ZipFile.OpenRead(fileName), fileName);
+            else if (extension.Equals(".gz", StringComparison.OrdinalIgnoreCase))
+                AddStream(fileName, fileName, StreamMode.GZipFile, null);
+            else
+                AddStream(fileName, fileName, StreamMode.File, null);
+        }
+    }
+
+    private void AddArchive(ZipArchive archive, string externalFileName)
+    {
+        Archives.Add(archive);
+        foreach (ZipArchiveEntry entry in archive.Entries)
+        {
+            // Folder entries have no name and no content.
+            if (entry.Name.Length == 0)
+                continue;
+            string extension = GetFileExtension(entry.Name);
+            if (extension.Equals(".zip", StringComparison.OrdinalIgnoreCase))
+            {
+                // An entry stream cannot seek, so a nested archive is read from a copy in memory.
+                MemoryStream copy = new MemoryStream();
+                using (Stream stream = entry.Open())
+                    stream.CopyTo(copy);
+                copy.Position = 0;
+                AddArchive(new ZipArchive(copy, ZipArchiveMode.Read), externalFileName);
+            }
+            else if (extension.Equals(".gz", StringComparison.OrdinalIgnoreCase))
+                AddStream(entry.FullName, externalFileName, StreamMode.GZipEntry, entry);
+            else
+                AddStream(entry.FullName, externalFileName, StreamMode.ZipEntry, entry);
+        }
+    }
+
+    private void AddStream(string fileName, string externalFileName, StreamMode mode, ZipArchiveEntry entry)
+    {
+        InternalStreamDescription description = new InternalStreamDescription();
+        description.FileName = fileName;
+        description.ExternalFileName = externalFileName;
+        description.Mode = mode;
+        description.ZipEntry = new InternalZipEntry(entry);
+        Streams.Add(description);
+    }
+
+    public IEnumerator GetEnumerator()
+    {
+        return new StreamProviderEnumerator(this);
+    }
+
+    public void Dispose()
+    {
+        foreach (ZipArchive archive in Archives)
+            archive.Dispose();
+        Archives.Clear();
+    }
 }
