@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using System.Xml.Serialization;
+using PelroTro.FenteNor;
 
 /// <summary>
 /// Basisklasse für String-Attribute von NAS-Objekten(in gml)

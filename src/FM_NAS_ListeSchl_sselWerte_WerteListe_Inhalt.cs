@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PelroTro.FM_XmlBasis;
+using PelroTro.FenteNor;
 
 /// <summary>
 /// Liste von Schlüsselwerten mit Werteliste-Inhalt, abgelegt nach Schlüssel.

@@ -5,7 +5,7 @@ using NUnit.Framework;
 
 #endregion Using
 
-namespace PelroTro.FM_XmlBasis
+namespace PelroTro.FenteNor
 {
 	/// <summary>
 	/// Boolesches NAS-Attribut.
@@ -41,6 +41,7 @@ namespace PelroTro.FM_XmlBasis
 			: base(wert.ToString(), xmlBezeichnung, kurzbezeichnung)
         //-------------------------------------------------------------------------
 		{
+			this.Wert = wert;	// Setzt Wert und Text "true"/"false"
 		}
 		//====================================================================
 		public bool Wert

@@ -51,7 +51,6 @@ namespace PelroTro.FM_XmlBasis {
 
                 if (BoundedBy != null) {
                     isValid = BoundedBy.IsValid;
-                    isValid = true;
                 }
 
                 return isValid;
@@ -64,7 +63,10 @@ namespace PelroTro.FM_XmlBasis {
 
         #region public Methods
 
-        public bool LeseBestand(XmlReader xmlR, string fileName) {
+        /// <summary>
+        /// Returns false unless a subclass overrides it.
+        /// </summary>
+        public virtual bool LeseBestand(XmlReader xmlR, string fileName) {
             return false;
         }
 

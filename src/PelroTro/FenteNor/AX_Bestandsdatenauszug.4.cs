@@ -504,7 +504,7 @@ namespace PelroTro.FenteNor
         /// und erzeugt fehlende Präsentationsobjekte.
         /// Gibt die Anzahl der Features zurück.
         /// </summary>
-        public int AbschlussAktion()
+        public override int AbschlussAktion()
         {
             // Each step is followed by a report labelled with the step name, so unhandled tags can
             // be attributed to the step that was running when they were noted.

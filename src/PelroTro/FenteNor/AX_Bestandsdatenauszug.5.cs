@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
 
 
 namespace PelroTro.FenteNor
@@ -182,7 +183,7 @@ namespace PelroTro.FenteNor
                 ISimplePolygon[] nutzungsart = new SimplePolygon[1];
                 ISimplePolygon[] flurstPolys = nutzungsart; 
                 
-                if (flurstück.Overlaps((IAX_FM_BasisGeometrieobjekt)nutzungskandidat, out flurstPolys))
+                if (flurstück.Overlaps((IAX_FM_BasisGeometrieobjekt)nutzungskandidat, ref flurstPolys))
                 {
                     flurstück.möglicheNutzungsart.Add(nutzungskandidat.id, nutzungskandidat); 
                     

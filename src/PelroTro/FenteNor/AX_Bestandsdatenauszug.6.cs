@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using static PelroTro.VelbeTra.gml_;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 using NUnit.Framework;
 namespace PelroTro.FenteNor {
     #region Hauptblock

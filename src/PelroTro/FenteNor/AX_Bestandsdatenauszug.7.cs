@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 using NUnit.Framework;
 using NUnit.Framework.Internal;
 

@@ -5,6 +5,8 @@ using System.Xml;
 using System.Windows.Forms;
 using System.Globalization;
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
+using static PelroTro.FM_XmlBasis.gml_Object;
 
 using au = PelroTro.FM_XmlBasis.gml_Auszug;
 
@@ -13,7 +15,11 @@ namespace PelroTro.FenteNor
 {
    public sealed partial class AX_Bestandsdatenauszug : gml_Auszug, IAX_Bestandsdatenauszug
    {
-      public static string VorgabeKoordinatenSystem;
+      /// <summary>
+      /// The default coordinate system for geometry read without a srsName; one value shared with
+      /// gml_.VorgabeKoordinatenSystem.
+      /// </summary>
+      public static string VorgabeKoordinatenSystem { get { return gml_.VorgabeKoordinatenSystem; } set { gml_.VorgabeKoordinatenSystem = value; } }
       JumpTableReader JumpTableReader;
 
       IFeatureListe _AP_LTOs, _AP_PPOs, _AP_PTOs;
@@ -136,7 +142,7 @@ namespace PelroTro.FenteNor
          if (featureMember.ContainsKey(key)) return featureMember[key];
          return null;
       }
-      public bool LeseBestand(XmlReader xmlR, string fileName)
+      public override bool LeseBestand(XmlReader xmlR, string fileName)
       {
          FileName = fileName;
                  // Reset on every read so that a new extract's usages get assigned afresh.
@@ -169,9 +175,14 @@ namespace PelroTro.FenteNor
                     // false.
                     throw new FenteNorException(LogEventType.Error, xmlR.LocalName + " ist der falsche Nodename. AX_Bestandsdatenauszug erwartet");
             }
+            // Elements read together with their content (ReadInnerXml, ReadElementContentAs..., the
+            // attribute classes) leave the reader on the node after them, which is not read over.
+            bool weitergelesen = false;
             while (xmlR.EOF == false)
             {
-                xmlR.Read();
+                if (!weitergelesen)
+                    xmlR.Read();
+                weitergelesen = false;
                 nodenr++;
                 string localName = xmlR.LocalName;
                 if (xmlR.NodeType == XmlNodeType.Element)
@@ -181,18 +192,23 @@ namespace PelroTro.FenteNor
                         {
                             case "erlaeuterung":
                                 erlaeuterung.Text = xmlR.ReadInnerXml();
+                                weitergelesen = true;
                                 break;
                             case "erfolgreich":
                                 Erfolgreich = xmlR.ReadElementContentAsBoolean();
+                                weitergelesen = true;
                                 break;
                             case "antragsnummer":
                                 Antragsnummer = xmlR.ReadElementContentAsString();
+                                weitergelesen = true;
                                 break;
                             case "auftragsnummer":
                                 Auftragsnummer = xmlR.ReadElementContentAsString();
+                                weitergelesen = true;
                                 break;
                             case "allgemeineAngaben":
                                 allgemeineAngaben = new AX_K_Benutzungsergebnis(xmlR, "BEN");
+                                weitergelesen = true;
                                 break;
                             case "koordinatenangaben":
                                 var angaben = new AA_Koordinatenreferenzsystemangaben(xmlR, "CRS");
@@ -205,8 +221,8 @@ namespace PelroTro.FenteNor
                                     // This is static, so the standard crs also becomes the default
                                     // for geometry read afterwards, including by later instances
                                     // in the same process.
-                                    FM_XmlBasis.gml_.VorgabeKoordinatenSystem = angaben.crs;
-                              NAS_Utility.ReportMessages("LeseBestand", LogEventType.Information, "Vorgabecrs: " + FM_XmlBasis.gml_.VorgabeKoordinatenSystem);
+                                    VelbeTra.gml_.VorgabeKoordinatenSystem = angaben.crs;
+                              NAS_Utility.ReportMessages("LeseBestand", LogEventType.Information, "Vorgabecrs: " + VelbeTra.gml_.VorgabeKoordinatenSystem);
                         }
                                 break;
                             // Only LeseEnthaelt can turn the result to false; that ends the loop
@@ -217,6 +233,7 @@ namespace PelroTro.FenteNor
                                 break;
                             case "portionskennung": 
                                 Portionskennung = new AX_Portionskennung(xmlR, "PKG"); 
+                                weitergelesen = true;
                                 break;
                             // These elements are accepted and ignored; any other unknown name is
                             // only logged and reading goes on.
@@ -310,7 +327,7 @@ namespace PelroTro.FenteNor
          erlaeuterung = GetFM_NAS_StringAttribut("", "erlaeuterung", "ERL");
          _erfolgreich = GetFM_NAS_BooleanAttribut("false", "erfolgreich", "ERF");
          _antragsnummer = GetFM_NAS_StringAttribut("", "antragsnummer", "ANT");
-         _auftragsnummer = GetFM_NAS_StringAttribut("", "auftragsnummer", "ANT");
+         _auftragsnummer = GetFM_NAS_StringAttribut("", "auftragsnummer", "AUF");
          allgemeineAngaben = new AX_K_Benutzungsergebnis("BEN");
          allgemeineAngaben.xmlBezeichnung = "allgemeineAngaben";
          // The bounding box takes whatever default crs is set at construction, which may come from

@@ -1,6 +1,7 @@
 using System;
 using NUnit.Framework;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor
 {

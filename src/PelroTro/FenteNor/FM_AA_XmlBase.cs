@@ -1,6 +1,7 @@
 namespace PelroTro.FenteNor
 {
 	using PelroTro.VelbeTra;
+	using PelroTro.FM_XmlBasis;
 
 	/// <summary>
 	/// Base for AA output types; AusgabeArt is static and so is shared by every instance.

@@ -110,6 +110,15 @@ namespace PelroTro.FenteNor
             }
         }
 
+        /// <summary>
+        /// Reads the element again into this attribute, keeping its KurzBezeichnung (used for
+        /// updates).
+        /// </summary>
+        public void _Constructor(XmlReader xmlR)
+        {
+            _Constructor(xmlR, KurzBezeichnung);
+        }
+
         public FM_NAS_AttributBase(string text, string xmlBezeichnung, string kurzbezeichnung)
         {
             _Constructor(text, xmlBezeichnung, kurzbezeichnung);
@@ -230,5 +239,180 @@ namespace PelroTro.FenteNor
             }
         }
         #endregion
+
+        /// <summary> FM_NAS_Attribut mit<TESTS> </summary>   
+        internal class FM_NAS_Attribut : FM_NAS_AttributBase
+        {
+            /// <summary>
+            /// Concrete subclass so that the abstract base can be built in the tests.
+            /// </summary>
+            public FM_NAS_Attribut(XmlReader xmlR, string KurzBezeichnung) : base(xmlR, KurzBezeichnung) { }
+            public FM_NAS_Attribut(string Text, string xmlBezeichnung, string KurzBezeichnung)
+                                                                         : base(Text, xmlBezeichnung, KurzBezeichnung) { }
+            public string XmlBezeichnung1{ get { return xmlBezeichnung; } }
+
+
+            [NUnit.Framework.TestFixture]
+            public class FM_NAS_AttributBaseTests
+            
+            {   private FM_NAS_AttributBase.FM_NAS_Attribut FM_NAS_AttributBase;
+                private FM_NAS_AttributBase.FM_NAS_Attribut FM_NAS_AttributBase2;
+                private string Soll_xml, Soll_xml2;
+
+                public FM_NAS_AttributBaseTests(){ }
+                /// <summary>
+                /// The expected output has no prefix because the tests pass no nameSpace and
+                /// xmlBezeichnung holds only the local name.
+                /// </summary>
+                public void InitPureReader()
+                {
+                    string input = @"<gmd:FM_NAS_Attribut xmlns:gmd=""http://www.isotc211.org/2005/gmd"">Erhebung</gmd:FM_NAS_Attribut>" + "\r\n";
+                    FM_NAS_AttributBase = new FM_NAS_AttributBase.FM_NAS_Attribut(PelnoLix.CreateReader(input), "ATB");
+                    FM_NAS_AttributBase2 = null;
+                    Soll_xml = @"<FM_NAS_Attribut>Erhebung</FM_NAS_Attribut>" + "\r\n";
+                }
+                public void InitPureReaderLeerzeichen()
+                {
+                    // A single space is kept in _Text and written back between the tags even
+                    // though m_IsEmpty is true, because Write_XML tests the text before the flag.
+                    string input = @"<gmd:FM_NAS_Attribut xmlns:gmd=""http://www.isotc211.org/2005/gmd""> </gmd:FM_NAS_Attribut>" + "\r\n";
+                    FM_NAS_AttributBase = new FM_NAS_AttributBase.FM_NAS_Attribut(PelnoLix.CreateReader(input), "ATB");
+                    FM_NAS_AttributBase2 = null;
+                    Soll_xml = @"<FM_NAS_Attribut> </FM_NAS_Attribut>" + "\r\n";
+                }
+                public void InitPureReaderEmpty()
+                {
+                    string input = @"<gmd:FM_NAS_Attribut xmlns:gmd=""http://www.isotc211.org/2005/gmd"" />" + "\r\n";
+                    FM_NAS_AttributBase = new FM_NAS_AttributBase.FM_NAS_Attribut(PelnoLix.CreateReader(input), "ATB");
+                    FM_NAS_AttributBase2 = null;
+                    Soll_xml = @"<FM_NAS_Attribut />" + "\r\n";
+                }
+
+                [NUnit.Framework.Test]
+                public void ReaderTest()
+                {
+                    // No assertion; the test passes as long as reading to EOF throws nothing.
+                    string input = "<deco>\r\n<Attribut />\r\n</deco>";
+                    var reader = FMXmlReader.CreateReader(input);
+                    while (! reader.EOF)
+                        reader.Read();
+
+                }
+                public void InitConst()
+                {
+                    FM_NAS_AttributBase2 = new FM_NAS_AttributBase.FM_NAS_Attribut("Berechnung", "FM_NAS_Attribut2", "ABC");
+                    FM_NAS_AttributBase = null;
+                    Soll_xml2 = @"<FM_NAS_Attribut2>Berechnung</FM_NAS_Attribut2>" + "\r\n";
+                }
+
+                [NUnit.Framework.Test]
+                public void PureReader_Text_Erhebung()
+                {
+                    InitPureReader();
+                    NUnit.Framework.Assert.That(this.FM_NAS_AttributBase.Text, NUnit.Framework.Is.EqualTo("Erhebung"));
+                }
+                [NUnit.Framework.Test]
+                public void PureReader_KurzBezeichnung()
+                {
+                    InitPureReader();
+                    NUnit.Framework.Assert.That(this.FM_NAS_AttributBase.KurzBezeichnung, NUnit.Framework.Is.EqualTo("ATB"));
+                }
+                [NUnit.Framework.Test]
+                public void PureReader_Beschreibung()
+                {
+                    InitPureReader();
+                    NUnit.Framework.Assert.That(this.FM_NAS_AttributBase.Beschreibung, NUnit.Framework.Is.EqualTo("Erhebung"));
+                }
+                [NUnit.Framework.Test]
+                public void PureReader_xmlBezeichnung()
+                {
+                    InitPureReader();
+                    NUnit.Framework.Assert.That(this.FM_NAS_AttributBase.xmlBezeichnung, NUnit.Framework.Is.EqualTo("FM_NAS_Attribut"));
+                }
+                [NUnit.Framework.Test]
+                public void PureReader_Write_XML_xml_out()
+                {
+                    InitPureReader();
+                    StringBuilder xml_out = new StringBuilder();
+                    this.FM_NAS_AttributBase.Write_XML(xml_out, "");
+                    NUnit.Framework.Assert.That(xml_out.ToString(), NUnit.Framework.Is.EqualTo(Soll_xml));
+                }
+                [NUnit.Framework.Test]
+                public void PureReader_Write_XML_xml_out_2()
+                {
+                    InitPureReader();
+                    StringBuilder xml_out = new StringBuilder();
+                    // The int overload is expected to give two leading tabs, the same as passing
+                    // "\t\t".
+                    this.FM_NAS_AttributBase.Write_XML(xml_out, 2);
+                    NUnit.Framework.Assert.That(xml_out.ToString(), NUnit.Framework.Is.EqualTo("\t\t" + Soll_xml));
+                }
+                [NUnit.Framework.Test]
+                public void PureReaderEmpty_Write_XML_xml_out_2tabs()
+                {
+                    InitPureReaderEmpty();
+                    StringBuilder xml_out = new StringBuilder();
+                    this.FM_NAS_AttributBase.Write_XML(xml_out, "\t\t");
+                    NUnit.Framework.Assert.That(xml_out.ToString(), NUnit.Framework.Is.EqualTo("\t\t" + Soll_xml));
+                }
+                [NUnit.Framework.Test]
+                public void PureReaderLeerzeichen_Write_XML_xml_out()
+                {
+                    InitPureReaderLeerzeichen();
+                    StringBuilder xml_out = new StringBuilder();
+                    this.FM_NAS_AttributBase.Write_XML(xml_out, "");
+                    NUnit.Framework.Assert.That(xml_out.ToString(), NUnit.Framework.Is.EqualTo(Soll_xml));
+                }
+
+                [NUnit.Framework.Test]
+                public void Const_Text_Erhebung()
+                {
+                    InitConst();
+                    NUnit.Framework.Assert.That(FM_NAS_AttributBase2.Text, NUnit.Framework.Is.EqualTo("Berechnung"));
+                }
+                [NUnit.Framework.Test]
+                public void Const_KurzBezeichnung()
+                {
+                    InitConst();
+                    NUnit.Framework.Assert.That(FM_NAS_AttributBase2.KurzBezeichnung, NUnit.Framework.Is.EqualTo("ABC"));
+                }
+                [NUnit.Framework.Test]
+                public void Const_Beschreibung()
+                {
+                    InitConst();
+                    NUnit.Framework.Assert.That(FM_NAS_AttributBase2.Beschreibung, NUnit.Framework.Is.EqualTo("Berechnung"));
+                }
+                [NUnit.Framework.Test]
+                public void Const_xmlBezeichnung()
+                {
+                    InitConst();
+                    NUnit.Framework.Assert.That(FM_NAS_AttributBase2.XmlBezeichnung1, NUnit.Framework.Is.EqualTo("FM_NAS_Attribut2"));
+                }
+                [NUnit.Framework.Test]
+                public void Const_Write_XML_xml_out()
+                {
+                    InitConst();
+                    StringBuilder xml_out = new StringBuilder();
+                    FM_NAS_AttributBase2.Write_XML(xml_out, "");
+                    NUnit.Framework.Assert.That(xml_out.ToString(), NUnit.Framework.Is.EqualTo(Soll_xml2));
+                }
+                [NUnit.Framework.Test]
+                public void Const_Write_XML_xml_out_2()
+                {
+                    InitConst();
+                    StringBuilder xml_out = new StringBuilder();
+                    FM_NAS_AttributBase2.Write_XML(xml_out, 2);
+                    NUnit.Framework.Assert.That(xml_out.ToString(), NUnit.Framework.Is.EqualTo("\t\t" + Soll_xml2));
+                }
+                [NUnit.Framework.Test]
+                public void Const_Write_XML_xml_out_2tabs()
+                {
+                    InitConst();
+                    StringBuilder xml_out = new StringBuilder();
+                    FM_NAS_AttributBase2.Write_XML(xml_out, "\t\t");
+                    NUnit.Framework.Assert.That(xml_out.ToString(), NUnit.Framework.Is.EqualTo("\t\t" + Soll_xml2));
+                }
+            }
+        } //</TESTS>
     }
 }

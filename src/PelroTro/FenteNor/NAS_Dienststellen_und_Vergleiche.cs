@@ -12,6 +12,13 @@ namespace PelroTro.FenteNor
     }
 
     /// <summary>
+    /// The coded street names of a registry (no members of its own).
+    /// </summary>
+    public interface IAX_VerschluesselteLagebezeichnungen
+    {
+    }
+
+    /// <summary>
     /// Sorted by key. Add throws on a duplicate key.
     /// </summary>
     public class AX_VerschluesselteLagebezeichnungen : SortedList<string, IAX_VerschluesselteLagebezeichnung>, IAX_VerschluesselteLagebezeichnungen

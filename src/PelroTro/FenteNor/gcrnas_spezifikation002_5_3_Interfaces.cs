@@ -177,6 +177,7 @@ namespace PelroTro.FenteNor
         /// <summary> String im gewünschten Format </summary>
         /// <param name="Format">C# Formatstring z.b. F2 oder F3</param>
         string ToString(string Format);
+        void Write_XML(StringBuilder xml_out, string tabs, string format, string sNameSpace);
     }
 }
 namespace PelroTro.FenteNor

@@ -4,7 +4,7 @@ using System.Text;
 using System.IO.Compression;
 using System.Xml;
 
-namespace PelroTro.VelbeTra
+namespace PelroTro.FenteNor
 {
     /// <summary>
     /// Date attribute: the text from the base class is parsed into Wert, and only Wert is written

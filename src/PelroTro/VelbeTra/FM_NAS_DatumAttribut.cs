@@ -3,7 +3,7 @@ using System.Text;
 using System.Xml;
 using NUnit.Framework;
 
-namespace PelroTro.VelbeTra {
+namespace PelroTro.FenteNor {
     /// <summary>
     /// Date attribute that always writes year-month-day. Text, DateTime and XmlReader input are all
     /// handled by the base constructors.

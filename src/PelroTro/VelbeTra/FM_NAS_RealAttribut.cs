@@ -4,7 +4,7 @@ using System.Text;
 using System.IO.Compression;
 using System.Xml;
 
-namespace PelroTro.VelbeTra
+namespace PelroTro.FenteNor
 {
     /// <summary>
     /// Decimal attribute with an optional unit of measure; the unit decides the number of decimals
@@ -17,11 +17,9 @@ namespace PelroTro.VelbeTra
         public FM_NAS_RealAttribut(XmlReader xmlR, string kurzbezeichnung)
             : base(xmlR, kurzbezeichnung)
         {
-            // decimal.TryParse uses the current culture, and the dot is turned into a comma, so
-            // "-123.98" reads as -123.98 only under a culture with a comma decimal separator.
-            // Under a dot culture the comma is taken as a group separator and the value comes out
-            // wrong. When parsing fails Wert stays 0.
-            decimal.TryParse(this.Text.Replace('.', ','), out this._Wert);
+            // Parsed with the invariant culture, so "-123.98" reads as -123.98 whatever the
+            // machine's regional setting. When parsing fails Wert stays 0.
+            decimal.TryParse(this.Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out this._Wert);
             // Text is rebuilt from the parsed value, so it shows the unit's format: with m2, input
             // "1.5" becomes "1.50".
             this.Text = this.ToString();
