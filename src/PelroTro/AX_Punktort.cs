@@ -7,7 +7,7 @@ using PelroTro.FM_XmlBasis;
 namespace PelroTro
 {
     namespace FenteNor {
-        using static FM_XmlBasis.gml_;
+        using static VelbeTra.gml_;
 
 
         public abstract class AX_Punktort : AX_FM_BasisGeometrieobjekt
@@ -101,7 +101,7 @@ namespace PelroTro
 
             private void Initialize()
             {
-                Position = new adv_Position(GCR.SC13.gml_PositionType.Point);
+                Position = new adv_Position(gml_PositionType.Point);
                 Position.Besitzer = this;
 
                 kartendarstellung = gml_Object.GetFM_NAS_BooleanAttribut("true", "kartendarstellung", "KDS");
@@ -467,9 +467,9 @@ namespace PelroTro
             #region Write_XML
 
             /// <summary>
-            /// The four parts are written in a fixed sequence: base and istTeilVon, then position
-            /// with kartendarstellung and koordinatenstatus, then the check date and notes, then
-            /// quality details. Changing this sequence changes the element order in the output.
+            /// The four parts are written in a fixed sequence: base with istTeilVon and position, then
+            /// kartendarstellung and koordinatenstatus, then the check date and notes, then quality
+            /// details. Changing this sequence changes the element order in the output.
             /// </summary>
             public override void Write_XML(StringBuilder xml_out, string tabs)
             {
@@ -498,8 +498,8 @@ namespace PelroTro
 
             public void Write_XML2(StringBuilder xml_out, string tabs)
             {
-                Position.Write_XML(xml_out, tabs);
-
+                // The position itself is written by the base (AX_FM_BasisGeometrieobjekt) in
+                // Write_XML1.
                 if (kartendarstellung != null) { kartendarstellung.Write_XML(xml_out, tabs); }
                 // koordinatenstatus is only written when IsSchlüssel holds. The default key of
                 // four spaces comes from the parameterless AX_Koordinatenstatus_Punktort

@@ -723,7 +723,7 @@ namespace PelroTro.FenteNor
             return default(PPO_Signatur);
         }
         
-        public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
         {
             // Only key 5130 fills in text and signature; for any other key the passed object is
             // left as it came in.

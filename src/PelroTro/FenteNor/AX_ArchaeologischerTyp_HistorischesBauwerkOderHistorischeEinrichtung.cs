@@ -33,7 +33,7 @@ namespace PelroTro.FenteNor
         /// </summary>
         static AX_ArchaeologischerTyp_HistorischesBauwerkOderHistorischeEinrichtung()
         {
-            Liste = new FM_XmlBasis.FM_NAS_SchlüsselWerte_WerteListe(13);
+            Liste = new FM_NAS_SchlüsselWerte_WerteListe(13);
             // Codes are four-digit strings grouped by their leading digits, for example 1000 to
             // 1020 for graves and 1500 to 1520 for walls.
             Liste.Add("1000", "Grab", "'Grab' ist eine künstlich geschaffene Bestattungsstätte unter, auf oder über der Erdoberfläche.");

@@ -423,13 +423,13 @@ namespace PelroTro.FenteNor
 		}
 	}
 
-	public sealed class AX_Bahnhofskategorie_Bahnverkehrsanlage : FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_Bahnhofskategorie_Bahnverkehrsanlage : FM_NAS_SchlüsselWerte
 	{
 		static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 		static AX_Bahnhofskategorie_Bahnverkehrsanlage()
 		{
 			// The list size matches the three keys added below.
-			Liste = new FM_XmlBasis.FM_NAS_SchlüsselWerte_WerteListe(3);
+			Liste = new FM_NAS_SchlüsselWerte_WerteListe(3);
 			Liste.Add("1010", "Bahnhof", "'Bahnhof' ist eine Anlage im Netz der Schienenbahnen und der Seilbahnen (Bahnkategorie 'Schwebebahn') zur Abwicklung des Personen- und Güterverkehrs entsprechend der Angaben des Betreibers.");
 			Liste.Add("1020", "Haltestelle", "'Haltestelle' ist eine Anlage im Netz der Schienenbahnen und der Seilbahnen (Bahnkategorie 'Schwebebahn') zur Abwicklung des Personen- und Güterverkehrs entsprechend der Angaben des Betreibers.");
 			Liste.Add("1030", "Haltepunkt", "'Haltepunkt' ist eine Anlage im Netz der Schienenbahnen und der Seilbahnen (Bahnkategorie 'Schwebebahn') zur Abwicklung des Personen- und Güterverkehrs entsprechend der Angaben des Betreibers.");
@@ -446,13 +446,13 @@ namespace PelroTro.FenteNor
 		}
 	}
 
-	public sealed class AX_Zustand_Bahnverkehrsanlage : FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_Zustand_Bahnverkehrsanlage : FM_NAS_SchlüsselWerte
 	{
 		static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 		static AX_Zustand_Bahnverkehrsanlage()
 		{
 			// The list size matches the two keys added below.
-			Liste = new FM_XmlBasis.FM_NAS_SchlüsselWerte_WerteListe(2);
+			Liste = new FM_NAS_SchlüsselWerte_WerteListe(2);
 			Liste.Add("2100", "Außer Betrieb, stillgelegt, verlassen", "'Außer Betrieb, stillgelegt, verlassen' bedeutet, dass sich die Bahnverkehrsanlage nicht mehr in regelmäßiger, der Bestimmung entsprechenden Nutzung befindet.");
 			Liste.Add("4000", "Im Bau", "'Im Bau' bedeutet, dass die Bahnverkehrsanlage noch nicht fertiggestellt ist.");
 		}

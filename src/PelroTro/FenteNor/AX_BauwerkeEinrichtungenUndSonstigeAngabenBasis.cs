@@ -101,7 +101,7 @@ namespace PelroTro.FenteNor
 
 	// 6. ergebnisDerUeberpruefung: AX_ErgebnisDerUeberpruefung_BauwerkeEinrichtungenUndSonstigeAngaben
 	//Wertearten
-	public sealed class AX_ErgebnisDerUeberpruefung_BauwerkeEinrichtungenUndSonstigeAngaben : FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_ErgebnisDerUeberpruefung_BauwerkeEinrichtungenUndSonstigeAngaben : FM_NAS_SchlüsselWerte
 	{
 		/// <summary>
 		/// One shared key list serves every instance; the static constructor fills it once.
@@ -109,7 +109,7 @@ namespace PelroTro.FenteNor
 		static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 		static AX_ErgebnisDerUeberpruefung_BauwerkeEinrichtungenUndSonstigeAngaben()
 		{
-			Liste = FM_XmlBasis.FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+			Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
 			Liste.Add("1000", "Fehlerkorrektur", "'Fehlerkorrektur' beschreibt dass eine Anpassung durchgeführt wurde, obwohl in der Realwelt keine tatsächliche Änderung stattgefunden hat.");
 			Liste.Add("2000", "Bestätigung des Ist-Zustandes", "'Bestätigung des Ist-Zustandes' beschreibt, dass das Objekt zum Zeitpunkt einer Überprüfung als zutreffend ermittelt wurde.");
 			Liste.Add("3000", "Erfassung eines neuen Objektes", "'Erfassung eines neuen Objektes' beschreibt, dass eine tatsächliche Änderung in der Realwelt zur Neubildung des Objektes geführt hat. Das bedeutet, dass eine fachliche 2Änderung auf Ebene der Objekt- und/oder Attributart stattfand.");

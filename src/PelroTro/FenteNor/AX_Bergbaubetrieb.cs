@@ -41,8 +41,8 @@ namespace PelroTro.FenteNor
 			zustand = new AX_Zustand_Bergbaubetrieb();
 
 			// Short codes AGT and NAM lead to the label methods below.
-			m_JumpTablePto.Add("AGT", new Action<PTO_Signatur>(GetPtoSignatur_AGT));
-			m_JumpTablePto.Add("NAM", new Action<PTO_Signatur>(GetPtoSignatur_NAM));
+			m_JumpTablePto.Add("AGT", new PtoAktion(GetPtoSignatur_AGT));
+			m_JumpTablePto.Add("NAM", new PtoAktion(GetPtoSignatur_NAM));
 		}
 
 		/// <summary>
@@ -320,7 +320,7 @@ namespace PelroTro.FenteNor
 		/// Signature 4140 with label "Bergbau". Key 4140 appends "(description)" directly, and 9999
 		/// keeps "Bergbau".
 		/// </summary>
-		public void GetPtoSignatur_AGT(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_AGT(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4140";
 			_PtoSignatur.Schriftinhalt = "Bergbau";
@@ -346,7 +346,7 @@ namespace PelroTro.FenteNor
 		/// <summary>
 		/// Signature 4141. Without a name, the Schriftinhalt passed in stays unchanged.
 		/// </summary>
-		public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4141";
 			if (this.name != null)

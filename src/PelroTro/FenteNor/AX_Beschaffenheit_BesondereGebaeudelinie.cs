@@ -1,6 +1,6 @@
 namespace PelroTro.FenteNor
 {
-    public sealed class AX_Beschaffenheit_BesondereGebaeudelinie : FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Beschaffenheit_BesondereGebaeudelinie : FM_NAS_SchlüsselWerte
     {
         /// <summary>
         /// Code list shared by all instances, filled once by the static constructor.
@@ -9,7 +9,7 @@ namespace PelroTro.FenteNor
 
         static AX_Beschaffenheit_BesondereGebaeudelinie()
         {
-            Liste = FM_XmlBasis.FM_NAS_SchlüsselWerte.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+            Liste = FM_NAS_SchlüsselWerte.CreateIFM_NAS_SchlüsselWerte_WerteListe();
             Liste.Add("1000", "Offene Gebäudelinie");
             Liste.Add("2100", "Unverputzt");
             Liste.Add("2200", "Verputzt");

@@ -1,6 +1,7 @@
 using System.Text;
 using System.Xml;
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

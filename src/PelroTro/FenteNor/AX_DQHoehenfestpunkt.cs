@@ -1,5 +1,6 @@
 using System.Xml;
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

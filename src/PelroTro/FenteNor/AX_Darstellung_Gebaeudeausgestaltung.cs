@@ -1,6 +1,6 @@
 namespace PelroTro.FenteNor
 {
-    public sealed class AX_Darstellung_Gebaeudeausgestaltung : FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Darstellung_Gebaeudeausgestaltung : FM_NAS_SchlüsselWerte
     {
         private static IFM_NAS_SchlüsselWerte_WerteListe Liste;
         /// <summary>
@@ -10,7 +10,7 @@ namespace PelroTro.FenteNor
         /// </summary>
         static AX_Darstellung_Gebaeudeausgestaltung()
         {
-            Liste = new FM_XmlBasis.FM_NAS_SchlüsselWerte_WerteListe(15);
+            Liste = new FM_NAS_SchlüsselWerte_WerteListe(15);
             Liste.Add("0251", "Topographische Begrenzungslinie");
             Liste.Add("0252", "Überdeckte topographische Begrenzungslinie");
             Liste.Add("1011", "Hochhausbegrenzungslinie");

@@ -345,7 +345,7 @@ namespace PelroTro.FenteNor
                 pposig.Signatur = "RP" + pposig.Signatur;
             return pposig;
         }
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // Text symbol 4208 is set even when there is no name. In that case the text content
             // stays as it was.

@@ -27,8 +27,8 @@ namespace PelroTro.FenteNor
             oberflaechenmaterial = new AX_Oberflaechenmaterial_Strasse();
             
 		    // Only function and lane-count labels are available for this object.
-		    m_JumpTablePto.Add("FKT", new Action<PTO_Signatur>(GetPtoSignatur_FKT));
-		    m_JumpTablePto.Add("FSZ", new Action<PTO_Signatur>(GetPtoSignatur_FSZ));
+		    m_JumpTablePto.Add("FKT", new PtoAktion(GetPtoSignatur_FKT));
+		    m_JumpTablePto.Add("FSZ", new PtoAktion(GetPtoSignatur_FSZ));
        }
         
         /// <summary>
@@ -255,7 +255,7 @@ namespace PelroTro.FenteNor
             PPO_Signatur erg = new PPO_Signatur();
             return erg;
         }
-        public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
         {
             if (funktion.Valid)
             {
@@ -268,7 +268,7 @@ namespace PelroTro.FenteNor
                 }
             }
         }
-        public void GetPtoSignatur_FSZ(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FSZ(ref PTO_Signatur _PtoSignatur)
         {
             // Without a lane count the signature is left untouched.
             if (anzahlDerFahrstreifen != null)

@@ -377,7 +377,7 @@ namespace PelroTro.FenteNor
         }
 
         //  Signaturen in den PTO-Layern-------------------------------------------------------------------
-        public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
         {
             // When funktion has no key, the passed signature is left unchanged.
             if (funktion.IsSchlüssel)
@@ -401,7 +401,7 @@ namespace PelroTro.FenteNor
             }
         }
 
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // The signature number is set even without a name. In that case Schriftinhalt keeps
             // whatever value it had.

@@ -316,7 +316,7 @@ namespace PelroTro.FenteNor
             return _PpoSignatur;
         }
 
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // 4200 is set even when there is no name, and the text is filled only when both name
             // and its LageBezeichnung are non-null.

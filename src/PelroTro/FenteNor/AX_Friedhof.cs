@@ -214,7 +214,7 @@ namespace PelroTro.FenteNor
             return _PpoSignatur;
         }
 
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // With a name, signature 4141 carries the name. Without one, this falls back to the
             // same word and signature 4140 as GetPtoSignatur_Friedhof.
@@ -230,7 +230,7 @@ namespace PelroTro.FenteNor
             }
         }
 
-        public void GetPtoSignatur_Friedhof(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_Friedhof(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Schriftinhalt = "Friedhof";
             _PtoSignatur.Signatur = "4140"; // Friedhof

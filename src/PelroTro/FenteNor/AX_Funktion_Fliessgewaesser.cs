@@ -6,7 +6,7 @@ namespace PelroTro.FenteNor
     /// Function code list for flowing waters; its keys drive both regional key mappings and the
     /// canal symbol choice in AX_Fliessgewaesser.
     /// </summary>
-    public sealed class AX_Funktion_Fliessgewaesser : PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Funktion_Fliessgewaesser : FM_NAS_SchlüsselWerte
     {
         private static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 

@@ -151,6 +151,11 @@ namespace PelroTro.FenteNor
 
         private IFM_NAS_StringAttribut name;
 
+        public override string Name
+        {
+            get { return name != null ? name.Text : null; }
+        }
+
         private AX_Nutzung_Gebaeude nutzung;
 
         private AX_Bauweise_Gebaeude bauweise;

@@ -88,6 +88,9 @@ namespace PelroTro.FenteNor
         /// </summary>
         public String QAG { get { return qualitaetsangaben.herkunft.QAG; } set { qualitaetsangaben.herkunft.QAG = value; } }
 
+        /// <summary> Name des Gebäudes (IAX_GebaeudeBauwerk). </summary>
+        public abstract string Name { get; }
+
 
         /// <summary>
         /// Writes the core building attributes one tab deeper than the given indentation. Optional

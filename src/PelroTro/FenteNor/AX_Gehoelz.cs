@@ -242,7 +242,7 @@ namespace PelroTro.FenteNor
             return _PpoSignatur;
         }
 
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // 4209 is set even without a name, and the text is filled only when name is present.
             _PtoSignatur.Signatur = "4209"; // Gehölz

@@ -37,7 +37,7 @@ namespace PelroTro.FenteNor {
             hydrologischesMerkmal = new AX_HydrologischesMerkmal_Gewaesserachse();
             funktion = new AX_Funktion_Gewaesserachse();
             zustand = new AX_Zustand_Gewaesserachse();
-            m_JumpTablePto.Add("FKT", new Action<PTO_Signatur>(GetPtoSignatur_FKT));
+            m_JumpTablePto.Add("FKT", new PtoAktion(GetPtoSignatur_FKT));
         }
         
         public AX_Gewaesserachse(XmlReader xmlR) 
@@ -52,7 +52,7 @@ namespace PelroTro.FenteNor {
         public override void AnalyseXML(System.Xml.XmlReader xmlR) {
             switch (xmlR.LocalName) {
                 case "breiteDesGewaessers":
-                    this.breiteDesGewaessers = PelroTro.VelbeTra.gml_Object.GetFM_NAS_IntegerAttribut(xmlR, "BRG");
+                    this.breiteDesGewaessers = PelroTro.FM_XmlBasis.gml_Object.GetFM_NAS_IntegerAttribut(xmlR, "BRG");
                     _AlleAttribute.Add(this.breiteDesGewaessers);
                     break;
                 case "hydrologischesMerkmal":
@@ -70,7 +70,7 @@ namespace PelroTro.FenteNor {
                     _AlleAttribute.Add(this.zustand);
                     break;
                 case "fliessrichtung":
-                    this.fliessrichtung = PelroTro.VelbeTra.gml_Object.GetFM_NAS_BooleanAttribut(xmlR, "FLR");
+                    this.fliessrichtung = PelroTro.FM_XmlBasis.gml_Object.GetFM_NAS_BooleanAttribut(xmlR, "FLR");
                     _AlleAttribute.Add(this.fliessrichtung);
                     break;
                 default:
@@ -255,7 +255,7 @@ namespace PelroTro.FenteNor {
         /// Only funktion 5130 sets a label. It uses that key's description as text and signature
         /// 4100. For any other case the passed signature is left untouched.
         /// </summary>
-        public void GetPtoSignatur_FKT (PTO_Signatur _PtoSignatur) {
+        public void GetPtoSignatur_FKT (ref PTO_Signatur _PtoSignatur) {
             if (this.funktion.Valid) {
                 if (this.funktion.Schlüssel == "5130") {
                     _PtoSignatur.Schriftinhalt = this.funktion.Beschreibung;

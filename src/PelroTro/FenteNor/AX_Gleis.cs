@@ -254,7 +254,7 @@ namespace PelroTro.FenteNor
 
 		}
 		
-		public override PelroTro.FM_XmlBasis.PPO_Signatur GetPpoSignatur(string art)
+		public override PPO_Signatur GetPpoSignatur(string art)
 		{
 			PPO_Signatur ret = new PPO_Signatur();
 
@@ -277,7 +277,7 @@ namespace PelroTro.FenteNor
 		/// The label signature is 4107 for every art; only NAM fills in text, and any other art is
 		/// passed to ReportGetPtosignatur.
 		/// </summary>
-		public override PelroTro.FM_XmlBasis.PTO_Signatur GetPtoSignatur(string art)
+		public override PTO_Signatur GetPtoSignatur(string art)
 		{
 			PTO_Signatur ret = new PTO_Signatur();
 			

@@ -261,7 +261,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Pto-Signatur Halde_LGT
         /// </summary>
-        public void GetPtoSignatur_Halde_LGT(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_Halde_LGT(ref PTO_Signatur _PtoSignatur)
         {
             // The label always begins with "Halde". For a valid lagergut other than "9999" it
             // becomes "Halde\n(" + Beschreibung + ")". "\\n" is a literal backslash followed by n,
@@ -279,7 +279,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Pto-Signatur NAM
         /// </summary>
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // Signatur is set even without a name, and Schriftinhalt is then left unchanged.
             _PtoSignatur.Signatur = "4141";

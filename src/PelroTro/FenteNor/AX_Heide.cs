@@ -193,7 +193,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Pto-Signatur NAM
         /// </summary>
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // Signatur is set even without a name. Schriftinhalt is then left as the caller passed
             // it.

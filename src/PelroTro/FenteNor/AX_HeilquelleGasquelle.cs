@@ -145,7 +145,7 @@ namespace PelroTro.FenteNor
 		/// ART gives the short label "Hqu" or "Gqu" for valid keys, NAM the name text if present,
 		/// and unknown arts are reported with the 4070 fallback.
 		/// </summary>
-		public override PelroTro.FM_XmlBasis.PTO_Signatur GetPtoSignatur(string art)
+		public override PTO_Signatur GetPtoSignatur(string art)
 		{
 			PTO_Signatur ret = new PTO_Signatur();
 			
@@ -187,7 +187,7 @@ namespace PelroTro.FenteNor
 		/// Reuses the art parameter to hold the attribute key; an invalid key becomes "0000" and
 		/// yields no signature.
 		/// </summary>
-		public override PelroTro.FM_XmlBasis.PPO_Signatur GetPpoSignatur(string art)
+		public override PPO_Signatur GetPpoSignatur(string art)
 		{
 			PPO_Signatur ret = new PPO_Signatur();
 			

@@ -199,7 +199,7 @@ namespace PelroTro.FenteNor
 		/// ATP labels use either fixed text or the key's plain-text meaning; an ATP with an invalid
 		/// key leaves the text and signature unset.
 		/// </summary>
-		public override PelroTro.FM_XmlBasis.PTO_Signatur GetPtoSignatur(string art)
+		public override PTO_Signatur GetPtoSignatur(string art)
 		{
 			PTO_Signatur ret = new PTO_Signatur();
 
@@ -287,7 +287,7 @@ namespace PelroTro.FenteNor
 		/// Only ATP with keys 1010, 1020 or 1300 gets a point symbol, the same numbers
 		/// GetPosSignatur uses for these keys.
 		/// </summary>
-		public override PelroTro.FM_XmlBasis.PPO_Signatur GetPpoSignatur(string art)
+		public override PPO_Signatur GetPpoSignatur(string art)
 		{
 			PPO_Signatur ret = new PPO_Signatur();
 			

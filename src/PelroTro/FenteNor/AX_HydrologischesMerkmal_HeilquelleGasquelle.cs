@@ -6,7 +6,7 @@ namespace PelroTro.FenteNor
 	/// Key list for whether a spring flows constantly; it is read and written but not used for any
 	/// symbol choice.
 	/// </summary>
-	public sealed class AX_HydrologischesMerkmal_HeilquelleGasquelle : PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_HydrologischesMerkmal_HeilquelleGasquelle : FM_NAS_SchlüsselWerte
 	{
 		static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 		static AX_HydrologischesMerkmal_HeilquelleGasquelle()

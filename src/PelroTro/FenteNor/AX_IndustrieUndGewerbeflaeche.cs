@@ -586,7 +586,7 @@ namespace PelroTro.FenteNor
 		/// The symbol is always "4140". The label is set only for a valid funktion, with
 		/// primaerenergie added in parentheses when valid.
 		/// </summary>
-		public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4140";
 			if (funktion.Valid)
@@ -602,7 +602,7 @@ namespace PelroTro.FenteNor
 			}
 		}
 
-		public void GetPtoSignatur_FGT(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_FGT(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4140";
 			if (foerdergut.Valid)
@@ -611,7 +611,7 @@ namespace PelroTro.FenteNor
 			}
 		}
 
-		public void GetPtoSignatur_PEG(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_PEG(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4140";
 			if (primaerenergie.Valid)
@@ -624,7 +624,7 @@ namespace PelroTro.FenteNor
 		/// Uses symbol "4141", unlike the other label handlers. The label text is left untouched
 		/// when name is null.
 		/// </summary>
-		public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4141";
 			if (name != null)

@@ -17,7 +17,9 @@ namespace PelroTro.FenteNor
         public List<AX_LI_ProcessStep_MitDatenerhebung> processStep { get; set; }
 
         public AX_LI_Lineage_MitDatenerhebung()
-        { }
+        {
+            Initialize();
+        }
 
         public AX_LI_Lineage_MitDatenerhebung(XmlReader xmlR, string kurzbezeichnung)
             : base(xmlR, kurzbezeichnung)

@@ -3,6 +3,7 @@ using System.Text;
 using System.Xml;
 using NUnit.Framework;
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
 
 namespace PelroTro.FenteNor
 {
@@ -10,7 +11,7 @@ namespace PelroTro.FenteNor
     /// One gmd:processStep entry of a lineage: the description, date, responsible organisation and
     /// source of a single process step, each optional and null when absent from the input.
     /// </summary>
-    public sealed class AX_LI_ProcessStep_MitDatenerhebung : FM_NAS_AttributBase
+    public class AX_LI_ProcessStep_MitDatenerhebung : FM_NAS_AttributBase
     {
         public AX_LI_ProcessStep_MitDatenerhebung_Description description;
         public FM_NAS_DatumAttribut dateTime;

@@ -357,7 +357,7 @@ namespace PelroTro.FenteNor
 		}
 		#endregion
 
-		public void GetPtoSignatur_VEG(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_VEG(ref PTO_Signatur _PtoSignatur)
 		{
 			// "4100" is the text symbol for the vegetation description. The text content is set
 			// only when the feature is valid.
@@ -368,7 +368,7 @@ namespace PelroTro.FenteNor
 			}
 		}
 
-		public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4208";
 			if (name != null)

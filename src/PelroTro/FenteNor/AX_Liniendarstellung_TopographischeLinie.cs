@@ -1,6 +1,6 @@
 namespace PelroTro.FenteNor
 {
-    public sealed class AX_Liniendarstellung_TopographischeLinie : FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Liniendarstellung_TopographischeLinie : FM_NAS_SchlüsselWerte
     {
         private static IFM_NAS_SchlüsselWerte_WerteListe Liste;
         /// <summary>
@@ -9,7 +9,7 @@ namespace PelroTro.FenteNor
         /// </summary>
         static AX_Liniendarstellung_TopographischeLinie()
         {
-            Liste = FM_XmlBasis.FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+            Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
             Liste.Add("1000", "Durchgezogen");
             Liste.Add("2000", "Lang gestrichelt");
             Liste.Add("3000", "Kurz gestrichelt\t");

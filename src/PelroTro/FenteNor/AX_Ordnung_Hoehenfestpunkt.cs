@@ -4,7 +4,7 @@ namespace PelroTro.FenteNor
     /// Key list for the order of height control points, each four-digit code mapped to its
     /// description.
     /// </summary>
-    public sealed class AX_Ordnung_Hoehenfestpunkt : FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Ordnung_Hoehenfestpunkt : FM_NAS_SchlüsselWerte
     {
         private static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 
@@ -12,7 +12,7 @@ namespace PelroTro.FenteNor
         {
             // The list is built once per type in the static constructor and shared by every
             // instance through InterneListe.
-            Liste = FM_XmlBasis.FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+            Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
 
             Liste.Add("1000", "NivP(1) - Haupthöhenpunkt, Zwischenlinienpunkt 1.Ordnung");
             Liste.Add("1001", "NivP(1) - Netzverdichtung GPS (Niedersachsen)");

@@ -644,7 +644,7 @@ namespace PelroTro.FenteNor
         /// passed in. With a valid code, Signatur is 4140 and the text is the code description,
         /// except for the overrides below.
         /// </summary>
-        public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
         {
             if (funktion.Valid)
             {
@@ -682,7 +682,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Signatur is set to 4141 even when name is null; the text is then left unchanged.
         /// </summary>
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "4141";
             if (name != null)

@@ -31,11 +31,11 @@ namespace PelroTro.FenteNor
 
 		    // Maps each label type to the method that fills its symbol and text; a type missing
 		    // here has no label method.
-		    m_JumpTablePto.Add("ADF", new Action<PTO_Signatur>(GetPtoSignatur_ADF));
-		    m_JumpTablePto.Add("BEZ", new Action<PTO_Signatur>(GetPtoSignatur_BEZ));
-		    m_JumpTablePto.Add("NAM", new Action<PTO_Signatur>(GetPtoSignatur_NAM));
-		    m_JumpTablePto.Add("ZNM", new Action<PTO_Signatur>(GetPtoSignatur_ZNM));
-		    m_JumpTablePto.Add("FreierText", new Action<PTO_Signatur>(GetPtoSignatur_FreierText));            
+		    m_JumpTablePto.Add("ADF", new PtoAktion(GetPtoSignatur_ADF));
+		    m_JumpTablePto.Add("BEZ", new PtoAktion(GetPtoSignatur_BEZ));
+		    m_JumpTablePto.Add("NAM", new PtoAktion(GetPtoSignatur_NAM));
+		    m_JumpTablePto.Add("ZNM", new PtoAktion(GetPtoSignatur_ZNM));
+		    m_JumpTablePto.Add("FreierText", new PtoAktion(GetPtoSignatur_FreierText));            
         }
         
         /// <summary>
@@ -133,7 +133,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Without a separation code the label falls back to a fixed text.
         /// </summary>
-        public void GetPtoSignatur_ADF(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_ADF(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "7861";
             if (fahrbahntrennung.IsSchlüssel)
@@ -141,26 +141,26 @@ namespace PelroTro.FenteNor
             else
                 _PtoSignatur.Schriftinhalt = "Wasserschutzgebiet";
         }
-        public void GetPtoSignatur_BEZ(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_BEZ(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "4144";
             // With no designation read, the label text stays as it was on the passed signature.
             if(bezeichnung != null)
             	_PtoSignatur.Schriftinhalt = bezeichnung.Text;
         }
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "4144";
             if(name != null)
             _PtoSignatur.Schriftinhalt = name.Text;
         }
-        public void GetPtoSignatur_ZNM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_ZNM(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "4144";
             if(zweitname != null)
             _PtoSignatur.Schriftinhalt = zweitname.Text;
         }
-        public void GetPtoSignatur_FreierText(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FreierText(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "4070";
         }

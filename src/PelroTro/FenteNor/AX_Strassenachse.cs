@@ -53,8 +53,8 @@ namespace PelroTro.FenteNor
 
             // Registers the text symbol handlers by short code. Initialize runs once per instance,
             // so each key is added only once.
-            m_JumpTablePto.Add("FKT", new Action<PTO_Signatur>(GetPtoSignatur_FKT));
-            m_JumpTablePto.Add("FSZ", new Action<PTO_Signatur>(GetPtoSignatur_FSZ));
+            m_JumpTablePto.Add("FKT", new PtoAktion(GetPtoSignatur_FKT));
+            m_JumpTablePto.Add("FSZ", new PtoAktion(GetPtoSignatur_FSZ));
         }
 
         public AX_Strassenachse(XmlReader xmlR) : this(false)
@@ -330,7 +330,7 @@ namespace PelroTro.FenteNor
         /// Only function 5130 produces a label, using symbol 4100 and the function description as
         /// text. For other keys the target stays unchanged.
         /// </summary>
-        public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
         {
             if (funktion.Valid)
             {
@@ -348,7 +348,7 @@ namespace PelroTro.FenteNor
         /// The lane count is written as label text with symbol 4141, and nothing is written when no
         /// count was read.
         /// </summary>
-        public void GetPtoSignatur_FSZ(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FSZ(ref PTO_Signatur _PtoSignatur)
         {
             if (anzahlDerFahrstreifen != null)
             {

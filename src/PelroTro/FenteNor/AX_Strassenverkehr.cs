@@ -316,7 +316,7 @@ namespace PelroTro.FenteNor
         ///<summary>Prüft, ob das PTO-Element am AX_Objekt in diesem Layer gezeichnet werden soll.</summary>
         ///<param name="_PtoSignatur">PTO_Signatur mit ermitteltem Position, Inhalt und Schriftrichtung</param>
         ///<remarks>setzt Schriftinhalt und Signatur nur bei der Fußgängerzone</remarks>
-        public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
         {
            // Only the pedestrian zone, 5130, gets a text and symbol 4100; for all other functions
            // the passed object stays unchanged.
@@ -332,7 +332,7 @@ namespace PelroTro.FenteNor
 
         
         /// <summary>PTO_Signatur für den Zweitnamen</summary>
-        public void GetPtoSignatur_ZNM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_ZNM(ref PTO_Signatur _PtoSignatur)
         {
 
             // Without zweitname the PTO signature is left untouched.

@@ -13,7 +13,7 @@ namespace PelroTro.FenteNor
     /// Definition:
     ///Verkehrsanlagen als Grundlage für die verkehrliche Nutzung.
     /// </summary>
-    public sealed class AX_Strassenverkehrsanlage : PelroTro.FM_XmlBasis.AX_BauwerkeEinrichtungenUndSonstigeAngabenMitEigenenPräsentationsregeln, IAX_Strassenverkehrsanlage
+    public sealed class AX_Strassenverkehrsanlage : AX_BauwerkeEinrichtungenUndSonstigeAngabenMitEigenenPräsentationsregeln, IAX_Strassenverkehrsanlage
     {
         #region Eigenschaften
         /// <summary>
@@ -140,7 +140,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Signaturen für Flächen
         /// </summary>
-        public override PelroTro.FM_XmlBasis.SOLDEVAN_SignaturNummern PosSignatur
+        public override SOLDEVAN_SignaturNummern PosSignatur
         {
             get
             {
@@ -304,7 +304,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// FM_NAS_SchlüsselWerte mit Initialisierung der Schlüsselwert
     /// </summary>
-    public sealed class AX_Art_Strassenverkehrsanlage : PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Art_Strassenverkehrsanlage : FM_NAS_SchlüsselWerte
     {
         /// <summary>
         /// Liste für diesen Schlüsselwertattribut , muss statisch sein, weil sie mehrmals verwendet wird.

@@ -183,7 +183,7 @@ namespace PelroTro.FenteNor
         ///<summary>Prüft, ob das PTO-Element am AX_Objekt in diesem Layer gezeichnet werden soll.</summary>
         ///<param name="_PtoSignatur">PTO_Signatur mit ermitteltem Position, Inhalt und Schriftrichtung</param>
         ///<remarks>setzt die Signatur und, falls vorhanden, den Namen als Schriftinhalt</remarks>
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // The symbol is set even without a name, so the PTO element gets symbol 4209 with its
             // text unchanged.

@@ -418,7 +418,7 @@ namespace PelroTro.FenteNor
 		/// <summary>
 		/// Label-Abruf mittels JumpTable.
 		/// </summary>
-		public void GetPtoSignatur_AGT(PTO_Signatur _PtoSignatur) {
+		public void GetPtoSignatur_AGT(ref PTO_Signatur _PtoSignatur) {
 			_PtoSignatur.Signatur = "4140";
 			// The symbol number is set even without a valid Abbaugut. In that case the text stays
 			// as it was. Otherwise the label is the description in parentheses.
@@ -429,7 +429,7 @@ namespace PelroTro.FenteNor
 		/// <summary>
 		/// Label-Abruf mittels JumpTable.
 		/// </summary>
-		public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur) {
+		public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur) {
 			_PtoSignatur.Signatur = "4141";
 			if(name != null) {
 				_PtoSignatur.Schriftinhalt = name;

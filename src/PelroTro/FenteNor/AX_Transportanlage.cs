@@ -133,7 +133,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Signaturen für Flächen
         /// </summary>
-        public override PelroTro.FM_XmlBasis.SOLDEVAN_SignaturNummern PosSignatur
+        public override SOLDEVAN_SignaturNummern PosSignatur
         {
             get
             {
@@ -307,7 +307,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// FM_NAS_SchlüsselWerte mit Initialisierung der Schlüsselwert
     /// </summary>
-    public sealed class AX_Bauwerksfunktion_Transportanlage : PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Bauwerksfunktion_Transportanlage : FM_NAS_SchlüsselWerte
     {
         private static IFM_NAS_SchlüsselWerte_WerteListe Liste;
         static AX_Bauwerksfunktion_Transportanlage()
@@ -328,7 +328,7 @@ namespace PelroTro.FenteNor
     }
     #endregion
     #region AX_Produkt_Transportanlage
-    public sealed class AX_Produkt_Transportanlage : PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Produkt_Transportanlage : FM_NAS_SchlüsselWerte
     {
         private static IFM_NAS_SchlüsselWerte_WerteListe Liste;
         static AX_Produkt_Transportanlage()
@@ -355,7 +355,7 @@ namespace PelroTro.FenteNor
     }
     #endregion
     #region AX_LageZurErdoberflaeche_Transportanlage
-    public sealed class AX_LageZurErdoberflaeche_Transportanlage : PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_LageZurErdoberflaeche_Transportanlage : FM_NAS_SchlüsselWerte
     {
         private static IFM_NAS_SchlüsselWerte_WerteListe Liste;
         static AX_LageZurErdoberflaeche_Transportanlage()

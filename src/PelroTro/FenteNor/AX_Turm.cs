@@ -172,7 +172,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Signaturen für Flächen
         /// </summary>
-        public override PelroTro.FM_XmlBasis.SOLDEVAN_SignaturNummern PosSignatur
+        public override SOLDEVAN_SignaturNummern PosSignatur
         {
             get
             {
@@ -353,7 +353,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// FM_NAS_SchlüsselWerte mit Initialisierung der Schlüsselwert
     /// </summary>
-    public sealed class AX_Bauwerksfunktion_Turm : PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class AX_Bauwerksfunktion_Turm : FM_NAS_SchlüsselWerte
     {
         /// <summary>
         /// Liste für diesen Schlüsselwertattribut , muss statisch sein, weil sie mehrmals verwendet wird.

@@ -472,7 +472,7 @@ namespace PelroTro.FenteNor
             return PpoSignatur;
         }
 
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // The signature is always 4150. Schriftinhalt is set only when a name was read;
             // otherwise the passed object keeps its text.

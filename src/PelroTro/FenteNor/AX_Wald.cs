@@ -309,7 +309,7 @@ namespace PelroTro.FenteNor
                             break;
                         default:
                             // The message reads "43002 Pos-VEG: <key> !".
-                            Code_NewEA.NAS_Utility.ReportErrorMessages(this.Objektart + " Pos-VEG: " + vegetationsmerkmal.Schlüssel + " !");
+                            NAS_Utility.ReportErrorMessages(this.Objektart + " Pos-VEG: " + vegetationsmerkmal.Schlüssel + " !");
                             FlScNumbers.FlächenSignaturName = "1414";
                             FlScNumbers.LinienSignaturName = "2517";
                             break;
@@ -388,7 +388,7 @@ namespace PelroTro.FenteNor
             return PpoSignatur;
         }
 
-        public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
         {
             // The signature is always 4208. Schriftinhalt is set only when a name was read.
             _PtoSignatur.Signatur = "4208";

@@ -361,7 +361,7 @@ namespace PelroTro.FenteNor
 			return test;
 		}
 
-		public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
 		{
 			if (funktion.Valid)
 			{
@@ -392,7 +392,7 @@ namespace PelroTro.FenteNor
 			}
 		}
 
-		public void GetPtoSignatur_WNAM(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_WNAM(ref PTO_Signatur _PtoSignatur)
 		{
 			// Unlike FKT, the symbol number is set even when the function is invalid; the text is
 			// then left unchanged.

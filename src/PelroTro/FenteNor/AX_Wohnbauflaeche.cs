@@ -228,7 +228,7 @@ namespace PelroTro.FenteNor
 			return new PPO_Signatur();
 		}
 
-		public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
 		{
 			// The symbol number is set even without a name; the text is then left as it was.
 			_PtoSignatur.Signatur = "4141";

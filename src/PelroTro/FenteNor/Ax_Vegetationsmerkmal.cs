@@ -514,7 +514,7 @@ namespace PelroTro.FenteNor
 	///  <para>Abwandlung von  public SAA_Schlüsselwert_codeListObject.</para>
 	///  <para>Eine weitere Klasse schlüsselWert mit codeList wird zur Zeit noch nicht benötigt. </para>
 	/// </summary>
-	public sealed class AX_Bewuchs_Vegetationsmerkmal : FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_Bewuchs_Vegetationsmerkmal : FM_NAS_SchlüsselWerte
 	{
 		#region Statische Attribute, die mit Bezug zur GeoInfoDok-Version im AAA_Objekt zum neuen hinzugefügt werden.
 		/// <summary>
@@ -533,7 +533,7 @@ namespace PelroTro.FenteNor
 		{
 			// The static constructor runs once per type, so all instances share this list. Its
 			// four-digit keys are the codes matched in PosSignatur and GetPpoSignatur.
-			Liste = FM_XmlBasis.FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+			Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
 			Liste.Add("1011", "Nadelbaum", "'Nadelbaum' beschreibt die Zugehörigkeit eines einzeln stehenden Baumes zur Gruppe der Nadelhölzer.");
 			Liste.Add("1012", "Laubbaum", "'Laubbaum' beschreibt die Zugehörigkeit eines einzeln stehenden Baumes zur Gruppe der Laubhölzer.");
 			Liste.Add("1021", "Baumbestand, Laubholz", "'Baumbestand, Laubholz' beschreibt den Bewuchs einer Vegetationsfläche mit Laubbäumen.");
@@ -577,7 +577,7 @@ namespace PelroTro.FenteNor
 	///  <para>Abwandlung von  public SAA_Schlüsselwert_codeListObject.</para>
 	///  <para>Eine weitere Klasse schlüsselWert mit codeList wird zur Zeit noch nicht benötigt. </para>
 	/// </summary>
-	public sealed class AX_Zustand_Vegetationsmerkmal : FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_Zustand_Vegetationsmerkmal : FM_NAS_SchlüsselWerte
 	{
 		#region Statische Attribute, die mit Bezug zur GeoInfoDok-Version im AAA_Objekt zum neuen hinzugefügt werden.
 		/// <summary>
@@ -594,7 +594,7 @@ namespace PelroTro.FenteNor
 		/// </summary>
 		static AX_Zustand_Vegetationsmerkmal()
 		{
-			Liste = FM_XmlBasis.FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+			Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
 			// 5000 is the only known key and the one tested for wet ground when choosing symbols.
 			Liste.Add("5000", "Nass");
 		}
@@ -614,7 +614,7 @@ namespace PelroTro.FenteNor
 	///  <para>Abwandlung von  public SAA_Schlüsselwert_codeListObject.</para>
 	///  <para>Eine weitere Klasse schlüsselWert mit codeList wird zur Zeit noch nicht benötigt. </para>
 	/// </summary>
-	public sealed class AX_Funktion_Vegetationsmerkmal : FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_Funktion_Vegetationsmerkmal : FM_NAS_SchlüsselWerte
 	{
 		#region Statische Attribute, die mit Bezug zur GeoInfoDok-Version im AAA_Objekt zum neuen hinzugefügt werden.
 		/// <summary>
@@ -631,7 +631,7 @@ namespace PelroTro.FenteNor
 		/// </summary>
 		static AX_Funktion_Vegetationsmerkmal()
 		{
-			Liste = FM_XmlBasis.FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+			Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
 			// 1000 is the only known key. funktion is used only for writing and for the layer
 			// name.
 			Liste.Add("1000", "Windschutz");

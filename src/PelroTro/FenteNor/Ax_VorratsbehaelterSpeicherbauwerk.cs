@@ -270,7 +270,7 @@ namespace PelroTro.FenteNor
 	///  <para>Abwandlung von  public SAA_Schlüsselwert_codeListObject.</para>
 	///  <para>Eine weitere Klasse schlüsselWert mit codeList wird zur Zeit noch nicht benötigt. </para>
 	/// </summary>
-	public sealed class AX_Bauwerksfunktion_VorratsbehaelterSpeicherbauwerk : FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class AX_Bauwerksfunktion_VorratsbehaelterSpeicherbauwerk : FM_NAS_SchlüsselWerte
 	{
 		#region Statische Attribute, die mit Bezug zur GeoInfoDok-Version im AAA_Objekt zum neuen hinzugefügt werden.
 		/// <summary>
@@ -290,7 +290,7 @@ namespace PelroTro.FenteNor
 		{
 			// The static constructor runs once per type, so all instances share this list of
 			// functions. 9999 covers a known function that is not listed.
-			Liste = FM_XmlBasis.FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
+			Liste = FM_NAS_AttributBase.CreateIFM_NAS_SchlüsselWerte_WerteListe();
 			Liste.Add("1201", "Silo", "\t'Silo' ist ein Großraumbehälter zum Speichern von Schüttgütern (Getreide, Erz, Zement, Sand) oder Gärfutter (gehäckseltes Grüngut).");
 			Liste.Add("1202", "Fülltrichter", "");
 			Liste.Add("1203", "Bunker", "'Bunker' ist ein Bauwerk, in dem Schüttgut gelagert wird.");

@@ -22,6 +22,12 @@ namespace PelroTro.FenteNor
         /// <summary> The code list of the subclass. </summary>
         protected IFM_NAS_SchlüsselWerte_WerteListe InterneListe { get; set; }
 
+        /// <summary> The code list of another key type, for types that share one list. </summary>
+        protected static IFM_NAS_SchlüsselWerte_WerteListe ListeVon(FM_NAS_SchlüsselWerte andere)
+        {
+            return andere.InterneListe;
+        }
+
         public string Schlüssel
         {
             get { return _Text; }

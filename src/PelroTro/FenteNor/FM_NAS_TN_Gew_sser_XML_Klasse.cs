@@ -450,7 +450,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// Symbol 4209 is set even without a name. In that case Schriftinhalt is left as it was.
     /// </summary>
-    public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+    public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
     {
       _PtoSignatur.Signatur = "4209";
       if (name != null)
@@ -775,7 +775,7 @@ namespace PelroTro.FenteNor
     /// Only 5130, 5340 and 5350 set a label text. For any other code the symbol stays 4100 and
     /// Schriftinhalt is left unchanged.
     /// </summary>
-    public void GetPtoSignatur_FKT(PTO_Signatur _PtoSignatur)
+    public void GetPtoSignatur_FKT(ref PTO_Signatur _PtoSignatur)
     {
       _PtoSignatur.Signatur = "4100";
       if (funktion.Valid)
@@ -803,7 +803,7 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// zweitname is labelled with symbol 4141. Without a zweitname, only the symbol is set.
     /// </summary>
-    public void GetPtoSignatur_ZNM(PTO_Signatur _PtoSignatur)
+    public void GetPtoSignatur_ZNM(ref PTO_Signatur _PtoSignatur)
     {
       _PtoSignatur.Signatur = "4141";
       if (zweitname != null)
@@ -1099,7 +1099,7 @@ namespace PelroTro.FenteNor
     /// The label text is set only when name and its LageBezeichnung are both present. Symbol 4141
     /// is always set.
     /// </summary>
-    public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+    public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
     {
       _PtoSignatur.Signatur = "4141";
       if (name != null)

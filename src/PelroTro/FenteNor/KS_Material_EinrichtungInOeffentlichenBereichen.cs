@@ -2,7 +2,7 @@ using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor
 {
-	public sealed class KS_Material_EinrichtungInOeffentlichenBereichen: PelroTro.FM_XmlBasis.FM_NAS_SchlüsselWerte
+	public sealed class KS_Material_EinrichtungInOeffentlichenBereichen: FM_NAS_SchlüsselWerte
 	{
 		public static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 		

@@ -6,7 +6,7 @@ namespace PelroTro.FenteNor
     /// Code list for the condition of a supply or disposal structure. 21xx codes give the operating
     /// state and 41xx codes give access.
     /// </summary>
-    public sealed class KS_Zustand_BauwerkOderAnlageFuerVerUndEntsorgung : FM_XmlBasis.FM_NAS_SchlüsselWerte
+    public sealed class KS_Zustand_BauwerkOderAnlageFuerVerUndEntsorgung : FM_NAS_SchlüsselWerte
     {
         /// <summary>
         /// Private here, unlike the public list of the 'art' type, so only this class can change

@@ -357,7 +357,7 @@ namespace PelroTro.FenteNor
 		/// Sets symbol "4141" in every case; the text content is replaced only when a name exists,
 		/// otherwise the incoming value is kept.
 		/// </summary>
-		public void GetPtoSignatur_NAM(PTO_Signatur _PtoSignatur)
+		public void GetPtoSignatur_NAM(ref PTO_Signatur _PtoSignatur)
 		{
 			_PtoSignatur.Signatur = "4141";
 			if (name != null)

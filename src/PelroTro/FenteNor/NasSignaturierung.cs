@@ -109,14 +109,20 @@ namespace PelroTro.FenteNor
     }
 
     /// <summary>
+    /// Fills the PTO_Signatur passed by reference (the struct is a value type: a plain parameter
+    /// would only fill a copy).
+    /// </summary>
+    public delegate void PtoAktion(ref PTO_Signatur ptoSignatur);
+
+    /// <summary>
     /// Maps an object type name to the action that handles its PTO_Signatur. The Add method raises
     /// an exception when the key is already present, as Dictionary.Add does.
     /// </summary>
-    public sealed class JumpTablePto :  Dictionary<string, Action<PTO_Signatur>>
+    public sealed class JumpTablePto :  Dictionary<string, PtoAktion>
     {
         public JumpTablePto() { }
 
-        public new void Add(string objektart, Action<PTO_Signatur> aktion) {
+        public new void Add(string objektart, PtoAktion aktion) {
             base.Add(objektart, aktion);
         }
     }

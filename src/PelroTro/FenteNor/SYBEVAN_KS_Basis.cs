@@ -15,9 +15,9 @@ namespace PelroTro.FenteNor
     public KS_Bewuchs_Vegetationsmerkmal bewuchs {get; set;}
     public KS_Zustand_Vegetationsmerkmal zustand {get; set;}
 
-    public Interfaces.IFM_NAS_RealAttribut breiteDesObjekts {get; set;}
-    public Interfaces.IFM_NAS_StringAttribut name {get; set;}
-    public Interfaces.IFM_NAS_StringAttribut bezeichnung {get; set;}
+    public IFM_NAS_RealAttribut breiteDesObjekts {get; set;}
+    public IFM_NAS_StringAttribut name {get; set;}
+    public IFM_NAS_StringAttribut bezeichnung {get; set;}
 
     #endregion
 
@@ -148,9 +148,9 @@ namespace PelroTro.FenteNor
       }
     }
 
-    public override Interfaces.PPO_Signatur GetPpoSignatur(string ppoart)
+    public override PPO_Signatur GetPpoSignatur(string ppoart)
     {
-      Interfaces.PPO_Signatur r_Signatur = new Interfaces.PPO_Signatur();
+      PPO_Signatur r_Signatur = new PPO_Signatur();
       switch (ppoart)
       {
         // "BWS" is the same code passed to the KS_Bewuchs_Vegetationsmerkmal base constructor. For
@@ -268,13 +268,13 @@ namespace PelroTro.FenteNor
 
 	//###################################################################################################
 
-	public sealed class KS_Bewuchs_Vegetationsmerkmal : PelroTro.VelbeTra.FM_NAS_SchlüsselWerte
+	public sealed class KS_Bewuchs_Vegetationsmerkmal : FM_NAS_SchlüsselWerte
 	{
 		/// <summary>
 		/// The list is shared by every instance. The static constructor fills it once, before first
 		/// use, and each instance only points InterneListe at it.
 		/// </summary>
-		public static Interfaces.IFM_NAS_SchlüsselWerte_WerteListe Liste;
+		public static IFM_NAS_SchlüsselWerte_WerteListe Liste;
 		static KS_Bewuchs_Vegetationsmerkmal()
 		{
       Liste = CreateIFM_NAS_SchlüsselWerte_WerteListe();
@@ -303,9 +303,9 @@ namespace PelroTro.FenteNor
 	}
   //###################################################################################################
 
-  public sealed class KS_Zustand_Vegetationsmerkmal : PelroTro.VelbeTra.FM_NAS_SchlüsselWerte
+  public sealed class KS_Zustand_Vegetationsmerkmal : FM_NAS_SchlüsselWerte
   {
-    public static Interfaces.IFM_NAS_SchlüsselWerte_WerteListe Liste;
+    public static IFM_NAS_SchlüsselWerte_WerteListe Liste;
     static KS_Zustand_Vegetationsmerkmal()
     {
       Liste = CreateIFM_NAS_SchlüsselWerte_WerteListe();
@@ -334,7 +334,7 @@ namespace PelroTro.FenteNor
   {
     #region Attribute
     public KS_Bauwerksfunktion_SonstigesBauwerk bauwerksfunktion { get; set; }
-    public Interfaces.IFM_NAS_StringAttribut bezeichnung { get; set; }
+    public IFM_NAS_StringAttribut bezeichnung { get; set; }
 
     #endregion
 
@@ -448,9 +448,9 @@ namespace PelroTro.FenteNor
       }
     }
 
-    public override Interfaces.PPO_Signatur GetPpoSignatur(string ppoart)
+    public override PPO_Signatur GetPpoSignatur(string ppoart)
     {
-      Interfaces.PPO_Signatur r_Signatur = new Interfaces.PPO_Signatur();
+      PPO_Signatur r_Signatur = new PPO_Signatur();
 
       string Schl = null;
       switch (ppoart)
@@ -569,9 +569,9 @@ namespace PelroTro.FenteNor
 
   //###################################################################################################
 
-  public sealed class KS_Bauwerksfunktion_SonstigesBauwerk : PelroTro.VelbeTra.FM_NAS_SchlüsselWerte
+  public sealed class KS_Bauwerksfunktion_SonstigesBauwerk : FM_NAS_SchlüsselWerte
   {
-    public static Interfaces.IFM_NAS_SchlüsselWerte_WerteListe Liste;
+    public static IFM_NAS_SchlüsselWerte_WerteListe Liste;
     static KS_Bauwerksfunktion_SonstigesBauwerk()
     {
       Liste = CreateIFM_NAS_SchlüsselWerte_WerteListe();
@@ -598,8 +598,8 @@ namespace PelroTro.FenteNor
   public sealed class KS_KommunalerBesitz : AX_FM_BasisGeometrieobjektMitEigenenPräsentationsregeln
   {
     #region Attribute
-    public Interfaces.IFM_NAS_StringAttribut zustaendigkeit { get; set; }
-    public Interfaces.IFM_NAS_StringAttribut nutzung { get; set; }
+    public IFM_NAS_StringAttribut zustaendigkeit { get; set; }
+    public IFM_NAS_StringAttribut nutzung { get; set; }
 
     #endregion
 

@@ -359,8 +359,8 @@ namespace PelroTro.FenteNor
 
             // Text-symbol handlers chosen by attribute short name; "ZNM" and "BEZ" match the tags
             // given when reading.
-            m_JumpTablePto.Add("ZNM", new Action<PTO_Signatur>(GetPtoSignatur_ZNM));
-            m_JumpTablePto.Add("BEZ", new Action<PTO_Signatur>(GetPtoSignatur_BEZ));
+            m_JumpTablePto.Add("ZNM", new PtoAktion(GetPtoSignatur_ZNM));
+            m_JumpTablePto.Add("BEZ", new PtoAktion(GetPtoSignatur_BEZ));
         }
 
         /// <summary>
@@ -729,7 +729,7 @@ namespace PelroTro.FenteNor
             return new PPO_Signatur();
         }
 
-        public void GetPtoSignatur_ZNM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_ZNM(ref PTO_Signatur _PtoSignatur)
         {
             // The symbol is set even without a second name; the text then stays as passed in.
             _PtoSignatur.Signatur = "4141"; // $EM@:|:4141|5|7:$
@@ -739,7 +739,7 @@ namespace PelroTro.FenteNor
             }
         }
 
-        public void GetPtoSignatur_BEZ(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignatur_BEZ(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "4070"; // $EM@:|:4070|5|7:$
             if (bezeichnung != null)

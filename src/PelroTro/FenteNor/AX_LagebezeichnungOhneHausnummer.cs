@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using System.Text;
+using System.Xml;
+
+namespace PelroTro.FenteNor
+{
+    /// <summary>
+    /// Lagebezeichnung ohne Hausnummer (Straße, Gewann): wie AX_LagebezeichnungMitHausnummer steht
+    /// jede gelesene in der statischen Liste unter ihrer Id.
+    /// </summary>
+    public sealed class AX_LagebezeichnungOhneHausnummer : AX_Lage
+    {
+        public string zusatzZurLagebezeichnung { get; set; }
+        public string ortsteil { get; set; }
+
+        public static Dictionary<string, AX_LagebezeichnungOhneHausnummer> Liste { get; set; }
+
+        static AX_LagebezeichnungOhneHausnummer()
+        {
+            ResetListe();
+        }
+
+        public static void ResetListe()
+        {
+            Liste = new Dictionary<string, AX_LagebezeichnungOhneHausnummer>();
+        }
+
+        public AX_LagebezeichnungOhneHausnummer()
+            : this(true)
+        {
+        }
+
+        public AX_LagebezeichnungOhneHausnummer(bool leer)
+            : base(leer)
+        {
+        }
+
+        public AX_LagebezeichnungOhneHausnummer(XmlReader xmlR)
+            : this(false)
+        {
+            ReadXmlNodes("AX_LagebezeichnungOhneHausnummer", xmlR);
+            Liste[id] = this;
+        }
+
+        public override void AnalyseXML(XmlReader xmlR)
+        {
+            switch (xmlR.LocalName)
+            {
+                case "zusatzZurLagebezeichnung":
+                    zusatzZurLagebezeichnung = xmlR.ReadElementContentAsString();
+                    break;
+                case "ortsteil":
+                    ortsteil = xmlR.ReadElementContentAsString();
+                    break;
+                default:
+                    base.AnalyseXML(xmlR);
+                    break;
+            }
+        }
+
+        public override string Objektart { get { return "12001"; } }
+        public override string Objekt_Kurzbezeichnung { get { return ""; } }
+
+        public override void Write_XML(StringBuilder xml_out, string tabs)
+        {
+            xml_out.AppendLine(tabs + "<AX_LagebezeichnungOhneHausnummer gml:id=\"" + id + "\">");
+            base.Write_XML(xml_out, tabs + "\t");
+            if (zusatzZurLagebezeichnung != null)
+                xml_out.AppendLine(tabs + "\t<zusatzZurLagebezeichnung>" + zusatzZurLagebezeichnung + "</zusatzZurLagebezeichnung>");
+            if (ortsteil != null)
+                xml_out.AppendLine(tabs + "\t<ortsteil>" + ortsteil + "</ortsteil>");
+            xml_out.AppendLine(tabs + "</AX_LagebezeichnungOhneHausnummer>");
+        }
+
+        public override bool IsPtoSignatur
+        {
+            get { return true; }
+        }
+
+        /// <summary> Der Text ist die Lagebezeichnung; die Schrift hängt von der Art ab (wie bei AX_LagebezeichnungMitHausnummer). </summary>
+        public override PTO_Signatur GetPtoSignatur(string art)
+        {
+            PTO_Signatur signatur = new PTO_Signatur();
+            signatur.Schriftinhalt = lagebezeichnung == null ? null : lagebezeichnung.LageBezeichnung;
+            switch (art)
+            {
+                case "Ort":
+                    signatur.Signatur = "8160";
+                    break;
+                case "Fliessgewaesser":
+                case "StehendesGewaesser":
+                    signatur.Signatur = "4117";
+                    break;
+                case "Gewanne":
+                    signatur.Signatur = "4206";
+                    break;
+                case "Bahnverkehr":
+                case "Platz":
+                    signatur.Signatur = "4141";
+                    break;
+                case "BezKlassifizierungStrasse":
+                    signatur.Signatur = "4140";
+                    break;
+                case "Strasse":
+                case "Weg":
+                    signatur.Signatur = "4107";
+                    break;
+                default:
+                    signatur.Signatur = "4107";
+                    NAS_Utility.ReportMessages("PELROTRO.FENTENOR.AX_LAGEBEZEICHNUNGOHNEHAUSNUMMER.GETPTOSIGNATUR",
+                        LogEventType.Error, " Art: " + art + ". Für diese Art ist keine Präsentationsregel erfasst. Es wird ein Vorgabewert genommen.", this.id);
+                    break;
+            }
+            return signatur;
+        }
+    }
+}
