@@ -3,7 +3,7 @@ namespace PelroTro.Html
 /// <summary>
 /// Verschiedene Dokumenttypen für ein HTML-Dokument
 /// </summary>
-  public enum Doctypes
+  public enum DocTypes
   {
     /// <summary>
     /// Each member names a variant, Transional, Strict or Frameset, with a version suffix.
