@@ -10,12 +10,62 @@ namespace PelroTro.FenteNor
 {
     /// <summary>
     /// Writes one row per parcel, with owner columns for up to three owners. The Mehrzeilig
-    /// subclass reuses all field writers but emits one line per owner.
+    /// variant uses the same field writers of the CSV base but emits one line per owner.
     /// </summary>
     public class EigentümerverzeichnisAlsCSV:EigentümerverzeichnisAlsCSVBase
     {
         public EigentümerverzeichnisAlsCSV(string dateiname, IAX_Bestandsdatenauszug bestand):
             base(dateiname, bestand)
+        {
+        }
+
+        // Die Kopfzeile hat Spalten für ein Buchungsblatt und drei Eigentümer, EigArt nur beim ersten:
+        // weitere Blätter und Eigentümer entfallen, fehlende Eigentümer bleiben leer.
+        private int EigentümerInZeile;
+        private bool BlattInZeile;
+
+        public override void SchreibeBuchungsstellen()
+        {
+            EigentümerInZeile = 0;
+            BlattInZeile = false;
+            base.SchreibeBuchungsstellen();
+            for (; EigentümerInZeile < 3; EigentümerInZeile++)
+            {
+                SB.Append(EigentümerInZeile == 0 ? ";;;;;;" : ";;;;;");
+            }
+        }
+
+        public override void SchreibeAllgemeineAngabenZumBuchungsblatt(Buchungsblatt buchungsBlatt)
+        {
+            if (!BlattInZeile)
+            {
+                base.SchreibeAllgemeineAngabenZumBuchungsblatt(buchungsBlatt);
+            }
+            BlattInZeile = true;
+        }
+
+        public override void SchreibeEigentümerProBuchungsblatt(Buchungsblatt buchungsblatt)
+        {
+            foreach (Eigentümer akteigentümer in buchungsblatt.ListeDerEigentümer)
+            {
+                if (EigentümerInZeile == 3)
+                {
+                    break;
+                }
+                SchreibeEigentümerAnteil(buchungsblatt.ListeDerEigentümer.Count, akteigentümer);
+                if (EigentümerInZeile == 0)
+                {
+                    SchreibeNameUndAdresse(akteigentümer);
+                }
+                else
+                {
+                    SB.Append(";" + akteigentümer.Name + ";" + string.Join("|", akteigentümer.Adresse));
+                }
+                EigentümerInZeile++;
+            }
+        }
+
+        public override void SchreibeEigentümerProBuchungsblattLeer()
         {
         }
 

@@ -13,7 +13,7 @@ namespace PelroTro.FenteNor
     /// owner columns + trailing part (whatever SB holds at SchreibeSeitenvorschub). A parcel with
     /// two owners gives two lines sharing the same parcel and trailing parts.
     /// </summary>
-    public sealed class EigentümerverzeichnisAlsCSVMehrzeilig:EigentümerverzeichnisAlsCSV
+    public sealed class EigentümerverzeichnisAlsCSVMehrzeilig:EigentümerverzeichnisAlsCSVBase
     {
         private StringBuilder SBKopf = null;
         private List<string> Adressen = null;
@@ -71,8 +71,9 @@ namespace PelroTro.FenteNor
             base.SchreibeAllgemeineAngabenZumBuchungsblattLeer();
             SchreibeEigentümerAnteilLeer();
             SchreibeNameUndAdresseLeer();
-            // Adds one entry, so a parcel whose sheet is empty still produces a line.
-            Adressen.Add(SBBuchBl + SB);
+            // Adds one entry, so a parcel whose sheet is empty still produces a line. SB already holds
+            // the empty sheet columns.
+            Adressen.Add(SB.ToString());
         }
 
         public override void SchreibeEigentümerProBuchungsblatt(Buchungsblatt buchungsBlatt)

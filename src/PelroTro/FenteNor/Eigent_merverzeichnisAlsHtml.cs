@@ -240,8 +240,8 @@ namespace PelroTro.FenteNor
 			a1.AddAttribut("href", "#InhaltNachFlurstueck");
 			var a2 = div.AddElement("a", "Inhalt nach Name");
 			a2.AddAttribut("href", "#InhaltNachName");
-			// i is zero-based, so the first parcel shows "Seite 1".
-			div = Body.AddElement("div", " Seite " + (i + 1).ToString());
+			// i is the running parcel number, so the first parcel shows "Seite 1".
+			div = Body.AddElement("div", " Seite " + i.ToString());
 			div.AddAttribut("style", "float:right");
 		}
 
@@ -293,7 +293,7 @@ namespace PelroTro.FenteNor
 			{
 				if (FlurstückBeschrieb.TeilVonVerwaltungsgemeinschaften.Count > 0)
 				{
-					foreach (AX_TeilVonVerwaltungsgemeinschaft vwg in FlurstückBeschrieb.TeilVonVerwaltungsgemeinschaften.Values)
+					foreach (IAX_TeilVonVerwaltungsgemeinschaft vwg in FlurstückBeschrieb.TeilVonVerwaltungsgemeinschaften.Values)
 					{
 						div1.AddElement("Verwaltungsgem." + "<br>");
 						div2.AddElement(vwg.GesamtSchlüssel + "<br>");
@@ -687,7 +687,7 @@ namespace PelroTro.FenteNor
 
 					for (int i = 0; i <= n - 1; ++i)
 					{
-						AX_Flurstueck verweis = (AX_Flurstueck)FlurstückBeschrieb.gehoertAnteiligZu.Objekt;
+						AX_Flurstueck verweis = (AX_Flurstueck)FlurstückBeschrieb.gehoertAnteiligZu.Objekte[i];
 						string flurstückKennzeichen = "#" + verweis.flurstueckskennzeichen.Text;
 						SchreibeVerweiseRaus(flurstückKennzeichen, "Gem. " + verweis.gemarkung.GemarkungName + " Flur " + verweis.flurnummer.Text + " Flurst. " + verweis.flurstuecksnummer.ToString());
 					}
@@ -709,7 +709,7 @@ namespace PelroTro.FenteNor
 
 					for (int i = 0; i <= n - 1; ++i)
 					{
-						AX_Flurstueck verweis = (AX_Flurstueck)FlurstückBeschrieb.beziehtSichAufFlurstueck.Objekt;
+						AX_Flurstueck verweis = (AX_Flurstueck)FlurstückBeschrieb.beziehtSichAufFlurstueck.Objekte[i];
 						string flurstückKennzeichen = "#" + verweis.flurstueckskennzeichen.Text;
 						SchreibeVerweiseRaus(flurstückKennzeichen, "Gem. " + verweis.gemarkung.GemarkungName + " Flur " + verweis.flurnummer.Text + " Flurst. " + verweis.flurstuecksnummer.ToString());
 					}

@@ -18,9 +18,9 @@ namespace PelroTro.FenteNor
             // ToString() without a format uses the current culture, and the output also carries
             // the midnight time part.
             this.SB.AppendLine("".PadRight(20, ' ') + DateTime.Today.ToString());
-            // i is zero-based, so page index 0 prints "Seite 1". PadLeft right-aligns the page
-            // text in a 20-character field.
-            this.SB.AppendLine("Flurstücks- / Eigentümernachweis" + (" Seite " + (i + 1)).PadLeft(20));
+            // i is the running parcel number, the first parcel prints "Seite 1". PadLeft right-aligns
+            // the page text in a 20-character field.
+            this.SB.AppendLine("Flurstücks- / Eigentümernachweis" + (" Seite " + i).PadLeft(20));
             this.SB.AppendLine();
         }
 

@@ -230,7 +230,7 @@ namespace PelroTro.FenteNor
             {
                 // These values are joined without quotes, unlike the catalogue rows, which use
                 // SchreibeZweiSpalten.
-                sb.Append(schlüssel + ";" + admin.Schlüssel + ";" + admin.Beschreibung + ";" + admin.Text);
+                sb.AppendLine(schlüssel + ";" + admin.Schlüssel + ";" + admin.Beschreibung + ";" + admin.Text);
             }
 
         }

@@ -11,7 +11,7 @@ public static class StaticInit
 
 namespace PelroTro.FenteNor
 {
-    public class PunkteAlsTextdatei : PunkteAlsTextdateiBase
+    public class PunkteAlsTextdatei : PunkteAlsTextdateiBasis
     {
         protected string crs;
 
@@ -63,10 +63,10 @@ namespace PelroTro.FenteNor
                 {
                     // Without a prefix the easting is formatted to width 12 with 3 decimals, e.g.
                     // 310923.646 becomes "  310923,646" as in the expected test line.
-                    SB.Append(FenteNor.FMString.StrP(Punkt.AktuellerPunktort.Rechts, 12, 3).Replace(".", ","));
+                    SB.Append(FMString.StrP(Punkt.AktuellerPunktort.Rechts, 12, 3).Replace(".", ","));
                 }
                 SB.Append(";");
-                SB.Append(FenteNor.FMString.StrP(Punkt.AktuellerPunktort.Hoch, 11, 3).Replace(".", ","));
+                SB.Append(FMString.StrP(Punkt.AktuellerPunktort.Hoch, 11, 3).Replace(".", ","));
                 SB.Append(";");
             }
             else
@@ -463,7 +463,7 @@ namespace PelroTro.FenteNor
     /// Comma-separated variant; when a second system is set it replaces the primary coordinates
     /// instead of being appended.
     /// </summary>
-    public sealed class PunkteAlsTextdateiLiPuLI : PunkteAlsTextdateiBase
+    public sealed class PunkteAlsTextdateiLiPuLI : PunkteAlsTextdateiBasis
     {
         public PunkteAlsTextdateiLiPuLI(IAX_Bestandsdatenauszug Bestand) : base(Bestand)
         {
