@@ -94,15 +94,24 @@ namespace PelroTro.FenteNor
         /// </summary>
         public static string AddFlurstück(string text)
         {
-            text += Objektbeginn("AX_Flurstueck", "DEBBAL680003HZG6", "2013-01-31T04:33:53Z");
+            return text + Flurstück("DEBBAL680003HZG6", "07256600000007______", "7", "2013-01-31T04:33:53Z", "");
+        }
+
+        /// <summary>
+        /// Flurstück der Gemarkung 072566, Flur 0, 6229 m²; relationen sind fertige Relationszeilen
+        /// (istGebucht, weistAuf, gehoertAnteiligZu ...).
+        /// </summary>
+        public static string Flurstück(string id, string kennzeichen, string zaehler, string beginnt, string relationen)
+        {
+            string text = Objektbeginn("AX_Flurstueck", id, beginnt);
             text += "\t\t\t\t\t<position>\r\n";
-            text += "\t\t\t\t\t\t<gml:Surface gml:id=\"F1S\" srsName=\"urn:adv:crs:ETRS89_UTM32\">\r\n";
+            text += "\t\t\t\t\t\t<gml:Surface gml:id=\"" + id + "S\" srsName=\"urn:adv:crs:ETRS89_UTM32\">\r\n";
             text += "\t\t\t\t\t\t\t<gml:patches>\r\n";
             text += "\t\t\t\t\t\t\t\t<gml:PolygonPatch>\r\n";
             text += "\t\t\t\t\t\t\t\t\t<gml:exterior>\r\n";
             text += "\t\t\t\t\t\t\t\t\t\t<gml:Ring>\r\n";
             text += "\t\t\t\t\t\t\t\t\t\t\t<gml:curveMember>\r\n";
-            text += "\t\t\t\t\t\t\t\t\t\t\t\t<gml:Curve gml:id=\"F1C\">\r\n";
+            text += "\t\t\t\t\t\t\t\t\t\t\t\t<gml:Curve gml:id=\"" + id + "C\">\r\n";
             text += "\t\t\t\t\t\t\t\t\t\t\t\t\t<gml:segments>\r\n";
             text += "\t\t\t\t\t\t\t\t\t\t\t\t\t\t<gml:LineStringSegment>\r\n";
             text += "\t\t\t\t\t\t\t\t\t\t\t\t\t\t\t<gml:posList>349600.000 5530700.000 349700.000 5530700.000 349700.000 5530762.290 349600.000 5530762.290 349600.000 5530700.000</gml:posList>\r\n";
@@ -124,10 +133,10 @@ namespace PelroTro.FenteNor
             text += "\t\t\t\t\t</gemarkung>\r\n";
             text += "\t\t\t\t\t<flurstuecksnummer>\r\n";
             text += "\t\t\t\t\t\t<AX_Flurstuecksnummer>\r\n";
-            text += "\t\t\t\t\t\t\t<zaehler>7</zaehler>\r\n";
+            text += "\t\t\t\t\t\t\t<zaehler>" + zaehler + "</zaehler>\r\n";
             text += "\t\t\t\t\t\t</AX_Flurstuecksnummer>\r\n";
             text += "\t\t\t\t\t</flurstuecksnummer>\r\n";
-            text += "\t\t\t\t\t<flurstueckskennzeichen>07256600000007______</flurstueckskennzeichen>\r\n";
+            text += "\t\t\t\t\t<flurstueckskennzeichen>" + kennzeichen + "</flurstueckskennzeichen>\r\n";
             text += "\t\t\t\t\t<amtlicheFlaeche uom=\"urn:adv:uom:m2\">6229.00</amtlicheFlaeche>\r\n";
             text += "\t\t\t\t\t<flurnummer>0</flurnummer>\r\n";
             text += "\t\t\t\t\t<zeitpunktDerEntstehung>2008-01-01</zeitpunktDerEntstehung>\r\n";
@@ -139,6 +148,7 @@ namespace PelroTro.FenteNor
             text += "\t\t\t\t\t\t\t<gemeinde>103</gemeinde>\r\n";
             text += "\t\t\t\t\t\t</AX_Gemeindekennzeichen>\r\n";
             text += "\t\t\t\t\t</gemeindezugehoerigkeit>\r\n";
+            text += relationen;
             text += Objektende("AX_Flurstueck");
             return text;
         }
@@ -171,6 +181,14 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
+        /// Relationszeile name auf das Objekt id.
+        /// </summary>
+        public static string Relation(string name, string id)
+        {
+            return "\t\t\t\t\t<" + name + " xlink:href=\"urn:adv:oid:" + id + "\" />\r\n";
+        }
+
+        /// <summary>
         /// Punktort des Punktes punktId im System crs. Ohne genauigkeitsstufe bleibt GST leer; herkunft gibt die
         /// Datenerhebung an, sonst folgt sie aus GST; hinweise wird nur mit Inhalt geschrieben.
         /// </summary>
@@ -178,7 +196,7 @@ namespace PelroTro.FenteNor
                                        string koordinatenstatus, string genauigkeitsstufe, string herkunft, string hinweise)
         {
             string text = Objektbeginn(objektart, id);
-            text += "\t\t\t\t\t<istTeilVon xlink:href=\"urn:adv:oid:" + punktId + "\" />\r\n";
+            text += Relation("istTeilVon", punktId);
             text += "\t\t\t\t\t<position>\r\n";
             text += "\t\t\t\t\t\t<gml:Point gml:id=\"" + id + "P\" srsName=\"urn:adv:crs:" + crs + "\">\r\n";
             text += "\t\t\t\t\t\t\t<gml:pos>" + pos + "</gml:pos>\r\n";
