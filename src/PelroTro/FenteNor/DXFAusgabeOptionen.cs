@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using GalaSoft.MvvmLight;
 using System.Collections.Specialized;
+using MelreRa;
 
 namespace PelroTro.FenteNor
 {

@@ -118,7 +118,7 @@ namespace PelroTro.FenteNor {
 			
 		    this.otrvObjektarten.AfterCheck += new System.Windows.Forms.TreeViewEventHandler(this.trvObjektartenAfterCheck);
 			
-			this.ochklbKoordinatensysteme.SelectedValueChanged += new System.EventHandler(this.chklbKoordinatensystemeSelectedValueChanged);
+			this.ochklbKoordinatensysteme.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.chklbKoordinatensystemeItemCheck);
 			
 			this.obtnTranformationsRechneParameter.Click += new System.EventHandler(this.btnTranformationsRechneParameterClick);
 			
@@ -152,7 +152,7 @@ namespace PelroTro.FenteNor {
 		}
 		
 		/// <summary>
-		/// Copies the checked models and coordinate systems into the view model, replacing earlier
+		/// Copies the checked models, coordinate systems and object types into the view model, replacing earlier
 		/// lists. It also picks the first checked system whose name differs from the standard
 		/// system as the "other" system. Example: checked {A, B}, standard A, gives AnderesSystem =
 		/// B.
@@ -187,8 +187,14 @@ namespace PelroTro.FenteNor {
             // only the standard one checked, it is switched off and AnderesSystem keeps its old
             // value.
             viewmodel.AufAnderesSystem &= gef;
-            // The radio button is only ever enabled here, never disabled.
-            if (gef) orbnAufAnderesSystem.Enabled = true;
+
+            // The checked object types of the tree (all, area, group, object type "11001 ...").
+            viewmodel.Objektarten.Clear();
+            foreach (TreeNode alle in otrvObjektarten.Nodes)
+                foreach (TreeNode bereich in alle.Nodes)
+                    foreach (TreeNode gruppe in bereich.Nodes)
+                        foreach (TreeNode objektart in gruppe.Nodes)
+                            if (objektart.Checked) viewmodel.Objektarten.Add(objektart.Text.Substring(0, 5));
 		}
 
         /// <summary>
@@ -522,12 +528,13 @@ namespace PelroTro.FenteNor {
 		}
 
 		/// <summary>
-		/// Uses SelectedValueChanged, which runs before the check state of the clicked item
-		/// changes. The stored count can therefore lag one click behind.
+		/// ItemCheck runs before the check state changes, so the new state of the item is counted
+		/// from the event.
 		/// </summary>
-		public void chklbKoordinatensystemeSelectedValueChanged(object sender, System.EventArgs e)
+		public void chklbKoordinatensystemeItemCheck(object sender, System.Windows.Forms.ItemCheckEventArgs e)
 		{
-			Config.CheckedKoordinatensysteme = ochklbKoordinatensysteme.CheckedItems.Count;
+			Config.CheckedKoordinatensysteme = ochklbKoordinatensysteme.CheckedItems.Count
+				+ (e.NewValue == CheckState.Checked ? 1 : 0) - (e.CurrentValue == CheckState.Checked ? 1 : 0);
 		}
 		
 		/// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using MelreRa;
 
 
 namespace PelroTro.FenteNor

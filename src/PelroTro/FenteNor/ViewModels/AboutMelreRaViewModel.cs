@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using PelroTro.VelbeTra;
 using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor.ViewModels

@@ -1,0 +1,9 @@
+namespace Controllers
+{
+    /// <summary>
+    /// Marker of the controllers.
+    /// </summary>
+    public interface IController
+    {
+    }
+}
