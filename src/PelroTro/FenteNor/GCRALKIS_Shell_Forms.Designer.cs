@@ -667,6 +667,7 @@ namespace PelroTro.FenteNor
 			this.olblEnthalteneModelle.TabIndex = 6;
 			this.olblEnthalteneModelle.Text = "Enthaltene Modelle";
 			this.opnlInhalt.Controls.Add(this.olblEnthalteneModelle);
+			this.otrvObjektarten.CheckBoxes = true;
 			this.otrvObjektarten.Enabled = false;
 			this.otrvObjektarten.Location = new System.Drawing.Point(13, 25);
 			this.otrvObjektarten.Name = "trvObjektarten";

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace PelroTro.FenteNor
 {
     /// <summary>
-    /// Object-type tree of a registry: all types → area ("1") → group ("11") → object type
-    /// ("11001 AX_Flurstueck (12)"), built from the registry's member counts.
+    /// Object-type tree of a registry: all types → area ("1 ...") → group ("11 ...") → object type
+    /// ("11001 AX_Flurstueck (12)"), built from the registry's member counts and name tables.
     /// </summary>
     public sealed class ObjektMenge : IObjektMenge
     {
@@ -24,13 +24,13 @@ namespace PelroTro.FenteNor
             ObjektMenge alle = new ObjektMenge("Alle Objektarten");
             foreach (string bereich in bestand.MemberInBereichen.Keys)
             {
-                ObjektMenge bereichsMenge = new ObjektMenge(bereich);
+                ObjektMenge bereichsMenge = new ObjektMenge((bereich + " " + bestand.ObjektBereiche[bereich]).Trim());
                 alle._Nodes.Add(bereichsMenge);
                 foreach (string gruppe in bestand.MemberInArtenGruppen.Keys)
                 {
                     if (!gruppe.StartsWith(bereich))
                         continue;
-                    ObjektMenge gruppenMenge = new ObjektMenge(gruppe);
+                    ObjektMenge gruppenMenge = new ObjektMenge((gruppe + " " + bestand.Objektartengruppe[gruppe]).Trim());
                     bereichsMenge._Nodes.Add(gruppenMenge);
                     foreach (KeyValuePair<string, IFilteredFeatureList> art in bestand.MemberNachObjektarten)
                     {
