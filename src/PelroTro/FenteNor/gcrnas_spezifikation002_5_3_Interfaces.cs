@@ -177,6 +177,7 @@ namespace PelroTro.FenteNor
         /// <summary> String im gewünschten Format </summary>
         /// <param name="Format">C# Formatstring z.b. F2 oder F3</param>
         string ToString(string Format);
+        void Write_XML(StringBuilder xml_out, string tabs, string format, string sNameSpace);
     }
 }
 namespace PelroTro.FenteNor
@@ -275,10 +276,14 @@ namespace PelroTro.FenteNor
         /// <summary> FillGeometryList(SimpleGeometryList simpleGeometryList) </summary>
         /// <param name="simpleGeometryList">zuzufügende Geometrien</param>
         void FillGeometryList(SimpleGeometryList simpleGeometryList);
+        /// <summary> wie FillGeometryList, in umgekehrter Richtung </summary>
+        void FillGeometryListReverse(SimpleGeometryList simpleGeometryList);
 
         /// <summary> bettet das zugrunde liegende Polygon in das übergebene Polygon ein </summary>
         /// <param name="Polygon">zum vergleichen mit ihm selbst</param>
         void UpdatePolygon(ISimplePolygon Polygon);
+        ISimpleSurfaceGeometry GetSimpleCurveGeometry();
+        ISimpleSurfaceGeometries GetSimpleCurveGeometries();
     }
 }
 namespace PelroTro.FenteNor
@@ -303,6 +308,7 @@ namespace PelroTro.FenteNor
     {
         /// <summary> Liste mit 0..n Curvemembern</summary>
         CurveMembers curveMembers { get; }
+        ISimpleSurfaceGeometries GetSimpleCurveGeometries();
     }
 }
 namespace PelroTro.FenteNor
@@ -323,6 +329,7 @@ namespace PelroTro.FenteNor
         List<Igml_Surface> surfaceMember { get; }
         /// <summary> es wird der erste 'bebaute' Punkt zurückgegeben </summary>
         ISimplePoint FindPunktInPolygon();
+        ISimpleSurfaceGeometries GetSimpleSurfaceGeometries();
 
     }
 }
@@ -368,6 +375,9 @@ namespace PelroTro.FenteNor
 
         /// <summary> übergibt die Säulen </summary>
         IEnumerable<SimpleGeometryList> FillInteriorGeometryList(SimpleGeometryList simpleGeometryList);
+        IEnumerable<SimpleGeometryList> FillInteriorGeometryList();
+        ISimpleSurfaceGeometry GetSimpleSurfaceGeometry();
+        ISimpleSurfaceGeometries GetSimpleSurfaceGeometries();
     }
 }
 namespace PelroTro.FenteNor
