@@ -85,7 +85,8 @@ namespace PelroTro.FenteNor
         /// <summary> Alle Relationen des Objekts, sie werden gemeinsam aufgelöst. </summary>
         private readonly List<IFM_NAS_Relation> m_Relationen = new List<IFM_NAS_Relation>();
 
-        private readonly List<KeyValuePair<string, string>> m_Modellarten = new List<KeyValuePair<string, string>>();
+        /// <summary> Die Modellarten wie gelesen: Art (advStandardModell, sonstigesModell), Name, xlink:title, xlink:href. </summary>
+        private readonly List<string[]> m_Modellarten = new List<string[]>();
 
         private readonly List<AA_Fachdatenverbindung> m_ZeigtAufExternes = new List<AA_Fachdatenverbindung>();
 
@@ -104,6 +105,9 @@ namespace PelroTro.FenteNor
         public Fortführungsart FortführungsArt { get; set; }
 
         public string Anlass { get; set; }
+
+        /// <summary> Anlass als Verweis auf die Codeliste (xlink:title, xlink:href), wie gelesen. </summary>
+        private string m_AnlassTitel, m_AnlassVerweis;
 
         public bool AP_DarstellungWurdeBereitsAngewandt { get; set; }
 
@@ -149,7 +153,7 @@ namespace PelroTro.FenteNor
                 AA_Lebenszeitintervall lzi = new AA_Lebenszeitintervall();
                 lzi.beginnt = DateTime.Now.ToString("yyyy-MM-ddT") + "00:00:00Z";
                 lebenszeitintervall = lzi;
-                AddModellart("advStandardModell", "DLKM");
+                AddModellart("advStandardModell", "DLKM", null, null);
                 Anlass = "000000";
             }
         }
@@ -196,9 +200,9 @@ namespace PelroTro.FenteNor
 
         #region Modellarten
 
-        private void AddModellart(string art, string modell)
+        private void AddModellart(string art, string modell, string titel, string verweis)
         {
-            m_Modellarten.Add(new KeyValuePair<string, string>(art, modell));
+            m_Modellarten.Add(new[] { art, modell, titel, verweis });
             int anzahl;
             AlleModellArten.TryGetValue(modell, out anzahl);
             AlleModellArten[modell] = anzahl + 1;
@@ -206,7 +210,7 @@ namespace PelroTro.FenteNor
 
         public string FirstModellName
         {
-            get { return m_Modellarten.Count > 0 ? m_Modellarten[0].Value : null; }
+            get { return m_Modellarten.Count > 0 ? m_Modellarten[0][1] : null; }
         }
 
         /// <summary> Ohne Vorgabe einer Modellart gehört jedes Objekt dazu. </summary>
@@ -214,7 +218,7 @@ namespace PelroTro.FenteNor
         {
             if (string.IsNullOrEmpty(modellart))
                 return true;
-            return m_Modellarten.Any(m => m.Value == modellart);
+            return m_Modellarten.Any(m => m[1] == modellart);
         }
 
         #endregion
@@ -395,7 +399,7 @@ namespace PelroTro.FenteNor
                     LeseModellart(xmlR);
                     break;
                 case "anlass":
-                    Anlass = xmlR.ReadElementContentAsString();
+                    LeseAnlass(xmlR);
                     break;
                 case "zeigtAufExternes":
                     m_ZeigtAufExternes.Add(new AA_Fachdatenverbindung(xmlR, "ZAE"));
@@ -422,8 +426,16 @@ namespace PelroTro.FenteNor
                 if (xmlR.NodeType == XmlNodeType.Element
                     && (xmlR.LocalName == "advStandardModell" || xmlR.LocalName == "sonstigesModell"))
                 {
+                    // Ab GeoInfoDok 7 ein Verweis in die Codeliste: <sonstigesModell xlink:title="NWABK" xlink:href="..." />
                     string art = xmlR.LocalName;
-                    AddModellart(art, xmlR.ReadElementContentAsString());
+                    string titel = xmlR.GetAttribute("xlink:title");
+                    string verweis = xmlR.GetAttribute("xlink:href");
+                    string modell = titel;
+                    if (xmlR.IsEmptyElement)
+                        xmlR.Read();
+                    else
+                        modell = xmlR.ReadElementContentAsString();
+                    AddModellart(art, modell, titel, verweis);
                 }
                 else
                 {
@@ -431,6 +443,30 @@ namespace PelroTro.FenteNor
                 }
             }
             xmlR.Read();
+        }
+
+        /// <summary> &lt;anlass&gt;000000&lt;/anlass&gt; oder (GeoInfoDok 7) ein Verweis mit xlink:title und xlink:href, dessen letzter Teil der Anlass ist. </summary>
+        private void LeseAnlass(XmlReader xmlR)
+        {
+            m_AnlassTitel = xmlR.GetAttribute("xlink:title");
+            m_AnlassVerweis = xmlR.GetAttribute("xlink:href");
+            if (m_AnlassVerweis != null)
+            {
+                Anlass = m_AnlassVerweis.Substring(m_AnlassVerweis.LastIndexOf('/') + 1);
+                xmlR.Skip();
+            }
+            else
+                Anlass = xmlR.ReadElementContentAsString();
+        }
+
+        /// <summary> Ein Element mit Text, mit Verweis (xlink) oder leer. </summary>
+        private static string Element(string name, string text, string titel, string verweis)
+        {
+            if (verweis != null)
+                return "<" + name + (titel == null ? "" : " xlink:title=\"" + titel + "\"") + " xlink:href=\"" + verweis + "\" />";
+            if (string.IsNullOrEmpty(text))
+                return "<" + name + "/>";
+            return "<" + name + ">" + text + "</" + name + ">";
         }
 
         /// <summary>
@@ -444,20 +480,20 @@ namespace PelroTro.FenteNor
                 identifier.Write_XML(xml_out, tabs);
             if (alles && lebenszeitintervall != null)
                 lebenszeitintervall.Write_XML(xml_out, tabs);
-            foreach (KeyValuePair<string, string> modellart in m_Modellarten)
+            foreach (string[] modellart in m_Modellarten)
             {
-                if (!alles && modellart.Key != "advStandardModell")
+                if (!alles && modellart[0] != "advStandardModell")
                     continue;
                 xml_out.AppendLine(tabs + "<modellart>");
                 xml_out.AppendLine(tabs + "\t<AA_Modellart>");
-                xml_out.AppendLine(tabs + "\t\t<" + modellart.Key + ">" + modellart.Value + "</" + modellart.Key + ">");
+                xml_out.AppendLine(tabs + "\t\t" + Element(modellart[0], modellart[1], modellart[2], modellart[3]));
                 xml_out.AppendLine(tabs + "\t</AA_Modellart>");
                 xml_out.AppendLine(tabs + "</modellart>");
             }
             if (alles)
             {
                 if (Anlass != null)
-                    xml_out.AppendLine(tabs + "<anlass>" + Anlass + "</anlass>");
+                    xml_out.AppendLine(tabs + Element("anlass", Anlass, m_AnlassTitel, m_AnlassVerweis));
                 foreach (AA_Fachdatenverbindung verbindung in m_ZeigtAufExternes)
                     verbindung.Write_XML(xml_out, tabs);
             }

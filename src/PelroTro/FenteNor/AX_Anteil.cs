@@ -93,9 +93,14 @@ namespace PelroTro.FenteNor
 		#region ToString
 		public override string ToString()
 		{
-			// Trims trailing zeros and then the point: 1.50 gives "1.5", 1.0 gives "1"; a whole
-			// number such as 10 would also lose its zero.
-			return _zaehler.ToString().TrimEnd('0').TrimEnd('.') + "/" + _nenner.ToString().TrimEnd('0').TrimEnd('.');
+			// Trims trailing zeros after the point and then the point: 1.50 gives "1.5", 1.0 gives
+			// "1"; a whole number such as 10 keeps its zero.
+			return OhneNullen(_zaehler.ToString()) + "/" + OhneNullen(_nenner.ToString());
+		}
+
+		private static string OhneNullen(string zahl)
+		{
+			return zahl.Contains(".") ? zahl.TrimEnd('0').TrimEnd('.') : zahl;
 		}
 		#endregion
 		#region Write_XML

@@ -458,7 +458,7 @@ namespace PelroTro.FenteNor
 				// The input body is built after the test has set the version, because GetEingabe
 				// branches on it.
 				Eingabe = GetEingabe();
-				AX_BauwerkOderAnlageFuerIndustrieUndGewerbeTest = new AX_BauwerkOderAnlageFuerIndustrieUndGewerbe(PelnoLix.PelnoLix.CreateReader(Zeile1_Input + Eingabe));
+				AX_BauwerkOderAnlageFuerIndustrieUndGewerbeTest = new AX_BauwerkOderAnlageFuerIndustrieUndGewerbe(PelnoLix.CreateReader(Zeile1_Input + Eingabe));
 				xml_out = new StringBuilder();
 				}
 			private static string GetEingabe()

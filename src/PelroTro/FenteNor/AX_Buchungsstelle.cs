@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor {

@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using System.Text;
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
 using NUnit.Framework;
 
 

@@ -1071,7 +1071,7 @@ namespace PelroTro.FenteNor
             public void Init()
             {
                 PelroTro.FM_XmlBasis.NortaZa.XanaDu = false;
-                PelroTro.FM_XmlBasis.gml_.VorgabeKoordinatenSystem = null;
+                PelroTro.VelbeTra.gml_.VorgabeKoordinatenSystem = null;
             }
 
             public void InitReader()

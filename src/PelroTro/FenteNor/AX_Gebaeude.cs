@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Xml;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 using NUnit.Framework;
 
 namespace PelroTro.FenteNor

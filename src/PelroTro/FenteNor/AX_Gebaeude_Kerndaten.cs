@@ -110,7 +110,7 @@ namespace PelroTro.FenteNor
             // writer must check the same version to find the field that was filled; if the version
             // changes between reading and writing, the height is silently dropped.
             if (AA_Objekt.GeoInfoDokVersion < 7.0d) { if (objekthoehe != null) { objekthoehe.Write_XML(xml_out, tabs + "\t"); } }
-            else {if (objekthoehe7 != null) { objekthoehe7.Write_XML(xml_out, tabs); }}
+            else {if (objekthoehe7 != null) { objekthoehe7.Write_XML(xml_out, tabs + "\t"); }}
             if (qualitaetsangaben != null) { qualitaetsangaben.Write_XML(xml_out, tabs + "\t"); }
         }
 

@@ -21,9 +21,11 @@ namespace PelroTro.FenteNor
 
         public string land { get { return Teil("land"); } set { SetzeTeil("land", value); } }
 
-        public string Land { get { return land; } }
+        public string Land { get { return land; } set { land = value; } }
 
         public string gemarkungsnummer { get { return Teil("gemarkungsnummer"); } set { SetzeTeil("gemarkungsnummer", value); } }
+
+        public string Gemarkungsnummer { get { return gemarkungsnummer; } set { gemarkungsnummer = value; } }
 
         /// <summary> Der Name der Gemarkung aus dem Katalog oder null. </summary>
         public string Name

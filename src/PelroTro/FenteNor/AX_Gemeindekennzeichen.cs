@@ -19,13 +19,13 @@ namespace PelroTro.FenteNor
 
         protected override string[] Teile { get { return m_Teile; } }
 
-        public string Land { get { return Teil("land"); } }
+        public string Land { get { return Teil("land"); } set { SetzeTeil("land", value); } }
 
-        public string Regierungsbezirk { get { return Teil("regierungsbezirk"); } }
+        public string Regierungsbezirk { get { return Teil("regierungsbezirk"); } set { SetzeTeil("regierungsbezirk", value); } }
 
-        public string Kreis { get { return Teil("kreis"); } }
+        public string Kreis { get { return Teil("kreis"); } set { SetzeTeil("kreis", value); } }
 
-        public string Gemeinde { get { return Teil("gemeinde"); } }
+        public string Gemeinde { get { return Teil("gemeinde"); } set { SetzeTeil("gemeinde", value); } }
 
         /// <summary> Land, Regierungsbezirk, Kreis und Gemeinde (ohne Gemeindeteil), der Schlüssel des Katalogs AX_Gemeinde. </summary>
         public override string GesamtSchlüssel
@@ -43,9 +43,12 @@ namespace PelroTro.FenteNor
             }
         }
 
+        /// <summary> Immer als gemeindezugehoerigkeit, auch wenn es aus gmdschl gelesen wurde. </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
-            Write_XML_MitAttribut(xml_out, tabs);
+            xml_out.AppendLine(tabs + "<gemeindezugehoerigkeit>");
+            Write_XML_Teile(xml_out, tabs + "\t");
+            xml_out.AppendLine(tabs + "</gemeindezugehoerigkeit>");
         }
     }
 }

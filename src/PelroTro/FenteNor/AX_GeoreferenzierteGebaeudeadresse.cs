@@ -2,6 +2,7 @@
 using System.Text;
 using System.Xml;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 using NUnit.Framework;
 using System.Xml.Serialization;
 #endregion

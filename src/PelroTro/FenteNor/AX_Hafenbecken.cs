@@ -266,7 +266,7 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Pto-Signatur NAM
         /// </summary>
-        public void GetPtoSignaturNAM(PTO_Signatur _PtoSignatur)
+        public void GetPtoSignaturNAM(ref PTO_Signatur _PtoSignatur)
         {
             // Signatur is set even without a name. Schriftinhalt is then left as the caller passed
             // it.

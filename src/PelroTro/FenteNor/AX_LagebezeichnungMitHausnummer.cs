@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
 using System.Xml;
 using System.Text;
 using NUnit.Framework;

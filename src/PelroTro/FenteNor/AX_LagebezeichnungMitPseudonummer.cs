@@ -1,4 +1,5 @@
 using PelroTro.FM_XmlBasis;
+using PelroTro.VelbeTra;
 using System.Xml;
 using System.Text;
 using NUnit.Framework;

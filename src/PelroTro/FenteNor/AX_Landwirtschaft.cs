@@ -4,6 +4,7 @@ namespace PelroTro.FenteNor
 	using System.Xml;
 	using System.Text;
 	using PelroTro.VelbeTra;
+	using PelroTro.FM_XmlBasis;
 	using NUnit.Framework;
 
 	/// <summary>

@@ -120,11 +120,11 @@ namespace PelroTro.FenteNor {
         case "laufendeNummerNachDIN1421":// Direktes Attribut.
           // Only read attributes are added to _AlleAttribute. Relations are read into the objects
           // created in Initialize and are not added.
-          this.laufendeNummerNachDIN1421 = VelbeTra.gml_Object.GetFM_NAS_StringAttribut(xmlR, "LNR");
+          this.laufendeNummerNachDIN1421 = FM_XmlBasis.gml_Object.GetFM_NAS_StringAttribut(xmlR, "LNR");
           this._AlleAttribute.Add(this.laufendeNummerNachDIN1421);
           return;
         case "nummer":// Direktes Attribut.
-          this.m_nummer = VelbeTra.gml_Object.GetFM_NAS_StringAttribut(xmlR, "NMR");
+          this.m_nummer = FM_XmlBasis.gml_Object.GetFM_NAS_StringAttribut(xmlR, "NMR");
           this._AlleAttribute.Add(this.m_nummer);
           return;
         case "anteil":
@@ -137,7 +137,7 @@ namespace PelroTro.FenteNor {
           this.artDerRechtsgemeinschaft.Schlüssel = xmlR.ReadElementContentAsString();
           this._AlleAttribute.Add(this.artDerRechtsgemeinschaft); return;
         case "beschriebDerRechtsgemeinschaft":// Direktes Attribut.
-          this.beschriebDerRechtsgemeinschaft = VelbeTra.gml_Object.GetFM_NAS_StringAttribut(xmlR, "BRG");
+          this.beschriebDerRechtsgemeinschaft = FM_XmlBasis.gml_Object.GetFM_NAS_StringAttribut(xmlR, "BRG");
           this._AlleAttribute.Add(this.beschriebDerRechtsgemeinschaft);
           return;
         case "eigentuemerart": // Schlüssel

@@ -2,6 +2,7 @@ using System;
 using System.Xml;
 using System.Text;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor
 {

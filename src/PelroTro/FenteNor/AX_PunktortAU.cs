@@ -2,6 +2,7 @@ using NUnit.Framework;
 using System.Text;
 using System.Xml;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor {
     /// <summary>

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.IO.Compression;
 using System.Xml;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor
 {

@@ -7,6 +7,8 @@ using System.Collections.Concurrent;
 
 using PelroTro.VelbeTra;
 
+using PelroTro.FM_XmlBasis;
+
 namespace PelroTro.FenteNor
 {
 	#region Generierte Objekte

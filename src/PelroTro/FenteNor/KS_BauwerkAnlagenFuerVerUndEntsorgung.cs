@@ -3,6 +3,7 @@ using System.Xml;
 using System.Text;
 using NUnit.Framework;
 using PelroTro.VelbeTra;
+using PelroTro.FM_XmlBasis;
 
 namespace PelroTro.FenteNor
 {

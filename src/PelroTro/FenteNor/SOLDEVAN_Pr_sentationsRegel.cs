@@ -17,7 +17,10 @@ namespace PelroTro.FenteNor
 			// incoming value. lpo must not be null whenever an object is given.
 			if (dientZurDarstellungVon != null)
 				if (dientZurDarstellungVon.GetLPOSignatur(lpo.art).IstSignatur)
+				{
 					signatur = dientZurDarstellungVon.GetLPOSignatur(lpo.art).Signatur;
+					ergebnis = true;
+				}
 				else NAS_Utility.ReportMessages("FenteNor", LogEventType.Information, "Präs_LPO Objektart: "+dientZurDarstellungVon.Objektart + " unbehandelt. (" + dientZurDarstellungVon.Objekt_Klassenname + ") Art:" + lpo.art);
 			return ergebnis;
 		}
