@@ -19,10 +19,9 @@ namespace PelroTro.FenteNor
 			: base(xmlR, kurzbezeichnung)
 		//===========================================================================
 		{
-			// Only the flag is derived here; Text keeps the spelling read from the XML. For
-			// example, "TRUE" gives Wert true but Text stays "TRUE", so writing the element back
-			// keeps the original spelling.
-			_Wert = Text.Equals("true", StringComparison.OrdinalIgnoreCase);
+			// Set through Wert, so the text is normalised as by the other constructors: "TRUE"
+			// gives Wert true and Text "true", and the element is written back as xs:boolean.
+			Wert = Text.Equals("true", StringComparison.OrdinalIgnoreCase);
 		}
 		
 		//----------------------------------------------------------------------------

@@ -88,7 +88,8 @@ namespace PelroTro.FenteNor
         /// <summary> Die Modellarten wie gelesen: Art (advStandardModell, sonstigesModell), Name, xlink:title, xlink:href. </summary>
         private readonly List<string[]> m_Modellarten = new List<string[]>();
 
-        private readonly List<AA_Fachdatenverbindung> m_ZeigtAufExternes = new List<AA_Fachdatenverbindung>();
+        /// <summary> Die Verbindungen zu Fachdaten außerhalb des Bestands. </summary>
+        public List<AA_Fachdatenverbindung> zeigtAufExternes { get; } = new List<AA_Fachdatenverbindung>();
 
         private readonly List<string> m_Kommentare = new List<string>();
 
@@ -402,7 +403,7 @@ namespace PelroTro.FenteNor
                     LeseAnlass(xmlR);
                     break;
                 case "zeigtAufExternes":
-                    m_ZeigtAufExternes.Add(new AA_Fachdatenverbindung(xmlR, "ZAE"));
+                    zeigtAufExternes.Add(new AA_Fachdatenverbindung(xmlR, "ZAE"));
                     break;
                 case "istTeilVon":
                     _istTeilVon.Read_NAS_Relations(xmlR);
@@ -494,7 +495,7 @@ namespace PelroTro.FenteNor
             {
                 if (Anlass != null)
                     xml_out.AppendLine(tabs + Element("anlass", Anlass, m_AnlassTitel, m_AnlassVerweis));
-                foreach (AA_Fachdatenverbindung verbindung in m_ZeigtAufExternes)
+                foreach (AA_Fachdatenverbindung verbindung in zeigtAufExternes)
                     verbindung.Write_XML(xml_out, tabs);
             }
             foreach (string kommentar in m_Kommentare)

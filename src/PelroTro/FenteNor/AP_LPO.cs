@@ -19,5 +19,11 @@ namespace PelroTro.FenteNor
         }
 
         public override string Objektart { get { return "02320"; } }
+
+        /// <summary> Die erste Linie der Position (z. B. der Anfang eines Pfeils) oder null. </summary>
+        public IFM_NAS_Linie Linie
+        {
+            get { return Position != null && Position.IsCurve ? Position.Curve.LineOne : null; }
+        }
     }
 }

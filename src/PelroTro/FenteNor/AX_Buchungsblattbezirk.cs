@@ -12,7 +12,8 @@ namespace PelroTro.FenteNor
         /// <summary> Alle gelesenen Einträge nach Gesamtschlüssel. </summary>
         public static SortedList<string, IAX_Katalogeintrag> KatalogEintrag { get; } = new KatalogEinträge();
 
-        public SortedList<string, AX_Dienststelle_Schluessel> gehoertZu { get; private set; }
+        /// <summary> Das zuständige Amtsgericht (Grundbuchamt). </summary>
+        public AX_Dienststelle_Schluessel gehoertZu { get; private set; }
 
         public AX_Buchungsblattbezirk() : this(true)
         {
@@ -20,13 +21,21 @@ namespace PelroTro.FenteNor
 
         public AX_Buchungsblattbezirk(bool leer) : base(leer)
         {
-            gehoertZu = new SortedList<string, AX_Dienststelle_Schluessel>();
         }
 
         public AX_Buchungsblattbezirk(XmlReader xmlR) : this(false)
         {
             ReadXmlNodes("AX_Buchungsblattbezirk", xmlR);
             TrageEin(KatalogEintrag);
+        }
+
+        /// <summary> Der Eintrag zum Gesamtschlüssel oder null. </summary>
+        public static AX_Buchungsblattbezirk getBuchungsblattbezirkByKey(string schlüssel)
+        {
+            IAX_Katalogeintrag eintrag;
+            if (schlüssel == null || !KatalogEintrag.TryGetValue(schlüssel, out eintrag))
+                return null;
+            return (AX_Buchungsblattbezirk)eintrag;
         }
 
         public override string Objektart { get { return "73010"; } }
@@ -36,7 +45,7 @@ namespace PelroTro.FenteNor
             switch (xmlR.LocalName)
             {
                 case "gehoertZu":
-                    LeseDienststelle(xmlR, gehoertZu, "GHZ");
+                    gehoertZu = new AX_Dienststelle_Schluessel(xmlR, "GHZ");
                     break;
                 default:
                     base.AnalyseXML(xmlR);
@@ -46,8 +55,8 @@ namespace PelroTro.FenteNor
 
         protected override void Write_XML_Eigene(StringBuilder xml_out, string tabs)
         {
-            foreach (AX_Dienststelle_Schluessel stelle in gehoertZu.Values)
-                stelle.Write_XML(xml_out, tabs);
+            if (gehoertZu != null)
+                gehoertZu.Write_XML(xml_out, tabs);
         }
     }
 }

@@ -15,6 +15,24 @@ namespace PelroTro.FenteNor
 
         protected override string[] Teile { get { return m_Teile; } }
 
+        public string land { get { return Teil("land"); } }
+
+        public string bezirk { get { return Teil("bezirk"); } }
+
+        /// <summary> Der Katalogeintrag des Bezirks oder null. </summary>
+        public AX_Buchungsblattbezirk BuchungsBlattBezirk
+        {
+            get { return AX_Buchungsblattbezirk.getBuchungsblattbezirkByKey(GesamtSchlüssel); }
+        }
+
+        /// <summary> Der Name des Bezirks aus dem Katalog oder null. </summary>
+        public string Name
+        {
+            get { return BuchungsBlattBezirk == null ? null : BuchungsBlattBezirk.Name; }
+        }
+
+        public string BuchungsBlattBezirkName { get { return Name; } }
+
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
             Write_XML_MitAttribut(xml_out, tabs);

@@ -130,7 +130,7 @@ namespace PelroTro.FenteNor
         /// Überdecken sich die Flächen dieses Objekts und des Objekts item? schnitte enthält die
         /// Schnittflächen.
         /// </summary>
-        public bool Overlaps(IAX_FM_BasisGeometrieobjekt item, out ISimplePolygon[] schnitte)
+        public bool Overlaps(IAX_FM_BasisGeometrieobjekt item, ref ISimplePolygon[] schnitte)
         {
             List<ISimplePolygon> ergebnis = new List<ISimplePolygon>();
             AX_FM_BasisGeometrieobjekt anderes = item as AX_FM_BasisGeometrieobjekt;

@@ -37,6 +37,8 @@ namespace PelroTro.FenteNor
             }
         }
 
+        public string GemarkungName { get { return Name; } }
+
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
             Write_XML_MitAttribut(xml_out, tabs);

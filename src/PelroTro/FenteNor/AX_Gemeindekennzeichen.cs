@@ -27,6 +27,8 @@ namespace PelroTro.FenteNor
 
         public string Gemeinde { get { return Teil("gemeinde"); } set { SetzeTeil("gemeinde", value); } }
 
+        public string Gemeindeteil { get { return Teil("gemeindeteil"); } }
+
         /// <summary> Land, Regierungsbezirk, Kreis und Gemeinde (ohne Gemeindeteil), der Schlüssel des Katalogs AX_Gemeinde. </summary>
         public override string GesamtSchlüssel
         {
@@ -44,6 +46,8 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary> Immer als gemeindezugehoerigkeit, auch wenn es aus gmdschl gelesen wurde. </summary>
+        public string GemeindeName { get { return Name; } }
+
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
             xml_out.AppendLine(tabs + "<gemeindezugehoerigkeit>");

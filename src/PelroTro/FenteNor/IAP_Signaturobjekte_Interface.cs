@@ -19,6 +19,9 @@ namespace PelroTro.FenteNor
 
         string vertikaleAusrichtung { get; set; }
 
+        /// <summary> The lines (AP_LPO, e.g. an arrow) that belong to the text. </summary>
+        IFM_NAS_Relation hat { get; }
+
         /// <summary>
         /// Tells callers whether this text object has anything to label before BeschriftungsText is
         /// written.

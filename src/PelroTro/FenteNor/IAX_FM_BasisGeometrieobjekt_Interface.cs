@@ -25,9 +25,10 @@ namespace PelroTro.FenteNor
         bool HatteZugriffAufPosition { get; set; }
 
         /// <summary>
-        /// ClipPolygons returns the overlapping parts (out, as the registry calls it).
+        /// ClipPolygons is passed by ref, so the implementation may replace the array the caller
+        /// holds.
         /// </summary>
-        bool Overlaps(IAX_FM_BasisGeometrieobjekt Item, out ISimplePolygon[] ClipPolygons);
+        bool Overlaps(IAX_FM_BasisGeometrieobjekt Item, ref ISimplePolygon[] ClipPolygons);
 
         /// <summary>
         /// Overlap test against one polygon, e.g. the clip polygon of the read filter.

@@ -23,6 +23,8 @@ namespace PelroTro.VelbeTra
 		public gml_Polygon(XmlReader xmlR)
 		{
 			Initialize();
+			// A polygon read without gml:id keeps none (the base constructor counted one up).
+			id = null;
 			m_ElementName = "Polygon";
 			ReadXmlNodes(m_ElementName, xmlR);
 		}

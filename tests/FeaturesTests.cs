@@ -1,0 +1,154 @@
+using System.Text;
+using NUnit.Framework;
+using PelroTro;
+using PelroTro.FenteNor;
+
+namespace Tests
+{
+    /// <summary>
+    /// The ALKIS object classes as the reader and the DXF writer use them: read from NAS XML,
+    /// they answer their layer, their area/line signatures and, through a text presentation object,
+    /// the label text and its signature.
+    /// </summary>
+    [TestFixture]
+    public class FeaturesTests
+    {
+        private bool m_XanaDu;
+
+        /// <summary> Coordinates unrounded for these tests (the DEMO rounding would move them). </summary>
+        [SetUp]
+        public void OhneDemoRundung()
+        {
+            m_XanaDu = PelroTro.FM_XmlBasis.NortaZa.XanaDu;
+            PelroTro.FM_XmlBasis.NortaZa.XanaDu = false;
+        }
+
+        [TearDown]
+        public void DemoWieVorher()
+        {
+            PelroTro.FM_XmlBasis.NortaZa.XanaDu = m_XanaDu;
+        }
+
+        private const string Kopf = "<AX_Friedhof xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234FRIED001\">\r\n";
+
+        private static AX_Friedhof LeseFriedhof()
+        {
+            string xml = Kopf
+                + "\t<gml:identifier codeSpace=\"http://www.adv-online.de/\">urn:adv:oid:DENW1234FRIED001</gml:identifier>\r\n"
+                + "\t<modellart>\r\n\t\t<AA_Modellart>\r\n\t\t\t<advStandardModell>DLKM</advStandardModell>\r\n\t\t</AA_Modellart>\r\n\t</modellart>\r\n"
+                + "\t<anlass>000000</anlass>\r\n"
+                + "\t<funktion>9402</funktion>\r\n"
+                + "\t<name>Nordfriedhof</name>\r\n"
+                + "</AX_Friedhof>\r\n";
+            return new AX_Friedhof(PelnoLix.CreateReader(xml));
+        }
+
+        [Test]
+        public void FeatureReadFromNas_AnswersLayerSignaturesAndLabel()
+        {
+            AX_Friedhof friedhof = LeseFriedhof();
+
+            Assert.That(friedhof.LayerRing, Is.EqualTo("41_AX_Friedhof_9402_Friedhof (ohne Gebäude)"));
+            Assert.That(friedhof.EnthältModellart("DLKM"), Is.True);
+            SOLDEVAN_SignaturNummern signaturen = friedhof.PosSignatur;
+            Assert.That(signaturen.FlächenSignaturName + "/" + signaturen.LinienSignaturName, Is.EqualTo("1405/2515"));
+
+            // The label of the DXF writer: an AP_PTO of art NAM that presents the cemetery.
+            AP_PTO pto = new AP_PTO(PelnoLix.CreateReader(
+                "<AP_PTO xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234PTO00001\">\r\n"
+                + "\t<art>NAM</art>\r\n"
+                + "</AP_PTO>\r\n"));
+            pto.dientZurDarstellungVon.Add(friedhof.id, friedhof);
+            Assert.That(pto.KannBeschriften, Is.True);
+            Assert.That(pto.BeschriftungsSignatur + " " + pto.BeschriftungsText, Is.EqualTo("4141 Nordfriedhof"));
+        }
+
+        /// <summary> The text rules are called through the jump table; they must fill the caller's PTO_Signatur. </summary>
+        [Test]
+        public void PtoSignaturThroughJumpTable_IsFilled()
+        {
+            PTO_Signatur signatur = LeseFriedhof().GetPtoSignatur("NAM");
+
+            Assert.That(signatur.IstSignatur && signatur.IstSchrift, Is.True);
+            Assert.That(signatur.Signatur + " " + signatur.Schriftinhalt, Is.EqualTo("4141 Nordfriedhof"));
+        }
+
+        /// <summary> A share of 10/1000 must not lose the zeros of its whole numbers. </summary>
+        [Test]
+        public void AnteilToString_WholeNumbersKeepTheirZeros()
+        {
+            AX_Anteil anteil = new AX_Anteil(PelnoLix.CreateReader(
+                "<anteil>\r\n\t<AX_Anteil>\r\n\t\t<zaehler>10</zaehler>\r\n\t\t<nenner>1000</nenner>\r\n\t</AX_Anteil>\r\n</anteil>\r\n"), "ANT");
+
+            Assert.That(anteil.ToString(), Is.EqualTo("10/1000"));
+        }
+
+        /// <summary> The line rule of a presentation object answers true when the presented object has a line signature. </summary>
+        [Test]
+        public void PraesentationsregelLpo_ReportsTheSignatureFound()
+        {
+            AX_Grenzpunkt punkt = new AX_Grenzpunkt();
+            AP_LPO pfeil = new AP_LPO();
+            pfeil.art = "PKN-Pfeil";
+            string signatur = null;
+
+            bool gefunden = SOLDEVAN_PräsentationsRegel.LPO(pfeil, punkt, ref signatur);
+
+            Assert.That(gefunden, Is.True);
+            Assert.That(signatur, Is.EqualTo("2004"));
+        }
+
+        /// <summary>
+        /// The read filter keeps objects inside the clip polygon; parcels get the land-use areas
+        /// they overlap, with the overlapping parts.
+        /// </summary>
+        [Test]
+        public void Overlaps_ClipPolygonAndOtherArea()
+        {
+            AX_FMSonderflaeche flaeche = AX_FMSonderflaeche.CreateSonderfläche(Quadrat(0, 0, 10));
+
+            Assert.That(flaeche.Overlaps(Quadrat(5, 5, 10)), Is.True);
+            Assert.That(flaeche.Overlaps(Quadrat(50, 50, 10)), Is.False);
+            ISimplePolygon[] teile = null;
+            Assert.That(flaeche.Overlaps(AX_FMSonderflaeche.CreateSonderfläche(Quadrat(5, 0, 10)), ref teile), Is.True);
+            Assert.That(teile.Length + " " + System.Math.Abs(teile[0].Area), Is.EqualTo("1 50"));
+        }
+
+        private static ISimplePolygon Quadrat(double rechts, double hoch, double seite)
+        {
+            ISimplePolygon quadrat = new SimplePolygon();
+            quadrat.AddPoint(rechts, hoch);
+            quadrat.AddPoint(rechts + seite, hoch);
+            quadrat.AddPoint(rechts + seite, hoch + seite);
+            quadrat.AddPoint(rechts, hoch + seite);
+            quadrat.AddPoint(rechts, hoch);
+            return quadrat;
+        }
+
+        /// <summary> From GeoInfoDok 7 on, the building height (AX_RelativeHoehe) stands at the indent of the other attributes. </summary>
+        [Test]
+        public void GebaeudeGid7_HeightIsWrittenAtTheAttributeIndent()
+        {
+            double version = AA_Objekt.GeoInfoDokVersion;
+            AA_Objekt.GeoInfoDokVersion = 7.1;
+            try
+            {
+                System.Xml.XmlReader leser = PelnoLix.CreateReader(
+                    "<AX_Gebaeude xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234GEB00001\">\r\n"
+                    + "\t<gebaeudefunktion>1000</gebaeudefunktion>\r\n"
+                    + "\t<objekthoehe>\r\n\t\t<AX_RelativeHoehe>\r\n\t\t\t<hoehe uom=\"urn:adv:uom:m\">12.500</hoehe>\r\n\t\t</AX_RelativeHoehe>\r\n\t</objekthoehe>\r\n"
+                    + "</AX_Gebaeude>\r\n");
+                PelnoLix.SkipToNextElement(leser);
+                AX_Gebaeude gebaeude = new AX_Gebaeude(leser);
+                StringBuilder xml = new StringBuilder();
+                gebaeude.Write_XML(xml, "");
+
+                Assert.That(xml.ToString(), Does.Contain("\r\n\t<objekthoehe>\r\n\t\t<AX_RelativeHoehe>\r\n\t\t\t<hoehe uom=\"urn:adv:uom:m\">12.500</hoehe>\r\n"));
+            }
+            finally
+            {
+                AA_Objekt.GeoInfoDokVersion = version;
+            }
+        }
+    }
+}
