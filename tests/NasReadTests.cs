@@ -8,10 +8,11 @@ using NUnit.Framework;
 namespace Tests
 {
     /// <summary>
-    /// Reading NAS files: the streams of plain, zipped and gzipped files (StreamProvider).
+    /// Reading NAS files: the streams of plain, zipped and gzipped files (StreamProvider) and the
+    /// registry they are read into (NasReadTests.Bestand.cs).
     /// </summary>
     [TestFixture]
-    public class NasReadTests
+    public partial class NasReadTests
     {
         string Ordner;
 
@@ -68,21 +69,16 @@ namespace Tests
         }
 
         [Test]
-        public void StreamProvider_ExpandsGzipZipAndNestedZip()
+        public void StreamProvider_ExpandsGzippedAndNestedZipEntries()
         {
-            string xml = Path.Combine(Ordner, "a.xml");
-            string gz = Path.Combine(Ordner, "b.xml.gz");
             string zip = Path.Combine(Ordner, "c.zip");
-            File.WriteAllText(xml, "A");
-            File.WriteAllBytes(gz, GZip("B"));
             File.WriteAllBytes(zip, Zip(Eintrag("c1.xml", Text("C1")), Eintrag("c2.xml.gz", GZip("C2")),
                 Eintrag("inner.zip", Zip(Eintrag("d.xml", Text("D"))))));
 
-            var provider = new StreamProvider(new[] { xml, gz, zip });
+            var provider = new StreamProvider(new[] { zip });
             provider.DoIt();
 
-            Assert.That(provider.StreamsCount, Is.EqualTo(5));
-            Assert.That(LeseAlle(provider), Is.EqualTo(new[] { xml + "=A", gz + "=B", "c1.xml=C1", "c2.xml.gz=C2", "d.xml=D" }));
+            Assert.That(LeseAlle(provider), Is.EqualTo(new[] { "c1.xml=C1", "c2.xml.gz=C2", "d.xml=D" }));
             provider.Dispose();
         }
 

@@ -367,7 +367,7 @@ namespace PelroTro.FenteNor
                     xml_out.AppendLine("xmlns:gts=\"http://www.isotc211.org/2005/gts\"");
                     xml_out.AppendLine("xmlns:gmd=\"http://www.isotc211.org/2005/gmd\"");
                     xml_out.AppendLine("xmlns:fes=\"http://www.opengis.net/fes/2.0\"");
-                    xml_out.AppendLine("xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\"");
+                    xml_out.AppendLine("xmlns:xs=\"http://www.w3.org/2001/XMLSchema\"");
                     xml_out.AppendLine("xmlns:gsr=\"http://www.isotc211.org/2005/gsr\"");
                     xml_out.AppendLine("xmlns:ows=\"http://www.opengis.net/ows/1.1\"");
                     xml_out.AppendLine("xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\"");
@@ -378,9 +378,6 @@ namespace PelroTro.FenteNor
                     xml_out.AppendLine("xmlns:gss=\"http://www.isotc211.org/2005/gss\"");
                     xml_out.AppendLine("xsi:schemaLocation=\"http://www.adv-online.de/namespaces/adv/gid/7.1 NAS-Operationen.xsd\"");
                     xml_out.AppendLine("xmlns=\"http://www.adv-online.de/namespaces/adv/gid/7.1\"");
-                    // Like the other 7.x branch, ends without a line break so ">" follows directly
-                    // on this line.
-                    xml_out.Append("xmlns:adv=\"http://www.adv-online.de/namespaces/adv/gid/7.1\"");
                 }
             }
             xml_out.AppendLine(">");
@@ -404,10 +401,7 @@ namespace PelroTro.FenteNor
             // values.
             foreach (AA_Koordinatenreferenzsystemangaben koord_angab in koordinatenangaben.Values)
                 koord_angab.Write_XML(xml_out, tabs);
-            // The order number is the only header element left out when it is blank; all the
-            // others are always written, even when empty.
-            if (!String.IsNullOrWhiteSpace(_auftragsnummer.Text))
-                _auftragsnummer.Write_XML(xml_out, tabs);
+            _auftragsnummer.Write_XML(xml_out, tabs);
             xml_out.AppendLine("");
             xml_out.AppendLine("");
         }
@@ -415,15 +409,17 @@ namespace PelroTro.FenteNor
         private void Write_XML_Features(StringBuilder xml_out, String tabs)
         {
             xml_out.AppendLine(tabs + "<enthaelt>");
-            String timeStamp;
-            // DateTime.Now is local time. The "Z" is copied as a literal character: after the
-            // seconds in the first format, and after the six fractional digits and the zzz offset
-            // (such as +01:00) in the second.
+            // The WFS 2.0 form (timeStamp, wfs:member) only for NasErhBrB_BA; otherwise the
+            // collection carries a gml:id and the objects are gml:featureMembers. DateTime.Now is
+            // local time, the "Z" is copied as a literal character.
+            String member = "gml:featureMember";
             if (FM_AA_XmlBase.AusgabeArt == AA_ObjektAusgabeArt.NasErhBrB_BA)
-                timeStamp = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ssZ");
+            {
+                member = "wfs:member";
+                xml_out.AppendLine(tabs + "\t<wfs:FeatureCollection timeStamp=\"" + DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ssZ") + "\" numberMatched=\"0\" numberReturned=\"0\">");
+            }
             else
-                timeStamp = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss.ffffffzzzZ");
-            xml_out.AppendLine(tabs + "\t<wfs:FeatureCollection timeStamp=\"" + timeStamp + "\" numberMatched=\"0\" numberReturned=\"0\">");
+                xml_out.AppendLine(tabs + "\t<wfs:FeatureCollection gml:id=\"DE00NUSE00000000\">");
 
             // Any exception from BoundedBy, including a missing one, is swallowed; the envelope is
             // then left out and the feature collection is still written.
@@ -431,14 +427,14 @@ namespace PelroTro.FenteNor
             catch { }
 
             // featureMember must be an FM_Bestand_featureMemberDictionary here or the cast throws.
-            // Objects of type "Comment" are written without a wfs:member wrapper and without
+            // Objects of type "Comment" are written without a member wrapper and without
             // indentation.
             foreach (IAA_Objekt aa_obj in ((FM_Bestand_featureMemberDictionary)featureMember).UnsortierteFeatureListe)
                 if (aa_obj.Objektart != "Comment")
                 {
-                    xml_out.AppendLine(tabs + "\t\t<wfs:member>");
+                    xml_out.AppendLine(tabs + "\t\t<" + member + ">");
                     aa_obj.Write_XML(xml_out, tabs + "\t\t\t");
-                    xml_out.AppendLine(tabs + "\t\t</wfs:member>");
+                    xml_out.AppendLine(tabs + "\t\t</" + member + ">");
                 }
                 else
                     aa_obj.Write_XML(xml_out, "");
