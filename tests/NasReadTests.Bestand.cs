@@ -149,6 +149,21 @@ namespace Tests
         }
 
         [Test]
+        public void Bestand_LabelsReadAreNotCreatedAgain()
+        {
+            string datei = Path.Combine(Ordner, "beschriftet.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n" + Flurstück("DEBBAL0000000001", 1000, 1000)
+                + Objekt("AP_PTO", "DEBBAL0000000007", "<position><gml:Point gml:id=\"P7\" srsName=\"urn:adv:crs:ETRS89_UTM33\"><gml:pos>1050.000 1050.000</gml:pos></gml:Point></position>"
+                    + "<schriftinhalt>1</schriftinhalt><art>ZAE_NEN</art><dientZurDarstellungVon xlink:href=\"urn:adv:oid:DEBBAL0000000001\" />")
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
+
+            IAX_Bestandsdatenauszug bestand = Lese(datei);
+
+            Assert.That(Alle(bestand.AP_PTOs).Select(o => o.id), Is.EqualTo(new[] { "DEBBAL0000000007" }));
+            Assert.That(Alle(bestand.AP_PTOExtras).Cast<IAP_PTO>().Where(p => p.art == "ZAE_NEN"), Is.Empty);
+        }
+
+        [Test]
         public void Bestand_ReadsThroughItsBaseClassAndKeepsTheDefaultCrs()
         {
             Igml_Auszug auszug = new AX_Bestandsdatenauszug();

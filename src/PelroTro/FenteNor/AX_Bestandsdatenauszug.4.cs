@@ -496,8 +496,8 @@ namespace PelroTro.FenteNor
         /// <summary>
         /// Abschlussaktion nach dem Lesen:
         /// Baut die Memberlisten auf, löst die Referenzen auf, bildet alle Listen,
-        /// ordnet die AP_PPOs zu, vereinigt Punkte, findet Koordinatensysteme
-        /// und erzeugt fehlende Präsentationsobjekte.
+        /// ordnet die AP_PPOs zu, vereinigt Punkte, findet Koordinatensysteme,
+        /// ordnet die AP_PTOs zu und erzeugt fehlende Präsentationsobjekte.
         /// Gibt die Anzahl der Features zurück.
         /// </summary>
         public override int AbschlussAktion()
@@ -537,6 +537,10 @@ namespace PelroTro.FenteNor
                 OnStatusmeldend("Finde Koordinatensysteme: " + DateTime.Now.ToString());
                 FindeKoordinatensysteme();
                 NAS_Utility.ReportUnbehandelteNAS_Tags("FindeKoordinatensysteme: " + DateTime.Now.ToString());
+                OnStatusmeldend("Ordne AP_PTOs zu: " + DateTime.Now.ToString());
+                // The PTOs read are registered with the objects they present, so the next step
+                // creates only the labels that are missing.
+                Accept(new OrdneAP_PTOsZuVisitor());
                 Console.WriteLine("PELROTRO.FENTENOR.AX_BESTANDSDATENAUSZUG.ABSCHLUSSAKTION vor ErzeugeFehlendePräsentationsobjekte");
                 OnStatusmeldend("Erzeuge fehlende Präsentationsobjekte: " + DateTime.Now.ToString());
                 ErzeugeFehlendePräsentationsobjekte();
