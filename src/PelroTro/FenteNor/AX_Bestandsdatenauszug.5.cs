@@ -183,7 +183,7 @@ namespace PelroTro.FenteNor
                 ISimplePolygon[] nutzungsart = new SimplePolygon[1];
                 ISimplePolygon[] flurstPolys = nutzungsart; 
                 
-                if (flurstück.Overlaps((IAX_FM_BasisGeometrieobjekt)nutzungskandidat, out flurstPolys))
+                if (flurstück.Overlaps((IAX_FM_BasisGeometrieobjekt)nutzungskandidat, ref flurstPolys))
                 {
                     flurstück.möglicheNutzungsart.Add(nutzungskandidat.id, nutzungskandidat); 
                     
