@@ -58,6 +58,7 @@ namespace PelroTro.FenteNor
             otbTag.DataBindings.Add("Enabled", ViewModel, "TagEnabled");
             otbMonat.DataBindings.Add("Enabled", ViewModel, "MonatEnabled");
             otbJahr.DataBindings.Add("Enabled", ViewModel, "JahrEnabled");
+            HostBindings.FolgeÄnderungen(this, ViewModel);
 
             // The licence fields are copied by hand: the year of the default purchase date
             // ("  .  .   ", 9 characters) cannot be read through LizenzDatei.Jahr.

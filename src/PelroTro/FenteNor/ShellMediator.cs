@@ -57,7 +57,10 @@ namespace PelroTro.FenteNor
             Log = Factory.MakeLogFile();
             NAS_Utility.DelegateNAS_Utility_SchreibeMeldung = Log.SchreibeMeldung;
             if (GUI != null)
+            {
                 GUI.SetzeBindings(Config);
+                HostBindings.FolgeÄnderungen((Control)GUI, Config);
+            }
         }
 
         /// <summary>
