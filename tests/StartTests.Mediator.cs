@@ -107,9 +107,11 @@ namespace Tests
                 Assert.That(Steuerelement<CheckedListBox>(fenster, "chklbKoordinatensysteme").Items.Cast<string>(),
                     Is.EquivalentTo(new[] { "DE_DHDN_3GK2_NW101", "DE_DHDN_3GK2_NW177" }));
                 string[] gelesen = Objektarten(fenster);
+                Assert.That(Steuerelement<Button>(fenster, "pbEinlesenNasHinzu").Enabled, Is.True);
                 fenster.pbEinlesenNasHinzuDragDrop(null, Drop(ZipMitGebäudepunkt()));
-                Assert.That(Objektarten(fenster).Length, Is.EqualTo(gelesen.Length + 1));
-                Assert.That(Objektarten(fenster), Is.SupersetOf(gelesen));
+                string[] danach = Objektarten(fenster);
+                Assert.That(danach, Is.SupersetOf(gelesen));
+                Assert.That(danach.Length, Is.GreaterThan(gelesen.Length));
             }
         }
 

@@ -39,19 +39,22 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs a job and closes every modal dialog it opens with the given answer.
+        /// Runs a job and answers every modal dialog it opens (About, parameters, finished).
         /// </summary>
         static void MitDialogAntwort(DialogResult antwort, Action job)
         {
-            EventHandler schließe = delegate
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-                    if (form.Modal)
-                        form.DialogResult = antwort;
-            };
-            Application.Idle += schließe;
-            try { job(); }
-            finally { Application.Idle -= schließe; }
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                        if (form.Modal)
+                            form.DialogResult = antwort;
+                };
+                timer.Start();
+                job();
+            }
         }
 
         static T Steuerelement<T>(Form form, string name) where T : Control
