@@ -4,8 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 using NUnit.Framework;
 using PelroTro.FenteNor;
+using PelroTro.FenteNor.ViewModels;
 using PelroTro.FM_XmlBasis;
 
 namespace Tests
@@ -72,10 +74,24 @@ namespace Tests
             return fenster;
         }
 
+        /// <summary>
+        /// A licence file whose key does not fit licensee and purchase date is read, and the
+        /// program stays DEMO.
+        /// </summary>
         [Test]
-        public void Lizenz_OhneLizenzdatei_BleibtDemo()
+        public void Lizenz_MitFalschemSchlüssel_BleibtDemo()
         {
-            MitDialogAntwort(DialogResult.Cancel, () => new AboutGCRALKISBasisToolShower().DoIt());
+            LizenzDatei lizenz = new LizenzDatei { LizensiertFür = "Vermessungsbüro Muster", LizenzSchlüssel = "AAAAAAAAAAAAAAAAAAAAAA==", Kaufdatum = "01/06/2024" };
+            string datei = Path.Combine(Ordner, "PelroTro", "GCR NAS Basistool", "Lizenz.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(datei));
+            using (StreamWriter writer = new StreamWriter(datei))
+                new XmlSerializer(typeof(LizenzDatei)).Serialize(writer, lizenz);
+            NortaZa.VariaDu = false;
+            AboutMelreRaViewModel viewmodel = new AboutMelreRaViewModel();
+            using (AboutGCRALKISBasistool about = new AboutGCRALKISBasistool(viewmodel))
+                MitDialogAntwort(DialogResult.Cancel, () => about.ShowDialog());
+            Assert.That(viewmodel.LD.LizensiertFür, Is.EqualTo("Vermessungsbüro Muster"));
+            Assert.That(viewmodel.OkDemoLabel, Is.EqualTo("DEMO"));
             Assert.That(NortaZa.VariaDu, Is.True);
             Assert.That(GCRNASApplication.Lizenznehmer, Is.EqualTo("DEMO"));
         }
