@@ -76,7 +76,7 @@ namespace PelroTro.FenteNor
       // is skipped entirely; a label without a referenced object is still written.
       if (Mit_AA_O)
       {
-        if (!(AA_O.EnthältModellart(DXFAusgabe.AusgabeModellArt))) return;
+        if (!(((AA_Objekt)AA_O).EnthältModellart(DXFAusgabe.AusgabeModellArt))) return;
         if (!GehörtZuAuszugebendenObjektarten(AA_O)) return;
       }
       // Representation signature "6000" suppresses the label, but only when the representation
@@ -96,7 +96,7 @@ namespace PelroTro.FenteNor
       {  
         // Text rotation from the label is given in radians, so the drawing's angle unit is set
         // before any text is created.
-        DXFAusgabe.Zeichnung.SetAngleUnit(WinkelEinheit.MATHRAD);
+        DXFAusgabe.Zeichnung.SetAngleUnit(CadBase.WinkelEinheit.MATHRAD);
         this.SchriftSignatur = Pto.BeschriftungsSignatur;
         this.BeschriftungsText = Pto.BeschriftungsText;
         // Both a position and its point are required; lacking either, the label is reported and
@@ -514,11 +514,10 @@ namespace PelroTro.FenteNor
         case ("Schriftinhalt"): 
           Antwort = basislayer + "_Schriftinhalt_Text";
           break;
-        // A single blank as kind gives "<basis>_ _fehlerhaft_Text"; the report reads AA_O, which
-        // is null when the label has no referenced object.
+        // A single blank as kind gives "<basis>_ _fehlerhaft_Text".
         case (" "): 
           Antwort = basislayer + "_" + Pto.art + "_fehlerhaft_Text";
-          NAS_Utility.ReportMessages("BT1001", LogEventType.Error, "Die AP_PTO:art ' ' ist nicht auswertbar, da fehlerhaft erfasst. Die Art des Darstellungsobjektes muss definiert sein.  Objektart: " + this.AA_O.Objektart + " " + this.AA_O.Objekt_Klassenname, "AP_PTO:id =" + Pto.id);
+          NAS_Utility.ReportMessages("BT1001", LogEventType.Error, "Die AP_PTO:art ' ' ist nicht auswertbar, da fehlerhaft erfasst. Die Art des Darstellungsobjektes muss definiert sein.  Objektart: " + (AA_O != null ? this.AA_O.Objektart + " " + this.AA_O.Objekt_Klassenname : "NULLObjektart NULLObjekt_Klassenname"), "AP_PTO:id =" + Pto.id);
           break;
         default:
           // Unknown kinds still get their own layer name, e.g. kind "XYZ" gives
@@ -586,8 +585,8 @@ namespace PelroTro.FenteNor
       if (schriftsignaturdefinition.Unterstrichen) BeschriftungsText = @"{\L" + BeschriftungsText + "}";
 
       m_Text = DXFAusgabe.ModelSpace.AddMText(StartPoint, 0, BeschriftungsText);
-      // Height is the active text style height times the scale; e.g. style height 2.5 at scale
-      // 1000 gives 2500 drawing units.
+      // Height is the active text style height times the scale; e.g. style height 2.5 (mm on
+      // paper) at scale 1 (1:1000) gives 2.5 drawing units (metres).
       m_Text.Height = DXFAusgabe.Zeichnung.ActiveTextStyle.Height * DXFAusgabe.Maßstab;
 
       return m_Text;
