@@ -149,14 +149,16 @@ namespace PelroTro.FenteNor
             return SucheAb(m_PunktortIndex + 1, crs, koordinatenstatus);
         }
 
-        /// <summary> Wechselt auf den ersten Punktort im Koordinatensystem crs, falls es einen gibt. </summary>
+        /// <summary>
+        /// Wechselt auf den ersten Punktort im Koordinatensystem crs, falls es einen gibt; die
+        /// Stelle, an der SetzeNächstenPunktort weitersucht, bleibt.
+        /// </summary>
         public virtual bool SetzeCrs(string crs)
         {
             for (int i = 0; i < AllePunktorte.Count; i++)
             {
                 if (AllePunktorte.Values[i].crs == crs)
                 {
-                    m_PunktortIndex = i;
                     AktuellerPunktort = AllePunktorte.Values[i];
                     return true;
                 }
