@@ -60,5 +60,24 @@ namespace PelroTro.FenteNor
                     break;
             }
         }
+
+        /// <summary>
+        /// Wie AX_DQFestpunkt; die Punktstabilität nur, wenn sie gelesen wurde (die in Initialize
+        /// angelegte hat noch keinen Elementnamen).
+        /// </summary>
+        public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
+        {
+            xml_out.AppendLine(tabs + "<" + xmlBezeichnung + ">");
+            xml_out.AppendLine(tabs + "\t<AX_DQHoehenfestpunkt>");
+            if (punktstabilitaet.xmlBezeichnung != null)
+                punktstabilitaet.Write_XML(xml_out, tabs + "\t\t");
+            if (ueberwachungsdatum != null)
+                ueberwachungsdatum.Write_XML(xml_out, tabs + "\t\t");
+            if (befund != null)
+                befund.Write_XML(xml_out, tabs + "\t\t");
+            gnssTauglichkeit.Write_XML(xml_out, tabs + "\t\t");
+            xml_out.AppendLine(tabs + "\t</AX_DQHoehenfestpunkt>");
+            xml_out.AppendLine(tabs + "</" + xmlBezeichnung + ">");
+        }
     }
 }

@@ -90,5 +90,22 @@ namespace PelroTro.FenteNor
                     break;
             }
         }
+
+        /// <summary> Schreibt die gelesenen Bewertungen im Element des Typs, ohne Schlüssel bleibt eine Bewertung weg. </summary>
+        public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
+        {
+            xml_out.AppendLine(tabs + "<" + xmlBezeichnung + ">");
+            xml_out.AppendLine(tabs + "\t<AX_Punktstabilitaet_Hoehenfestpunkt>");
+            vermuteteHoehenstabilitaet.Write_XML(xml_out, tabs + "\t\t");
+            gueteDesVermarkungstraegers.Write_XML(xml_out, tabs + "\t\t");
+            topographieUndUmwelt.Write_XML(xml_out, tabs + "\t\t");
+            gueteDesBaugrundes.Write_XML(xml_out, tabs + "\t\t");
+            geologischeStabilitaet.Write_XML(xml_out, tabs + "\t\t");
+            grundwasserstand.Write_XML(xml_out, tabs + "\t\t");
+            grundwasserschwankung.Write_XML(xml_out, tabs + "\t\t");
+            hoehenstabilitaetAusWiederholungsmessungen.Write_XML(xml_out, tabs + "\t\t");
+            xml_out.AppendLine(tabs + "\t</AX_Punktstabilitaet_Hoehenfestpunkt>");
+            xml_out.AppendLine(tabs + "</" + xmlBezeichnung + ">");
+        }
     }
 }

@@ -49,5 +49,17 @@ namespace PelroTro.FenteNor
 
 		public FM_NAS_RealAttribut wert;
 		#endregion
+
+		/// <summary> Art und Wert im Element des Typs. </summary>
+		public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
+		{
+			xml_out.AppendLine(tabs + "<" + xmlBezeichnung + ">");
+			xml_out.AppendLine(tabs + "\t<AX_Schwereanomalie_Schwere>");
+			art.Write_XML(xml_out, tabs + "\t\t");
+			if (wert != null)
+				wert.Write_XML(xml_out, tabs + "\t\t");
+			xml_out.AppendLine(tabs + "\t</AX_Schwereanomalie_Schwere>");
+			xml_out.AppendLine(tabs + "</" + xmlBezeichnung + ">");
+		}
 	}
 }

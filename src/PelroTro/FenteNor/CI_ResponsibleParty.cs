@@ -91,8 +91,11 @@ namespace PelroTro.FenteNor
             xmlR.Read();
         }
 
+        /// <summary> In der NAS-Erhebung NRW entfällt der Bearbeiter. </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
+            if (!AA_Objekt.SollAusgabe())
+                return;
             xml_out.AppendLine(tabs + "<gmd:" + xmlBezeichnung + ">");
             xml_out.AppendLine(tabs + "\t<gmd:CI_ResponsibleParty>");
             if (organisationName != null)
