@@ -54,6 +54,9 @@ namespace PelroTro
             public AX_Punktort(bool leer) : base(leer)
             {
                 Initialize();
+                // Ein neuer Punktort hat einen Punkt ohne Koordinaten (NaN), der gesetzt werden kann.
+                if (leer)
+                    Position.Point = new gml_point();
             }
 
             #endregion

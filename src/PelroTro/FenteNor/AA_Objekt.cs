@@ -95,6 +95,9 @@ namespace PelroTro.FenteNor
 
         public gml_identifier identifier { get; set; }
 
+        /// <summary> Der Identifikator eines neuen Objekts folgt seiner Id, auch wenn sie danach gesetzt wird. </summary>
+        private bool m_IdentifierAusId;
+
         public IAA_Lebenszeitintervall lebenszeitintervall { get; set; }
 
         public IFM_NAS_Relation istTeilVon { get { return _istTeilVon; } }
@@ -146,6 +149,7 @@ namespace PelroTro.FenteNor
                 _ID_Static++;
                 id = "DE_" + _ID_Static.ToString().PadLeft(13, '0');
                 identifier = new gml_identifier(id);
+                m_IdentifierAusId = true;
                 AA_Lebenszeitintervall lzi = new AA_Lebenszeitintervall();
                 lzi.beginnt = DateTime.Now.ToString("yyyy-MM-ddT") + "00:00:00Z";
                 lebenszeitintervall = lzi;
@@ -389,7 +393,12 @@ namespace PelroTro.FenteNor
                     identifier = new gml_identifier(xmlR);
                     break;
                 case "lebenszeitintervall":
-                    lebenszeitintervall = new AA_Lebenszeitintervall(xmlR, "LIV");
+                    // Ein wfs:Update liest nur die geänderten Elemente in das vorhandene Intervall.
+                    AA_Lebenszeitintervall vorhanden = lebenszeitintervall as AA_Lebenszeitintervall;
+                    if (vorhanden != null && _FortführungsArt == Fortführungsart.Update)
+                        vorhanden.Update(xmlR);
+                    else
+                        lebenszeitintervall = new AA_Lebenszeitintervall(xmlR, "LIV");
                     break;
                 case "modellart":
                     LeseModellart(xmlR);
@@ -441,7 +450,11 @@ namespace PelroTro.FenteNor
         {
             bool alles = SollAusgabe();
             if (identifier != null)
+            {
+                if (m_IdentifierAusId)
+                    identifier.id = id;
                 identifier.Write_XML(xml_out, tabs);
+            }
             if (alles && lebenszeitintervall != null)
                 lebenszeitintervall.Write_XML(xml_out, tabs);
             foreach (KeyValuePair<string, string> modellart in m_Modellarten)
