@@ -384,6 +384,25 @@ namespace PelroTro.FenteNor
 
         #region XML
 
+        /// <summary>
+        /// A versioned gml:id (identifier followed by the begin of the version, as in
+        /// DESNALK0900002DI20120911T103218Z) names the object by its identifier; the timestamp is
+        /// the begin of its lifetime (the reverse of AA_Lebenszeitintervall.getIdForm).
+        /// </summary>
+        public override void ReadXmlNodes(string tagname, XmlReader xmlR)
+        {
+            base.ReadXmlNodes(tagname, xmlR);
+            if (id != null && id.Length == 32 && id[24] == 'T' && id.EndsWith("Z"))
+            {
+                string zeit = id.Substring(16);
+                id = id.Substring(0, 16);
+                if (lebenszeitintervall == null)
+                    lebenszeitintervall = new AA_Lebenszeitintervall();
+                lebenszeitintervall.beginnt = zeit.Substring(0, 4) + "-" + zeit.Substring(4, 2) + "-" + zeit.Substring(6, 5)
+                    + ":" + zeit.Substring(11, 2) + ":" + zeit.Substring(13);
+            }
+        }
+
         public override void AnalyseXML(XmlReader xmlR)
         {
             if (xmlR.NodeType == XmlNodeType.Comment)
@@ -506,10 +525,14 @@ namespace PelroTro.FenteNor
             }
             if (alles)
             {
+                // The links to external data are written with the reason of the update
+                // (anlass); an object without anlass is written without them.
                 if (Anlass != null)
+                {
                     xml_out.AppendLine(tabs + Element("anlass", Anlass, m_AnlassTitel, m_AnlassVerweis));
-                foreach (AA_Fachdatenverbindung verbindung in zeigtAufExternes)
-                    verbindung.Write_XML(xml_out, tabs);
+                    foreach (AA_Fachdatenverbindung verbindung in zeigtAufExternes)
+                        verbindung.Write_XML(xml_out, tabs);
+                }
             }
             foreach (string kommentar in m_Kommentare)
                 xml_out.AppendLine(tabs + "<!--" + kommentar + "-->");
