@@ -97,6 +97,9 @@ namespace PelroTro.FenteNor
 
         public gml_identifier identifier { get; set; }
 
+        /// <summary> Der Identifikator eines neuen Objekts folgt seiner Id, auch wenn sie danach gesetzt wird. </summary>
+        private bool m_IdentifierAusId;
+
         public IAA_Lebenszeitintervall lebenszeitintervall { get; set; }
 
         public IFM_NAS_Relation istTeilVon { get { return _istTeilVon; } }
@@ -151,6 +154,7 @@ namespace PelroTro.FenteNor
                 _ID_Static++;
                 id = "DE_" + _ID_Static.ToString().PadLeft(13, '0');
                 identifier = new gml_identifier(id);
+                m_IdentifierAusId = true;
                 AA_Lebenszeitintervall lzi = new AA_Lebenszeitintervall();
                 lzi.beginnt = DateTime.Now.ToString("yyyy-MM-ddT") + "00:00:00Z";
                 lebenszeitintervall = lzi;
@@ -380,6 +384,25 @@ namespace PelroTro.FenteNor
 
         #region XML
 
+        /// <summary>
+        /// A versioned gml:id (identifier followed by the begin of the version, as in
+        /// DESNALK0900002DI20120911T103218Z) names the object by its identifier; the timestamp is
+        /// the begin of its lifetime (the reverse of AA_Lebenszeitintervall.getIdForm).
+        /// </summary>
+        public override void ReadXmlNodes(string tagname, XmlReader xmlR)
+        {
+            base.ReadXmlNodes(tagname, xmlR);
+            if (id != null && id.Length == 32 && id[24] == 'T' && id.EndsWith("Z"))
+            {
+                string zeit = id.Substring(16);
+                id = id.Substring(0, 16);
+                if (lebenszeitintervall == null)
+                    lebenszeitintervall = new AA_Lebenszeitintervall();
+                lebenszeitintervall.beginnt = zeit.Substring(0, 4) + "-" + zeit.Substring(4, 2) + "-" + zeit.Substring(6, 5)
+                    + ":" + zeit.Substring(11, 2) + ":" + zeit.Substring(13);
+            }
+        }
+
         public override void AnalyseXML(XmlReader xmlR)
         {
             if (xmlR.NodeType == XmlNodeType.Comment)
@@ -394,7 +417,12 @@ namespace PelroTro.FenteNor
                     identifier = new gml_identifier(xmlR);
                     break;
                 case "lebenszeitintervall":
-                    lebenszeitintervall = new AA_Lebenszeitintervall(xmlR, "LIV");
+                    // Ein wfs:Update liest nur die geänderten Elemente in das vorhandene Intervall.
+                    AA_Lebenszeitintervall vorhanden = lebenszeitintervall as AA_Lebenszeitintervall;
+                    if (vorhanden != null && _FortführungsArt == Fortführungsart.Update)
+                        vorhanden.Update(xmlR);
+                    else
+                        lebenszeitintervall = new AA_Lebenszeitintervall(xmlR, "LIV");
                     break;
                 case "modellart":
                     LeseModellart(xmlR);
@@ -478,7 +506,11 @@ namespace PelroTro.FenteNor
         {
             bool alles = SollAusgabe();
             if (identifier != null)
+            {
+                if (m_IdentifierAusId)
+                    identifier.id = id;
                 identifier.Write_XML(xml_out, tabs);
+            }
             if (alles && lebenszeitintervall != null)
                 lebenszeitintervall.Write_XML(xml_out, tabs);
             foreach (string[] modellart in m_Modellarten)
@@ -493,10 +525,14 @@ namespace PelroTro.FenteNor
             }
             if (alles)
             {
+                // The links to external data are written with the reason of the update
+                // (anlass); an object without anlass is written without them.
                 if (Anlass != null)
+                {
                     xml_out.AppendLine(tabs + Element("anlass", Anlass, m_AnlassTitel, m_AnlassVerweis));
-                foreach (AA_Fachdatenverbindung verbindung in zeigtAufExternes)
-                    verbindung.Write_XML(xml_out, tabs);
+                    foreach (AA_Fachdatenverbindung verbindung in zeigtAufExternes)
+                        verbindung.Write_XML(xml_out, tabs);
+                }
             }
             foreach (string kommentar in m_Kommentare)
                 xml_out.AppendLine(tabs + "<!--" + kommentar + "-->");
