@@ -147,9 +147,8 @@ namespace PelroTro.FenteNor
                 SB.Append(FlurstückBeschrieb.Flurstück.flurstuecksnummer.nenner.Text);
             }
             // Replacing the comma in the coordinates with ";" fills both the Rechts and Hoch
-            // columns. "350000.1,5700000.2" becomes two fields; without coordinates both stay empty.
-            SB.Append(";" + FlurstückBeschrieb.zeitpunktDerEntstehung + ";" +
-                      (FlurstückBeschrieb.Koordinaten == "" ? ";" : FlurstückBeschrieb.Koordinaten.Replace(',', ';')));
+            // columns. "350000.1,5700000.2" becomes two fields.
+            SB.Append(";" + FlurstückBeschrieb.zeitpunktDerEntstehung + ";" + FlurstückBeschrieb.Koordinaten.Replace(',', ';'));
             //Lage;Fläche;Abweichender Rechtszustand;Zweifelhafter Flurstuecksnachweis;Rechtsbehelfsverfahren anhängig;Sonstige Eigenschaft;
             String jvk = ";";
             String jvkZ = "";

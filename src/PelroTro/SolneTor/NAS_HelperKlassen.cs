@@ -315,7 +315,8 @@ namespace PelroTro.GARTEVO_HelperClasses
                 {
                     _Lage = new Lage();
                     _Lage.Lagebezeichnung += lmh.lagebezeichnung.LageBezeichnung;
-                    _Lage.Schlüssel = lmh.lagebezeichnung.Schlüssel;
+                    // An unkeyed (unverschlüsselt) Lagebezeichnung has no key; the registers write an empty one.
+                    _Lage.Schlüssel = lmh.lagebezeichnung.Schlüssel ?? "";
                     if (lmh.hausnummer != null)
                         _Lage.Lagebezeichnung += " " + lmh.hausnummer;
                     if (lmh.ortsteil != null)
@@ -762,7 +763,7 @@ namespace PelroTro.GARTEVO_HelperClasses
         public Lage(AX_LagebezeichnungOhneHausnummer lagebezohnehausnr) : this()
         {
             Lagebezeichnung += lagebezohnehausnr.lagebezeichnung.LageBezeichnung;
-            Schlüssel = lagebezohnehausnr.lagebezeichnung.Schlüssel;
+            Schlüssel = lagebezohnehausnr.lagebezeichnung.Schlüssel ?? "";
             if (lagebezohnehausnr.zusatzZurLagebezeichnung != null)
                 Lagebezeichnung += " " + lagebezohnehausnr.zusatzZurLagebezeichnung;
             if (lagebezohnehausnr.ortsteil != null)
