@@ -64,16 +64,6 @@ namespace Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        static GCRALKIS_Shell Fenster(DXFAusgabeOptionen optionen)
-        {
-            GCRALKIS_Shell fenster = new GCRALKIS_Shell();
-            IntPtr handle = fenster.Handle;
-            ((IDXFAusgabeOptionen)optionen).Initialize();
-            ((IShellMediatorGUI)fenster).SetzeBindings(optionen);
-            ((IGCR_NAS_AusgabeViewModel)optionen).EnableMaske();
-            return fenster;
-        }
-
         /// <summary>
         /// A licence file whose key does not fit licensee and purchase date is read, and the
         /// program stays DEMO.
@@ -100,8 +90,10 @@ namespace Tests
         public void Koordinatensysteme_Haken_WirdSofortGezählt()
         {
             DXFAusgabeOptionen optionen = new DXFAusgabeOptionen();
-            using (GCRALKIS_Shell fenster = Fenster(optionen))
+            ((IDXFAusgabeOptionen)optionen).Initialize();
+            using (GCRALKIS_Shell fenster = new GCRALKIS_Shell())
             {
+                ((IShellMediatorGUI)fenster).SetzeBindings(optionen);
                 ((IShellMediatorGUI)fenster).FülleKoordinatenSysteme(new List<string> { "A", "B" });
                 Steuerelement<CheckedListBox>(fenster, "chklbKoordinatensysteme").SetItemChecked(1, true);
                 Assert.That(optionen.CheckedKoordinatensysteme, Is.EqualTo(1));
