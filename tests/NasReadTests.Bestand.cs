@@ -62,26 +62,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// The reading steps of the program's read command for the given files.
+        /// Reads the files through the program's read command (LeseNAS) with the given options.
         /// </summary>
-        static IAX_Bestandsdatenauszug Lese(params string[] dateien)
+        static IAX_Bestandsdatenauszug Lese(IDXFAusgabeOptionen config, params string[] dateien)
         {
             IAX_Bestandsdatenauszug bestand = new AX_Bestandsdatenauszug();
-            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
-            var provider = new StreamProvider(dateien);
-            provider.DoIt();
-            filter.SetFirstPath();
-            do
-                foreach (StreamDescription stream in provider)
-                {
-                    System.Xml.XmlReader reader = FMXmlReader.CreateReader(new StreamReader(stream.Stream));
-                    reader.MoveToContent();
-                    bestand.LeseBestand(reader, stream.FileName);
-                }
-            while (filter.SetNextPath());
-            bestand.AbschlussAktion();
-            provider.Dispose();
+            ((ILeseNAS)new LeseNAS(config)).Lese(dateien, bestand);
             return bestand;
+        }
+
+        static IAX_Bestandsdatenauszug Lese(params string[] dateien)
+        {
+            return Lese(new DXFAusgabeOptionen(), dateien);
         }
 
         static System.Collections.Generic.List<IAA_Objekt> Alle(IFeatureListe liste)
@@ -138,12 +130,15 @@ namespace Tests
             File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
                 + Flurstück("DEBBAL0000000001", 1000, 1000) + Flurstück("DEBBAL0000000006", 5000, 5000)
                 + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
-            IBestandEinleseFilter filter = AX_Bestandsdatenauszug.GetReadFilter();
-            filter.IsActive = true;
-            filter.SetAllObjekts();
-            filter.BoundingBox = new SimpleBoundingBox(900, 300, 900, 300);
+            IDXFAusgabeOptionen config = new DXFAusgabeOptionen();
+            config.MitEinlesefilter = true;
+            config.MitEinleseFilterFenster = true;
+            config.Links = 900;
+            config.Breite = 300;
+            config.Unten = 900;
+            config.Höhe = 300;
 
-            IAX_Bestandsdatenauszug bestand = Lese(datei);
+            IAX_Bestandsdatenauszug bestand = Lese(config, datei);
 
             Assert.That(Alle(bestand.Flurstuecke).Select(o => o.id), Is.EqualTo(new[] { "DEBBAL0000000001" }));
         }
