@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Xml.Serialization;
 using NUnit.Framework;
 using PelroTro.CadBase;
 using PelroTro.FenteNor;
@@ -9,25 +11,47 @@ using PelroTro.FenteNor;
 namespace Tests
 {
     /// <summary>
-    /// The DXF drawing writer: the registry as a drawing per AutoCAD version (DrawingTests.Bestand.cs), the drawing of all
-    /// signatures, and the rules the writer rests on.
+    /// The DXF drawing writer: the registry as a drawing per AutoCAD version with the drawing of all signatures, through
+    /// the mediator (DrawingTests.Bestand.cs), and the rules the writer rests on.
     /// </summary>
     [TestFixture]
     public partial class DrawingTests
     {
         string Ordner;
+        string XdgDataHome;
 
+        /// <summary>
+        /// The program's folder (saved options) goes to an empty temporary folder; no mediator from an earlier test.
+        /// </summary>
         [SetUp]
         public void SetUp()
         {
             Ordner = Path.Combine(Path.GetTempPath(), "drawing_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Ordner);
+            XdgDataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Ordner);
+            typeof(ShellMediator).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         [TearDown]
         public void TearDown()
         {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", XdgDataHome);
             Directory.Delete(Ordner, true);
+        }
+
+        /// <summary>
+        /// Options as the window saves them on close, read by the next start.
+        /// </summary>
+        void SpeichereOptionen(Action<DXFAusgabeOptionen> setze)
+        {
+            DXFAusgabeOptionen optionen = new DXFAusgabeOptionen();
+            ((IDXFAusgabeOptionen)optionen).Initialize();
+            setze(optionen);
+            string datei = Path.Combine(Ordner, "PelroTro", "GCR NAS Basistool", "DXFAusgabeOptionen.xml");
+            Directory.CreateDirectory(Path.GetDirectoryName(datei));
+            using (StreamWriter writer = new StreamWriter(datei))
+                new XmlSerializer(typeof(DXFAusgabeOptionen)).Serialize(writer, optionen);
         }
 
         /// <summary>
@@ -56,22 +80,6 @@ namespace Tests
             config.KartenMaßstab = "1000";
             config.Gruppe1_Flurstuecke = config.Gruppe3_Gebaeude = config.Gruppe4_TatsNutzungen = config.Gruppe5_Bauwerke = true;
             return config;
-        }
-
-        [Test]
-        public void Signaturen_OneBlockInsertedPerCatalogueSymbolAndATextStylePerTextSignature()
-        {
-            IDXFAusgabeOptionen config = Optionen();
-            config.ACAD2010 = true;
-
-            new AlleSignaturenErzeuger(new Mediator(Ordner), config, null).DoIt();
-
-            List<KeyValuePair<string, string>> dxf = Gruppen(Path.Combine(Ordner, "plan.Signaturen.dxf"));
-            var katalog = new ALKIS_SignaturDefinitionen();
-            List<string> eingefügt = Folgende(dxf, "INSERT", "2");
-            Assert.That(eingefügt, Is.Unique.And.Count.EqualTo(katalog.SymbolSignaturen.Count));
-            Assert.That(Folgende(dxf, "BLOCK", "2"), Is.SupersetOf(eingefügt));
-            Assert.That(Folgende(dxf, "STYLE", "2"), Is.SupersetOf(katalog.SchriftSignaturen.Select(s => s.Name)));
         }
 
         /// <summary>

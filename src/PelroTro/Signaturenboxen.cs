@@ -291,6 +291,11 @@ namespace PelroTro
             get { return Signaturen[key]; }
         }
 
+        public Dictionary<string, IALKIS_Liniensignatur>.ValueCollection Values
+        {
+            get { return Signaturen.Values; }
+        }
+
         #endregion
     }
 }

@@ -61,6 +61,17 @@ namespace PelroTro.CadBase
             }
         }
 
+        /// <summary>
+        /// Live view of the line signatures, with the same caveat as SymbolSignaturen.
+        /// </summary>
+        public Dictionary<string, IALKIS_Liniensignatur>.ValueCollection AlleLinienSignaturen
+        {
+            get
+            {
+                return _LinienSignaturen.Values;
+            }
+        }
+
         public string KorrigiereSchriftsignaturName(string name)
         {
             return _KorrigiereSchriftsignaturName(name, this);

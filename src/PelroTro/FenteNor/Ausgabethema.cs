@@ -4,7 +4,8 @@ namespace PelroTro.FenteNor
 {
     /// <summary>
     /// Die Objektarten, die in die Zeichnung kommen: die Gruppen der Optionen (erste Ziffer der Objektart, wie die
-    /// Gruppen des Einlesefilters) oder die eines Vorgabethemas. Jede erfragte Objektart bekommt ihre Beschreibung.
+    /// Gruppen des Einlesefilters) oder die eines Vorgabethemas. Jede erfragte Objektart bekommt ihre Beschreibung mit den
+    /// Optionen, die sie betreffen: Flurstücksumringe als Linien, Punktnummern und Vermarkung der Vermessungspunkte.
     /// </summary>
     public sealed class Ausgabethema
     {
@@ -16,10 +17,12 @@ namespace PelroTro.FenteNor
         private const string GruppenLageplan = "134567";
 
         private readonly string Gruppen;
+        private readonly IDXFAusgabeOptionen Config;
         private readonly Dictionary<string, BeschreibungObjektartFürThema> Objektarten = new Dictionary<string, BeschreibungObjektartFürThema>();
 
         public Ausgabethema(IDXFAusgabeOptionen config)
         {
+            Config = config;
             if (config.ThemaFlurkarte)
             {
                 Vorgabethema = AusgabethemaVorgabethemen.Flurkarte;
@@ -61,6 +64,9 @@ namespace PelroTro.FenteNor
             if (!Objektarten.TryGetValue(objektart, out beschreibung))
             {
                 beschreibung = new BeschreibungObjektartFürThema(objektart);
+                beschreibung.UmringAlsLinie = objektart == "11001" && Config.Gruppe1_UmringAlsLinie;
+                beschreibung.MitPunktnummern = Config.MitPunktNummern;
+                beschreibung.ZusatzInfosVermessungspunkte = Config.ZusatzInfosVermessungspunkte;
                 Objektarten.Add(objektart, beschreibung);
             }
             AktuelleObjektart = beschreibung;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using PelroTro.CadBase;
+using PelroTro.GARTEVO_HelperClasses;
 
 namespace PelroTro.FenteNor
 {
@@ -24,6 +25,11 @@ namespace PelroTro.FenteNor
         private readonly IShellMediator Mediator;
         private readonly IDXFSchreiber Protokoll;
         private IBlockAusSignaturErzeuger BlockErzeuger;
+
+        /// <summary>
+        /// Die schon als Linien geschriebenen Flurstücksgrenzen (Gruppe1_UmringAlsLinie).
+        /// </summary>
+        private readonly HashSet<string> GeschriebeneGrenzen = new HashSet<string>();
 
         /// <param name="mediator">nennt die Dateinamen</param>
         /// <param name="protokoll">empfängt die Meldungen der Zeichnung, darf null sein</param>
@@ -105,6 +111,10 @@ namespace PelroTro.FenteNor
             NeueZeichnung(config, version);
             AusgabeModellArt = config.Modelle.FirstOrDefault(bestand.NamenDerModelle.Contains);
             bestand.Accept(this);
+            if (config.Vermessungspunkte)
+                SchreibeVermessungspunkte(bestand);
+            if (config.MarkierePasspunkte)
+                MarkierePasspunkte(bestand);
             new PtosAlsDXFSchreiber(this, bestand).Schreibe();
             if (config.AusgabeNachDarstellungpriorität)
                 Zeichnung.Dxf2FileAufgeteiltNachDarstellungspriorität(datei);
@@ -114,8 +124,8 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Eine Zeichnung mit jedem Symbol des Katalogs als Block, je einmal eingefügt mit seinem Namen darunter, und einem
-        /// Textstil je Schriftsignatur; in der ersten gewählten Version.
+        /// Eine Zeichnung mit jedem Symbol des Katalogs als Block, je einmal eingefügt mit seinem Namen darunter, einem
+        /// Textstil je Schriftsignatur und einem Linientyp je Liniensignatur mit Strichmuster; in der ersten gewählten Version.
         /// </summary>
         public void DoErzeugeAlleSignaturenDXF(IAX_Bestandsdatenauszug bestand, IDXFAusgabeOptionen config)
         {
@@ -126,6 +136,9 @@ namespace PelroTro.FenteNor
             NeueZeichnung(config, versionen.Count > 0 ? versionen[0] : 2010);
             foreach (IALKIS_SchriftSignatur schrift in SigDefs.SchriftSignaturen)
                 ALKIS_Signatur.ErzeugeTextStyleAusSignaturen(schrift, Zeichnung);
+            foreach (IALKIS_Liniensignatur linie in SigDefs.AlleLinienSignaturen)
+                if (linie.Linienelement.Strichart != null && linie.Linienelement.Strichart.ACAD_Muster.Count > 0)
+                    Linientyp(linie.Linienelement.Strichart);
             List<string> namen = SigDefs.SymbolSignaturen.Select(s => s.Name).OrderBy(n => n, StringComparer.Ordinal).ToList();
             SetActiveLayer("Signaturen");
             double weite = Rasterweite * Maßstab;
@@ -173,9 +186,14 @@ namespace PelroTro.FenteNor
         /// </summary>
         public void SchreibePunktSignatur(IXDataALKISid id, string SignaturName, IFM_AC_Triple StartPoint, Iadv_drehwinkel drehwinkel, double skalierung)
         {
+            SchreibePunktSignatur(id, SignaturName, StartPoint, drehwinkel == null ? 0 : drehwinkel.Winkel, skalierung);
+        }
+
+        private void SchreibePunktSignatur(IXDataALKISid id, string SignaturName, IFM_AC_Triple StartPoint, double winkel, double skalierung)
+        {
             Ifm_ac_Block block = BlockErzeuger.Erzeuge(SignaturName);
             double skala = skalierung * Maßstab;
-            IFM_AC_BlockReference einfügung = ModelSpace.InsertBlock(StartPoint, block.Name, skala, skala, skala, drehwinkel == null ? 0 : drehwinkel.Winkel);
+            IFM_AC_BlockReference einfügung = ModelSpace.InsertBlock(StartPoint, block.Name, skala, skala, skala, winkel);
             einfügung.DarstellungsPriorität = block.DarstellungsPriorität;
             einfügung.AddXData(id);
         }
@@ -218,13 +236,18 @@ namespace PelroTro.FenteNor
             string layer = Config.VereinfachteLayerstruktur ? objekt.Basis_LayerRing : objekt.LayerRing;
             XDataALKISid id = new XDataALKISid(objekt.Objekt_Klassenname, objekt.id);
             IALKIS_Liniensignatur linie = signatur.IsLinienSignatur ? LinienSignatur(signatur.LinienSignaturName) : null;
+            List<string> zusatzLayer = objekt is AX_Flurstueck ? ZusätzlicheFlächenLayer((AX_Flurstueck)objekt) : new List<string>();
             if (position.IsSurface)
-                SchreibeFläche(position.Surface, signatur, linie, layer, id);
+                SchreibeFläche(position.Surface, signatur, linie, layer, zusatzLayer, id);
             else if (position.IsMultiSurface)
                 foreach (Igml_Surface fläche in position.MultiSurface.surfaceMember)
-                    SchreibeFläche(fläche, signatur, linie, layer, id);
+                    SchreibeFläche(fläche, signatur, linie, layer, zusatzLayer, id);
             else if (position.IsCurve || position.IsCompositeCurve)
-                SchreibeLinie(position, linie, layer, id);
+            {
+                IFM_AC_LwPolyLine polylinie = SchreibeLinie(position, linie, layer, id);
+                if (polylinie != null && signatur.IsLinienSymbol && signatur.IsPositionierungsregelSymboleAnLinien)
+                    SchreibeSymboleAnLinie(polylinie, signatur, id);
+            }
             else if (position.IsPoint && signatur.IsPunktSignatur)
             {
                 SetActiveLayer(layer);
@@ -273,7 +296,63 @@ namespace PelroTro.FenteNor
             SchreibeLinie(lpo.Position, linie, objekt.Basis_LayerRing + "_LPO", new XDataALKISid(objekt.Objekt_Klassenname, objekt.id));
         }
 
-        private void SchreibeLinie(Iadv_Position position, IALKIS_Liniensignatur linie, string layer, XDataALKISid id)
+        /// <summary>
+        /// Die Vermessungspunkte des Themas an jedem Punktort (mit NurPunkteMitKartendarstellung nur an denen mit
+        /// Kartendarstellung): das Symbol ihrer Präsentationsregel oder ein Punkt; rechts daneben die Punktkennung und darunter
+        /// die Vermarkung (Abmarkung und Bemerkung dazu), wie die Beschreibung der Objektart im Thema es sagt.
+        /// </summary>
+        private void SchreibeVermessungspunkte(IAX_Bestandsdatenauszug bestand)
+        {
+            foreach (IAX_Punkte punkt in bestand.Vermessungspunkte.Values)
+            {
+                if (!GehörtZurAusgabe(punkt))
+                    continue;
+                BeschreibungObjektartFürThema beschreibung = Thema.AktuelleObjektart;
+                AA_Objekt objekt = (AA_Objekt)punkt;
+                SOLDEVAN_SignaturNummern signatur = SOLDEVAN_PräsentationsRegel.Pos(objekt);
+                XDataALKISid id = new XDataALKISid(objekt.Objekt_Klassenname, objekt.id);
+                string layer = Config.VereinfachteLayerstruktur ? objekt.Basis_LayerRing : objekt.LayerRing;
+                ErzeugeTextStyleAusSignaturen(signatur.IsSchriftsignatur ? signatur.SchriftSignaturName : "4070");
+                double höhe = Zeichnung.ActiveTextStyle.Height * Maßstab;
+                foreach (IAX_Punktort ort in punkt.AllePunktorte.Values)
+                {
+                    if (Config.NurPunkteMitKartendarstellung && !ort.MitKartendarstellung)
+                        continue;
+                    DALBETEC_Triple lage = new DALBETEC_Triple(ort.Rechts, ort.Hoch);
+                    SetActiveLayer(layer);
+                    if (signatur.IsPunktSignatur)
+                        SchreibePunktSignatur(id, signatur.PunktSignaturName, lage, null, 1);
+                    else
+                        ModelSpace.AddPoint(lage).AddXData(id);
+                    if (beschreibung.MitPunktnummern && !string.IsNullOrEmpty(punkt.PKN))
+                    {
+                        SetActiveLayer(objekt.Basis_LayerRing + (Config.VereinfachteLayerstruktur ? "" : "_Punktkennzeichen") + "_Text");
+                        ModelSpace.AddText(punkt.PKN, new DALBETEC_Triple(lage.Rechts + höhe, lage.Hoch), höhe);
+                    }
+                    if (beschreibung.ZusatzInfosVermessungspunkte)
+                    {
+                        SetActiveLayer(objekt.Basis_LayerRing + (Config.VereinfachteLayerstruktur ? "" : "_Vermarkung") + "_Text");
+                        ModelSpace.AddText((punkt.Abmarkung + " " + punkt.BemerkungZurAbmarkung).Trim(), new DALBETEC_Triple(lage.Rechts + höhe, lage.Hoch - 1.5 * höhe), höhe);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Markiert die Passpunkte, die Punkte mit Punktorten in mindestens zwei Koordinatensystemen, an jedem Punktort mit
+        /// einem Kreis (Radius 2 mm auf dem Papier) auf dem Layer "Passpunkte".
+        /// </summary>
+        private void MarkierePasspunkte(IAX_Bestandsdatenauszug bestand)
+        {
+            SetActiveLayer("Passpunkte");
+            foreach (IAX_Punkte punkt in bestand.Vermessungspunkte.Values)
+                if (punkt.AllePunktorte.Values.Select(ort => ort.crs).Distinct().Count() > 1)
+                    foreach (IAX_Punktort ort in punkt.AllePunktorte.Values)
+                        ModelSpace.AddCircle(new DALBETEC_Triple(ort.Rechts, ort.Hoch), 2 * Maßstab);
+        }
+
+        /// <returns>die Polylinie, null ohne Geometrie</returns>
+        private IFM_AC_LwPolyLine SchreibeLinie(Iadv_Position position, IALKIS_Liniensignatur linie, string layer, XDataALKISid id)
         {
             SimplegeometryList.Clear();
             if (position.IsCurve)
@@ -282,23 +361,59 @@ namespace PelroTro.FenteNor
                 foreach (Igml_curveMember teil in position.CompositeCurve.curveMembers)
                     if (teil.Curve != null)
                         teil.Curve.FillGeometryList(SimplegeometryList);
-            if (SimplegeometryList.Count > 0)
-                SchreibePolylinie(Pfad(SimplegeometryList), linie, layer, id);
+            return SimplegeometryList.Count > 0 ? SchreibePolylinie(Pfad(SimplegeometryList), linie, layer, id) : null;
+        }
+
+        /// <summary>
+        /// Die Liniensymbole nach den Linienpositionierungen des Katalogs (Symbol und Regel an gleicher Stelle ihrer Listen):
+        /// das erste im Einzug vom Linienanfang, dann je Abstand bis zum Linienende (ohne Abstand nur das eine), um den Versatz
+        /// quer zur Linie (rechts positiv wie GetPointAtStation; alternierend jedes zweite um Versatz2), entlang des
+        /// Linienverlaufs gedreht, wenn die Regel es sagt, sonst nach Norden. Die Maße sind 1/100 mm auf dem Papier.
+        /// </summary>
+        private void SchreibeSymboleAnLinie(IFM_AC_LwPolyLine linie, SOLDEVAN_SignaturNummern signatur, XDataALKISid id)
+        {
+            double faktor = Maßstab / 100;
+            for (int i = 0; i < signatur.LinenSymbolNamen.Length && i < signatur.PositionierungsregelnSymboleAnLinien.Length; i++)
+            {
+                ALKIS_Linienpositionierung regel = Suche(SigDefs.GetPositionierung, signatur.PositionierungsregelnSymboleAnLinien[i].Trim()) as ALKIS_Linienpositionierung;
+                if (regel == null)
+                    continue;
+                ALKIS_LinienPositionierungAnordnung anordnung = regel.Anordnung;
+                int n = 0;
+                for (double station = anordnung.Einzug * faktor; station <= linie.Length2D; station += anordnung.Abstand * faktor)
+                {
+                    double versatz = (anordnung.Alternierend && n++ % 2 == 1 ? anordnung.Versatz2 : anordnung.Versatz) * faktor;
+                    IFM_AC_Triple punkt = linie.GetPointAtStation(station, versatz), rechts = linie.GetPointAtStation(station, versatz + 1);
+                    double winkel = regel.Symbolausrichtung == ALKIS_LinienSymbolausrichtung.EntlangdesLinienverlaufs
+                        ? Math.Atan2(rechts.Rechts - punkt.Rechts, punkt.Hoch - rechts.Hoch) : 0;
+                    SchreibePunktSignatur(id, signatur.LinenSymbolNamen[i].Trim(), punkt, winkel, 1);
+                    if (anordnung.Abstand <= 0)
+                        break;
+                }
+            }
         }
 
         /// <summary>
         /// Die Ringe der Fläche mit der Liniensignatur, darunter die Füllung der Flächensignatur und die Schraffur, die die
-        /// Symbole der Flächenpositionierung verteilt (H_Symbol_Regel des Katalogs).
+        /// Symbole der Flächenpositionierung verteilt (H_Symbol_Regel des Katalogs). Die Ringe gehen als Linien hinaus, wenn
+        /// das Thema es für die Objektart sagt, und ohne Signatur noch einmal auf jeden der zusätzlichen Layer.
         /// </summary>
-        private void SchreibeFläche(Igml_Surface fläche, SOLDEVAN_SignaturNummern signatur, IALKIS_Liniensignatur linie, string layer, XDataALKISid id)
+        private void SchreibeFläche(Igml_Surface fläche, SOLDEVAN_SignaturNummern signatur, IALKIS_Liniensignatur linie, string layer, List<string> zusatzLayer, XDataALKISid id)
         {
             SimplegeometryList.Clear();
             fläche.FillExterior(SimplegeometryList);
             Umgebungspfad außen = Pfad(SimplegeometryList);
             List<Umgebungspfad> innen = fläche.FillInteriorGeometryList().Select(Pfad).ToList();
-            SchreibePolylinie(außen, linie, layer, id);
-            foreach (Umgebungspfad ring in innen)
-                SchreibePolylinie(ring, linie, layer, id);
+            bool alsLinien = Thema.AktuelleObjektart.UmringAlsLinie;
+            foreach (Umgebungspfad ring in innen.Prepend(außen))
+            {
+                if (alsLinien)
+                    SchreibeLinien(ring, linie, layer, id);
+                else
+                    SchreibePolylinie(ring, linie, layer, id);
+                foreach (string zusatz in zusatzLayer)
+                    SchreibePolylinie(ring, null, zusatz, id);
+            }
             if (signatur.IsFlächenSignatur)
             {
                 IALKIS_Flächensignatur füllung = Suche(SigDefs.GetFlächenSignatur, signatur.FlächenSignaturName);
@@ -333,10 +448,62 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Die Polylinie auf dem Layer; Farbe, Strichstärke, Linientyp und Plotstil der Liniensignatur (ihres ersten
+        /// Die Layer der zusätzlichen Flächen eines Flurstücks: einer mit Gemarkung und Flur (Gruppe1_FlurAlsFläche), einer
+        /// je Buchungsblatt mit der Blattnummer (Gruppe2_BlattnummerAlsFläche).
+        /// </summary>
+        private List<string> ZusätzlicheFlächenLayer(AX_Flurstueck flurstück)
+        {
+            List<string> layer = new List<string>();
+            if (!Config.Gruppe1_FlurAlsFläche && !Config.Gruppe2_BlattnummerAlsFläche)
+                return layer;
+            FlurstücksBeschreibung beschreibung = new FlurstücksBeschreibung(flurstück);
+            if (Config.Gruppe1_FlurAlsFläche)
+                layer.Add(flurstück.Basis_LayerRing + "_Flur_" + beschreibung.GemarkungNummer + "_" + beschreibung.FlurNummer);
+            if (Config.Gruppe2_BlattnummerAlsFläche)
+                layer.AddRange(beschreibung.ListeDerBuchungsBlätter.Select(blatt => flurstück.Basis_LayerRing + "_Blatt_" + blatt.BuchungsBlattNummer.Trim()));
+            return layer;
+        }
+
+        /// <summary>
+        /// Der Ring als Linien und Bögen statt einer Polylinie; eine Grenze, die schon geschrieben ist (die des
+        /// Nachbarflurstücks), wird nicht noch einmal geschrieben.
+        /// </summary>
+        private void SchreibeLinien(Umgebungspfad ring, IALKIS_Liniensignatur linie, string layer, XDataALKISid id)
+        {
+            foreach (I_dalbetec_Element teil in ring)
+            {
+                Ifm_ac_LinearElement strecke = teil as Ifm_ac_LinearElement;
+                if (strecke == null)
+                {
+                    SchreibeElement(() => ModelSpace.AddLwPolyLine(new Umgebungspfad { teil }), linie, layer, id);
+                    continue;
+                }
+                IFM_AC_Triple anfang = strecke.GetPointAtStation(0), mitte = strecke.GetPointAtStation(strecke.Length2D / 2), ende = strecke.GetPointAtStation(strecke.Length2D);
+                string a = Punktschlüssel(anfang), e = Punktschlüssel(ende);
+                if (!GeschriebeneGrenzen.Add((string.CompareOrdinal(a, e) < 0 ? a + e : e + a) + Punktschlüssel(mitte)))
+                    continue;
+                if (teil is Ifm_ac_Bogen)
+                    SchreibeElement(() => ModelSpace.AddArc(anfang, mitte, ende), linie, layer, id);
+                else
+                    SchreibeElement(() => ModelSpace.AddLine(anfang, ende), linie, layer, id);
+            }
+        }
+
+        private static string Punktschlüssel(IFM_AC_Triple punkt)
+        {
+            return punkt.Rechts.ToString("F3", CultureInfo.InvariantCulture) + " " + punkt.Hoch.ToString("F3", CultureInfo.InvariantCulture) + ";";
+        }
+
+        private IFM_AC_LwPolyLine SchreibePolylinie(Umgebungspfad pfad, IALKIS_Liniensignatur linie, string layer, XDataALKISid id)
+        {
+            return (IFM_AC_LwPolyLine)SchreibeElement(() => ModelSpace.AddLwPolyLine(pfad), linie, layer, id);
+        }
+
+        /// <summary>
+        /// Das Element auf dem Layer; Farbe, Strichstärke, Linientyp und Plotstil der Liniensignatur (ihres ersten
         /// Elements) stehen am Layer, bei vereinfachter Layerstruktur auch am Element.
         /// </summary>
-        private void SchreibePolylinie(Umgebungspfad pfad, IALKIS_Liniensignatur linie, string layer, XDataALKISid id)
+        private I_dalbetec_Element SchreibeElement(Func<I_dalbetec_Element> erzeuge, IALKIS_Liniensignatur linie, string layer, XDataALKISid id)
         {
             SetActiveLayer(layer);
             if (linie != null)
@@ -349,12 +516,13 @@ namespace PelroTro.FenteNor
                 if (element.Strichart != null && element.Strichart.ACAD_Muster.Count > 0)
                     Zeichnung.ActiveLayer.LineType = Linientyp(element.Strichart);
             }
-            IFM_AC_LwPolyLine polylinie = ModelSpace.AddLwPolyLine(pfad);
+            I_dalbetec_Element neu = erzeuge();
             if (linie != null)
-                polylinie.DarstellungsPriorität = linie.Darstellungsprioritaet;
-            polylinie.AddXData(id);
+                neu.DarstellungsPriorität = linie.Darstellungsprioritaet;
+            neu.AddXData(id);
             if (Config.VereinfachteLayerstruktur)
-                SetzeElementEigenschaftenAufAktuelleLayerEigenschaften(polylinie);
+                SetzeElementEigenschaftenAufAktuelleLayerEigenschaften(neu);
+            return neu;
         }
 
         /// <summary>
@@ -395,7 +563,8 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Der Katalog kennt nicht jede Nummer, die die Objekte nennen: ohne Eintrag bleibt die Signatur weg.
+        /// Der Katalog kennt nicht jede Nummer, die die Objekte nennen: ohne Eintrag bleibt die Signatur weg. (Er wirft dann
+        /// KeyNotFoundException, für Positionierungsregeln Exception.)
         /// </summary>
         private static T Suche<T>(Func<string, T> suche, string name) where T : class
         {
@@ -403,7 +572,7 @@ namespace PelroTro.FenteNor
             {
                 return suche(name);
             }
-            catch (KeyNotFoundException)
+            catch (Exception)
             {
                 NAS_Utility.ReportMessages("BT1041", LogEventType.Information, "Signatur nicht im Katalog: " + name);
                 return null;

@@ -69,6 +69,8 @@ namespace PelroTro.FenteNor
 
         Dictionary<string, IALKIS_SchriftSignatur>.ValueCollection SchriftSignaturen { get; }
 
+        Dictionary<string, IALKIS_Liniensignatur>.ValueCollection AlleLinienSignaturen { get; }
+
         IALKIS_SchriftSignatur CreateSchriftSignatur(string name, int darstellungspriorität, string schriftart, string schriftstil, double schriftgrad, string schriftfarbe, string freistellung);
 
         /// <summary>
