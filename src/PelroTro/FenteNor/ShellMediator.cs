@@ -12,8 +12,8 @@ namespace PelroTro.FenteNor
     /// <summary>
     /// Runs the jobs of the main window (gui) and of batch mode (no gui). The options are saved
     /// on Close and loaded at the next start.
-    /// Stand-in: no CAD program or other application is started here; StarteProgramme only logs the
-    /// files it would open (see README).
+    /// No CAD program or other application is started here: StarteProgramme hands the files it would
+    /// open to the stand-in stubs/ProgrammStart.cs, which logs them (see README).
     /// </summary>
     public sealed class ShellMediator : IShellMediator
     {
@@ -276,7 +276,7 @@ namespace PelroTro.FenteNor
             {
                 bool istDXF = datei.EndsWith(".dxf", StringComparison.OrdinalIgnoreCase);
                 if ((istDXF && Config.StarteAutoCAD) || (!istDXF && Config.AutomAppStart))
-                    Log.SchreibeMeldung("Programmstart (Stand-in, nichts gestartet): " + datei);
+                    ProgrammStart.Starte(datei, Log);
             }
         }
 
