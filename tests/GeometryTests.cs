@@ -1,6 +1,7 @@
 using System.Linq;
 using NUnit.Framework;
 using PelroTro;
+using PelroTro.FenteNor;
 
 namespace Tests
 {
@@ -10,6 +11,61 @@ namespace Tests
     /// </summary>
     public class GeometryTests
     {
+        const string Gml = " xmlns:gml=\"http://www.opengis.net/gml/3.2\" xmlns:gmlx=\"http://www.opengis.net/gml\"";
+
+        static string Ring(string posList)
+        {
+            return "<gml:Ring><gml:curveMember><gml:Curve><gml:segments><gml:LineStringSegment><gml:posList>" + posList
+                + "</gml:posList></gml:LineStringSegment></gml:segments></gml:Curve></gml:curveMember></gml:Ring>";
+        }
+
+        static Iadv_Position LesePosition(string geometrie, out System.Xml.XmlReader xmlR)
+        {
+            xmlR = PelnoLix.CreateReader("<AX_Test" + Gml + "><position>" + geometrie + "</position><name>n</name></AX_Test>");
+            xmlR.Read();
+            xmlR.Read();
+            return new adv_Position(xmlR);
+        }
+
+        [Test]
+        public void PolygonMitLoch_AusNAS_FlaecheUndPunktInPolygon()
+        {
+            System.Xml.XmlReader xmlR;
+            Iadv_Position position = LesePosition("<gml:Surface gml:id=\"S1\" srsName=\"urn:adv:crs:ETRS89_UTM32\"><gml:patches><gml:PolygonPatch>"
+                + "<gml:exterior>" + Ring("0 0 20 0 20 20 0 20 0 0") + "</gml:exterior>"
+                + "<gml:interior>" + Ring("8 8 12 8 12 12 8 12 8 8") + "</gml:interior>"
+                + "</gml:PolygonPatch></gml:patches></gml:Surface>", out xmlR);
+
+            // The reader stands behind </position>, so the feature goes on with its next element.
+            PelnoLix.SkipToNextElement(xmlR);
+            Assert.That(xmlR.LocalName, Is.EqualTo("name"));
+
+            Assert.That(position.IsSurface, Is.True);
+            Assert.That(position.crs, Is.EqualTo("ETRS89_UTM32"));
+            ISimplePolygon aussen = position.Surface.ExteriorPolygon;
+            ISimplePolygon[] löcher = position.Surface.GetInteriorPolygons();
+            Assert.That(löcher.Length, Is.EqualTo(1));
+            Assert.That(aussen.Area - löcher[0].Area, Is.EqualTo(384.0));
+
+            Assert.That(aussen.IsPunktInPolygon(new SimplePoint(10, 10)) && löcher[0].IsPunktInPolygon(new SimplePoint(10, 10)), Is.True);
+            Assert.That(aussen.IsPunktInPolygon(new SimplePoint(2, 10)) && !löcher[0].IsPunktInPolygon(new SimplePoint(2, 10)), Is.True);
+            Assert.That(aussen.IsPunktInPolygon(new SimplePoint(25, 10)), Is.False);
+
+            // The label point lies in the surface, not in the hole around the centre.
+            ISimplePoint label = position.Surface.FindPunktInPolygon();
+            Assert.That(aussen.IsPunktInPolygon(label) && !löcher[0].IsPunktInPolygon(label), Is.True);
+        }
+
+        [Test]
+        public void GmlxId_WirdGelesen()
+        {
+            System.Xml.XmlReader xmlR;
+            Iadv_Position position = LesePosition("<gml:Curve gmlx:id=\"DEGMLX01\"><gml:segments><gml:LineStringSegment>"
+                + "<gml:posList>0 0 20 0</gml:posList></gml:LineStringSegment></gml:segments></gml:Curve>", out xmlR);
+
+            Assert.That(position.Curve.id, Is.EqualTo("DEGMLX01"));
+        }
+
         static SimplePolygon Polygon(params double[] koordinaten)
         {
             SimplePolygon polygon = new SimplePolygon();
