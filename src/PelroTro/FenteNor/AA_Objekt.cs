@@ -392,14 +392,12 @@ namespace PelroTro.FenteNor
         public override void ReadXmlNodes(string tagname, XmlReader xmlR)
         {
             base.ReadXmlNodes(tagname, xmlR);
-            if (id != null && id.Length == 32 && id[24] == 'T' && id.EndsWith("Z"))
+            DateTime beginnt;
+            if (id != null && id.Length == 32 && DateTime.TryParseExact(id.Substring(16), "yyyyMMdd'T'HHmmss'Z'", CultureInfo.InvariantCulture,
+                    DateTimeStyles.AdjustToUniversal | DateTimeStyles.AssumeUniversal, out beginnt))
             {
-                string zeit = id.Substring(16);
                 id = id.Substring(0, 16);
-                if (lebenszeitintervall == null)
-                    lebenszeitintervall = new AA_Lebenszeitintervall();
-                lebenszeitintervall.beginnt = zeit.Substring(0, 4) + "-" + zeit.Substring(4, 2) + "-" + zeit.Substring(6, 5)
-                    + ":" + zeit.Substring(11, 2) + ":" + zeit.Substring(13);
+                lebenszeitBeginnt = beginnt;
             }
         }
 
