@@ -17,6 +17,47 @@ namespace PelroTro.FenteNor
         #endregion Initialisierung aller Klassen Variablen
         #endregion Deklarationen
 
+        /// <summary>
+        /// The label of the address: the text given, in the font of the art. An unknown art falls
+        /// back to the symbol used for "Strasse" and "Weg" and logs an error, so the caller still
+        /// gets a usable signature.
+        /// </summary>
+        protected PTO_Signatur GetLageSignatur(string art, string schriftinhalt)
+        {
+            PTO_Signatur signatur = new PTO_Signatur();
+            signatur.Schriftinhalt = schriftinhalt;
+            switch (art)
+            {
+                case "Ort":
+                    signatur.Signatur = "8160";
+                    break;
+                case "Fliessgewaesser":
+                case "StehendesGewaesser":
+                    signatur.Signatur = "4117";
+                    break;
+                case "Gewanne":
+                    signatur.Signatur = "4206";
+                    break;
+                case "Bahnverkehr":
+                case "Platz":
+                    signatur.Signatur = "4141";
+                    break;
+                case "BezKlassifizierungStrasse":
+                    signatur.Signatur = "4140";
+                    break;
+                case "Strasse":
+                case "Weg":
+                    signatur.Signatur = "4107";
+                    break;
+                default:
+                    signatur.Signatur = "4107";
+                    NAS_Utility.ReportMessages("PELROTRO.FENTENOR." + GetType().Name.ToUpperInvariant() + ".GETPTOSIGNATUR",
+                        LogEventType.Error, " Art: " + art + ". Für diese Art ist keine Präsentationsregel erfasst. Es wird ein Vorgabewert genommen.", this.id);
+                    break;
+            }
+            return signatur;
+        }
+
         #region Konstruktoren
         public AX_Lage()
             : this(true)

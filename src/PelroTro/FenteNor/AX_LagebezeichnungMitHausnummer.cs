@@ -212,51 +212,19 @@ namespace PelroTro.FenteNor
         }
         public override PTO_Signatur GetPtoSignatur(string art)
         {
-            PTO_Signatur signatur = new PTO_Signatur();
             // The street label is the default text for every art, so lagebezeichnung must be set
             // before this method is called.
+            if (art != "HNR")
+                return GetLageSignatur(art, lagebezeichnung.LageBezeichnung);
+            PTO_Signatur signatur = new PTO_Signatur();
             signatur.Schriftinhalt = lagebezeichnung.LageBezeichnung;
-            switch (art)
+            signatur.Signatur = "8124";
+            // The house number replaces the label when present, e.g. "39/1". Otherwise the
+            // street label stays.
+            if (hausnummer != null)
             {
-                case "HNR":
-                    signatur.Signatur = "8124";
-                    // The house number replaces the label when present, e.g. "39/1". Otherwise the
-                    // street label stays.
-                    if (hausnummer != null)
-                    {
-                        signatur.Schriftinhalt = hausnummer;
-                    }
-                    break;
-                case "Ort":
-                    signatur.Signatur = "8160";
-                    break;
-                case "Fliessgewaesser":
-                case "StehendesGewaesser":
-                    signatur.Signatur = "4117";
-                    break;
-                case "Gewanne":
-                    signatur.Signatur = "4206";
-                    break;
-                case "Bahnverkehr":
-                case "Platz":
-                    signatur.Signatur = "4141";
-                    break;
-                case "BezKlassifizierungStrasse":
-                    signatur.Signatur = "4140";
-                    break;
-                case "Strasse":
-                case "Weg":
-                    signatur.Signatur = "4107";
-                    break;
-                // An unknown art falls back to the symbol used for "Strasse" and "Weg" and logs an
-                // error. The caller still gets a usable signature.
-                default:
-                    signatur.Signatur = "4107";
-                    NAS_Utility.ReportMessages("PELROTRO.FENTENOR.AX_LAGEBEZEICHNUNGMITHAUSNUMMER.GETPTOSIGNATUR",
-                        LogEventType.Error, " Art: " + art + ". Für diese Art ist keine Präsentationsregel erfasst. Es wird ein Vorgabewert genommen.", this.id);
-                    break;
+                signatur.Schriftinhalt = hausnummer;
             }
-
             return signatur;
         }
 

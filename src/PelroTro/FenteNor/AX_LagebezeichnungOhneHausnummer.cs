@@ -77,41 +77,10 @@ namespace PelroTro.FenteNor
             get { return true; }
         }
 
-        /// <summary> Der Text ist die Lagebezeichnung; die Schrift hängt von der Art ab (wie bei AX_LagebezeichnungMitHausnummer). </summary>
+        /// <summary> Der Text ist die Lagebezeichnung; die Schrift hängt von der Art ab. </summary>
         public override PTO_Signatur GetPtoSignatur(string art)
         {
-            PTO_Signatur signatur = new PTO_Signatur();
-            signatur.Schriftinhalt = lagebezeichnung == null ? null : lagebezeichnung.LageBezeichnung;
-            switch (art)
-            {
-                case "Ort":
-                    signatur.Signatur = "8160";
-                    break;
-                case "Fliessgewaesser":
-                case "StehendesGewaesser":
-                    signatur.Signatur = "4117";
-                    break;
-                case "Gewanne":
-                    signatur.Signatur = "4206";
-                    break;
-                case "Bahnverkehr":
-                case "Platz":
-                    signatur.Signatur = "4141";
-                    break;
-                case "BezKlassifizierungStrasse":
-                    signatur.Signatur = "4140";
-                    break;
-                case "Strasse":
-                case "Weg":
-                    signatur.Signatur = "4107";
-                    break;
-                default:
-                    signatur.Signatur = "4107";
-                    NAS_Utility.ReportMessages("PELROTRO.FENTENOR.AX_LAGEBEZEICHNUNGOHNEHAUSNUMMER.GETPTOSIGNATUR",
-                        LogEventType.Error, " Art: " + art + ". Für diese Art ist keine Präsentationsregel erfasst. Es wird ein Vorgabewert genommen.", this.id);
-                    break;
-            }
-            return signatur;
+            return GetLageSignatur(art, lagebezeichnung == null ? null : lagebezeichnung.LageBezeichnung);
         }
     }
 }
