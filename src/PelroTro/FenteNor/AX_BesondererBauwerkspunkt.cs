@@ -24,18 +24,6 @@ namespace PelroTro.FenteNor
 
         public override string Objekt_Kurzbezeichnung { get { return ""; } }
 
-        public override void AnalyseXML(XmlReader xmlR)
-        {
-            if (xmlR.LocalName == "sonstigeEigenschaft")
-            {
-                IFM_NAS_StringAttribut eigenschaft = gml_Object.GetFM_NAS_StringAttribut(xmlR, "SOE");
-                sonstigeEigenschaften.Add(eigenschaft);
-                _AlleAttribute.Add(eigenschaft);
-            }
-            else
-                base.AnalyseXML(xmlR);
-        }
-
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
             xml_out.AppendLine(tabs + "<AX_BesondererBauwerkspunkt gml:id=\"" + id + "\">");

@@ -1,3 +1,6 @@
+using System.Xml;
+using PelroTro.FM_XmlBasis;
+
 namespace PelroTro.FenteNor
 {
     /// <summary>
@@ -11,6 +14,19 @@ namespace PelroTro.FenteNor
 
         protected AX_BesondererPunkt(bool leer) : base(leer)
         {
+        }
+
+        /// <summary> Jede sonstige Eigenschaft wird als Text gelesen. </summary>
+        public override void AnalyseXML(XmlReader xmlR)
+        {
+            if (xmlR.LocalName == "sonstigeEigenschaft")
+            {
+                IFM_NAS_StringAttribut eigenschaft = gml_Object.GetFM_NAS_StringAttribut(xmlR, "SOE");
+                sonstigeEigenschaften.Add(eigenschaft);
+                _AlleAttribute.Add(eigenschaft);
+            }
+            else
+                base.AnalyseXML(xmlR);
         }
     }
 }
