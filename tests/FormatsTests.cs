@@ -39,6 +39,39 @@ namespace Tests
 			Assert.AreEqual(false, Flag(steuerdatei, "WarEndeMesswerte"));
 		}
 
+		/// <summary>
+		/// A GSI-8 line read after a GSI-16 line is cut into 16-character words and keeps the last digit of each.
+		/// </summary>
+		[Test]
+		public void GsiKoordinatenZeile_Gsi8NachGsi16()
+		{
+			new GsiKoordinatenZeile("*110001+0000000000000001 ");
+			GsiKoordinatenZeile zeile = new GsiKoordinatenZeile("110002+00000208 81..00+12345678 ");
+			Assert.AreEqual("208", zeile.PNR);
+			Assert.AreEqual(12345.678, zeile.Rechts, 1e-9);
+		}
+
+		/// <summary>
+		/// The ellipsoidal height of a GEOmobile GPS point keeps its decimals, written with a comma as X and Y are.
+		/// </summary>
+		[Test]
+		public void GeoMobileGps_HöheMitNachkommastellen()
+		{
+			string datei = "<?xml version=\"1.0\"?>\r\n<ArrayOfXML_Berechnung><XML_Berechnung>"
+				+ "<Berechnung><ID>2</ID><Typ>GPS_erfassen</Typ></Berechnung><Berechnungsschritte><XML_Berechnungsschritt>"
+				+ "<Typ_Bezeichnung>GPS_erfassen</Typ_Bezeichnung><Werte><STRING>P1=1</STRING><STRING>GPS_Z=95,475</STRING></Werte>"
+				+ "</XML_Berechnungsschritt></Berechnungsschritte></XML_Berechnung></ArrayOfXML_Berechnung>";
+			Punkte punkte = new Punkte();
+			new ArrayOfXML_Berechnung(new StringReader(datei)).Accept(punkte);
+			Assert.AreEqual(95.475, punkte.HEllip("1"), 1e-9);
+		}
+
+		private sealed class Punkte : IxriTraXmlVisitorAbstract
+		{
+			public override void DoVisitZiele_Ausgangswerte(BerechnungsschrittZiele_Ausgangswerte ausgangswerte) { }
+			public double HEllip(string pnr) { return Points[pnr].HEllip; }
+		}
+
 		private static object Flag(KAFKASteuerdatei steuerdatei, string name)
 		{
 			return typeof(KAFKASteuerdatei).GetProperty(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(steuerdatei);

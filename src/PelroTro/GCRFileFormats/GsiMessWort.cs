@@ -56,7 +56,7 @@ namespace PelroTro.GCRFileFormats
             }
         /// <summary>
         /// Reads a word of fixed layout. Characters 0-1 hold the word index, 5 the unit digit, 6
-        /// the sign and the rest the value digits. Input shorter than 16 characters throws, because
+        /// the sign and the rest the value digits. Input shorter than 15 characters throws, because
         /// of the fixed Substring offsets.
         /// </summary>
         public GsiMessWort(string input)
@@ -145,13 +145,13 @@ namespace PelroTro.GCRFileFormats
                     }
                 }
            // A 24-character word carries 16 value digits at 7..22, and any other length is read as
-           // 8 digits at 7..14 plus character 15. Only the leading digits are trimmed of zeros,
+           // 8 digits at 7..14. Only the leading digits are trimmed of zeros,
            // and the last digit is appended untrimmed, so an all-zero field gives "0" and never an
            // empty string. Example: "0000000000000001" gives "1".
            if (input.Length == 24)
                this._Info = input.Substring(7, 15).TrimStart(new char[] { '0' }) + input.Substring(22, 1);
            else
-               this._Info = input.Substring(7, 7).TrimStart(new char[] { '0' }) + input.Substring(15, 1);
+               this._Info = input.Substring(7, 7).TrimStart(new char[] { '0' }) + input.Substring(14, 1);
             }
 
         public GsiMessWortInfo Typ

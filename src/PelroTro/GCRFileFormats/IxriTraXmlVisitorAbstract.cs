@@ -87,7 +87,7 @@ namespace PelroTro.GCRFileFormats
             if (string.IsNullOrWhiteSpace(p1.Art))
             {
                 p1.Art = "GPS";
-                p1.HEllip = CalreRio.rVal(gPS_Messung.GPS_Z);
+                p1.HEllip = FMString.ValReal(gPS_Messung.GPS_Z);
             }
         }
 

@@ -39,12 +39,15 @@ namespace PelroTro.Html
 
         public override string ToString()
         {
- 	        // The values are joined with no separator and no wrapper, so any spacing or enclosing
- 	        // syntax must come from each value's own ToString. None of the four may be null here.
+ 	        // The values are joined with ", " and no wrapper, so the enclosing syntax must come
+ 	        // from the caller. None of the four may be null here.
  	        StringBuilder gc = new StringBuilder("");
             gc.Append(_Oben.ToString());
+            gc.Append(", ");
             gc.Append(_Rechts.ToString());
+            gc.Append(", ");
             gc.Append(_Unten.ToString());
+            gc.Append(", ");
             gc.Append(_Links.ToString());
             return gc.ToString();
         }

@@ -39,13 +39,13 @@ namespace PelroTro.Html
             _EingebetteteElemente.Add(gc);
             return gc;
         }
-        public override string ToString()
+        public override string ToString(string tabs)
         {
             // InvariantCulture keeps a decimal point under any culture, for example 2.5 stays
             // "2.5" and never becomes "2,5". The view box is refreshed on every call, so later
             // property changes are picked up.
             ViewboxAttribut.Inhalt = Viewbox_x.ToString(CultureInfo.InvariantCulture) + " " + Viewbox_y.ToString(CultureInfo.InvariantCulture) + " " + Viewbox_width.ToString(CultureInfo.InvariantCulture) + " " + Viewbox_height.ToString(CultureInfo.InvariantCulture);
- 	        return base.ToString();
+ 	        return base.ToString(tabs);
         }
     }
 }

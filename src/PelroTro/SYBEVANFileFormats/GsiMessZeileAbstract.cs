@@ -81,8 +81,6 @@ namespace PelroTro.SYBEVANFileFormats
 			// there is no '*'.
 			if (input.Substring(0,1) == "*")
 				{
-				// Without a '*', IsGsi16 is never reset here, so the shared static value from
-				// earlier lines decides the word length.
 				IsGsi16 = true;
 				if (input.Substring(1,2)=="41")
 					{
@@ -93,6 +91,7 @@ namespace PelroTro.SYBEVANFileFormats
 				}
 			else
 				{
+				IsGsi16 = false;
 				if (input.Substring(0,2)=="41")
 					{
 					IsCodezeile = true;

@@ -1,0 +1,38 @@
+using NUnit.Framework;
+using PelroTro.Html;
+
+namespace Tests
+{
+	/// <summary>
+	/// The HTML library writes a page through HtmlDokument: styles in the head, elements in the body.
+	/// </summary>
+	[TestFixture]
+	public class HtmlTests
+	{
+		/// <summary>
+		/// An SVG in the body is written with the view box of its properties.
+		/// </summary>
+		[Test]
+		public void Svg_ViewboxImDokument()
+		{
+			HtmlDokument dokument = new HtmlDokument();
+			SVG svg = dokument.Body.AddSvg("200", "100");
+			svg.Viewbox_width = 200;
+			svg.Viewbox_height = 100;
+			StringAssert.Contains("viewbox=\"0 0 200 100\"", dokument.ToString());
+		}
+
+		/// <summary>
+		/// The clip area lists its measures top, right, bottom, left, separated by commas.
+		/// </summary>
+		[Test]
+		public void Css_AnzeigebereichMitKommas()
+		{
+			HtmlDokument dokument = new HtmlDokument();
+			dokument.AddCSSDefinition("div").Positionierung.AnzeigeBereich = new CSS_Anzeigebereich(
+				new CSS_Maßangaben("1", MaßeinheitAbsolut.pt), new CSS_Maßangaben("2", MaßeinheitAbsolut.pt),
+				new CSS_Maßangaben("3", MaßeinheitAbsolut.pt), new CSS_Maßangaben("4", MaßeinheitAbsolut.pt));
+			StringAssert.Contains(" clip:rect(1pt, 2pt, 3pt, 4pt);", dokument.ToString());
+		}
+	}
+}
