@@ -201,27 +201,100 @@ namespace Tests
         }
 
         /// <summary>
-        /// Survey points: drawn at each location with map display, with number and marking beside; a point located in two
-        /// coordinate systems is marked as a pass point at both locations, one located in one system is not.
+        /// Survey points: drawn at each location in the drawing's coordinate system (the standard system, as the mediator sets
+        /// it after the read) with map display, with number and marking beside; a point located in two coordinate systems is
+        /// marked as a pass point there, one located in one system is not.
         /// </summary>
         [Test]
-        public void SurveyPoints_OnlyWithMapDisplay_PassPointsCircled()
+        public void SurveyPoints_OnlyInTheStandardSystemWithMapDisplay_PassPointsCircled()
         {
             IAX_Bestandsdatenauszug bestand = Lese(Objekt("AX_Aufnahmepunkt", "DEBBAL0000000031", "<punktkennung>331105662000107</punktkennung><vermarkung_Marke>1100</vermarkung_Marke>")
                 + Punktort("32", "DEBBAL0000000031", "ETRS89_UTM33", "1000 1000", "true")
-                + Punktort("33", "DEBBAL0000000031", "DE_DHDN_3GK2_NW101", "2000 2000", "false")
+                + Punktort("33", "DEBBAL0000000031", "DE_DHDN_3GK2_NW101", "2000 2000", "true")
                 + Objekt("AX_Aufnahmepunkt", "DEBBAL0000000034", "<punktkennung>331105662000108</punktkennung><vermarkung_Marke>1100</vermarkung_Marke>")
-                + Punktort("35", "DEBBAL0000000034", "ETRS89_UTM33", "1010 1000", "true"));
+                + Punktort("35", "DEBBAL0000000034", "ETRS89_UTM33", "1010 1000", "true")
+                + Objekt("AX_Aufnahmepunkt", "DEBBAL0000000036", "<punktkennung>331105662000109</punktkennung>")
+                + Punktort("37", "DEBBAL0000000036", "ETRS89_UTM33", "1020 1000", "false"));
             IDXFAusgabeOptionen config = Optionen();
             config.ACAD2010 = config.Vermessungspunkte = config.NurPunkteMitKartendarstellung = config.MitPunktNummern = true;
             config.ZusatzInfosVermessungspunkte = config.MarkierePasspunkte = true;
+            config.StandardKoordinatenSystem = bestand.StandardKoordinatenSystem;
 
             new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
 
             List<KeyValuePair<string, string>> dxf = Gruppen(Path.Combine(Ordner, "plan.dxf"));
             Assert.That(Folgende(dxf, "POINT", "10"), Is.EquivalentTo(new[] { "1000.0", "1010.0" }));
             Assert.That(Folgende(dxf, "TEXT", "1"), Is.EquivalentTo(new[] { "331105662000107", "331105662000108", "1100", "1100" }));
-            Assert.That(Folgende(dxf, "CIRCLE", "10"), Is.EquivalentTo(new[] { "1000.0", "2000.0" }));
+            Assert.That(Folgende(dxf, "CIRCLE", "10"), Is.EqualTo(new[] { "1000.0" }));
+        }
+
+        /// <summary>
+        /// A survey point on a land-use area: its POINT, its number and its pass-point circle come after the area's fill in the
+        /// file (the priority of the numbers' text signature 4070).
+        /// </summary>
+        [Test]
+        public void SurveyPoints_ComeAfterTheFills()
+        {
+            IAX_Bestandsdatenauszug bestand = Lese(Objekt("AX_Wohnbauflaeche", "DEBBAL0000000041", Position("41", "Surface", "990 990 1030 990 1030 1030 990 1030 990 990"))
+                + Objekt("AX_Aufnahmepunkt", "DEBBAL0000000042", "<punktkennung>331105662000107</punktkennung>")
+                + Punktort("43", "DEBBAL0000000042", "ETRS89_UTM33", "1000 1000", "true")
+                + Punktort("44", "DEBBAL0000000042", "DE_DHDN_3GK2_NW101", "2000 2000", "true"));
+            IDXFAusgabeOptionen config = Optionen();
+            config.ACAD2010 = config.Vermessungspunkte = config.MitPunktNummern = config.MarkierePasspunkte = true;
+
+            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+
+            List<string> typen = Gruppen(Path.Combine(Ordner, "plan.dxf")).Where(g => g.Key == "0").Select(g => g.Value).ToList();
+            Assert.That(typen, Has.Member("HATCH"));
+            Assert.That(new[] { "POINT", "TEXT", "CIRCLE" }.Select(typ => typen.IndexOf(typ)), Has.All.GreaterThan(typen.LastIndexOf("HATCH")));
+        }
+
+        /// <summary>
+        /// "Mit Gitterkreuzen" at 1:2000 around a building from 950/980 to 1450/1220: a grid cross every 200 m (10 cm on paper)
+        /// at full multiples inside that extent, the lines of kilometre 1 in Rechts and Hoch across it with their value, all
+        /// on a layer of their own.
+        /// </summary>
+        [Test]
+        public void GridCrosses_Every10cmOnPaper_KilometreLinesInsideTheExtent()
+        {
+            IAX_Bestandsdatenauszug bestand = Lese(Objekt("AX_Gebaeude", "DEBBAL0000000051", Position("51", "Surface", "950 980 1450 980 1450 1220 950 1220 950 980") + "<gebaeudefunktion>2000</gebaeudefunktion>"));
+            IDXFAusgabeOptionen config = Optionen();
+            config.ACAD2010 = config.MitGitterkreuzen = true;
+            config.KartenMaßstab = "2000";
+
+            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+
+            List<KeyValuePair<string, string>> dxf = Gruppen(Path.Combine(Ordner, "plan.dxf"));
+            Assert.That(Einfügungen(dxf), Is.EquivalentTo(new[] { 1000, 1200, 1400 }.SelectMany(x => new[] { 1000, 1200 }.Select(y => "Gitterkreuz " + x + ".00 " + y + ".00 0.00"))));
+            Assert.That(Folgende(dxf, "INSERT", "8"), Has.All.EqualTo("Gitterkreuze"));
+            Assert.That(Gelesen("plan.dxf").Where(e => !e.StartsWith("LWPOLYLINE 31")), Is.EquivalentTo(new[] { "LINE Gitterkreuze", "LINE Gitterkreuze", "TEXT Gitterkreuze 1", "TEXT Gitterkreuze 1" }));
+            Assert.That(Folgende(dxf, "LINE", "10").Zip(Folgende(dxf, "LINE", "20"), (x, y) => x + " " + y), Is.SupersetOf(new[] { "1000.0 980.0", "950.0 1000.0" }));
+        }
+
+        /// <summary>
+        /// The object-type tree's choice: with only the parcels' type 11001 checked (as HoleConfig takes it from the tree) the
+        /// building and its label are left out; batch mode has no tree and draws every type read, whatever the saved options
+        /// list.
+        /// </summary>
+        [Test]
+        public void ObjectTypes_UncheckedAreLeftOut_BatchDrawsEveryTypeRead()
+        {
+            string objekte = Objekt("AX_Flurstueck", "DEBBAL0000000061", Position("61", "Surface", "1000 1000 1100 1000 1100 1100 1000 1100 1000 1000"))
+                + Objekt("AX_Gebaeude", "DEBBAL0000000062", Position("62", "Surface", "1010 1010 1030 1010 1030 1030 1010 1030 1010 1010") + "<gebaeudefunktion>2000</gebaeudefunktion>")
+                + Objekt("AP_PTO", "DEBBAL0000000063", Position("63", "Point", "1020 1020") + "<schriftinhalt>Haus</schriftinhalt><art>NAM</art><dientZurDarstellungVon xlink:href=\"urn:adv:oid:DEBBAL0000000062\" />");
+            IDXFAusgabeOptionen config = Optionen();
+            config.ACAD2010 = true;
+            config.Objektarten.Add("11001");
+
+            new GrundrissSchreiber(new Mediator(Ordner), config, bestand: Lese(objekte)).DoIt();
+
+            Assert.That(Gelesen("plan.dxf"), Has.Some.StartsWith("LWPOLYLINE 11_AX_Flurstueck").And.None.StartsWith("LWPOLYLINE 31"));
+            Assert.That(Folgende(Gruppen(Path.Combine(Ordner, "plan.dxf")), "MTEXT", "1"), Is.Empty);
+            SpeichereOptionen(o => { o.ACAD2007 = false; o.ACAD2010 = true; o.Objektarten.Add("11001"); });
+            File.WriteAllText(Path.Combine(Ordner, "plan.xml"), Nas(objekte));
+            Assert.That(Functions.Start(new[] { Path.Combine(Ordner, "plan.xml") }), Is.EqualTo(0));
+            Assert.That(Gelesen("plan.dxf"), Has.Some.StartsWith("LWPOLYLINE 31_AX_Gebaeude"));
+            Assert.That(Folgende(Gruppen(Path.Combine(Ordner, "plan.dxf")), "MTEXT", "1"), Is.Not.Empty);
         }
 
         static string Punktort(string id, string punkt, string crs, string pos, string kartendarstellung)

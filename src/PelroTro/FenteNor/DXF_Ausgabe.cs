@@ -116,6 +116,8 @@ namespace PelroTro.FenteNor
             if (config.MarkierePasspunkte)
                 MarkierePasspunkte(bestand);
             new PtosAlsDXFSchreiber(this, bestand).Schreibe();
+            if (config.MitGitterkreuzen)
+                SchreibeGitterkreuze();
             if (config.AusgabeNachDarstellungpriorität)
                 Zeichnung.Dxf2FileAufgeteiltNachDarstellungspriorität(datei);
             else
@@ -224,7 +226,15 @@ namespace PelroTro.FenteNor
 
         private bool GehörtZurAusgabe(IAA_Objekt objekt)
         {
-            return ((AA_Objekt)objekt).EnthältModellart(AusgabeModellArt) && Thema.EnthältObjektArt(objekt);
+            return ((AA_Objekt)objekt).EnthältModellart(AusgabeModellArt) && Thema.EnthältObjektArt(objekt) && IstObjektartGewählt(objekt);
+        }
+
+        /// <summary>
+        /// Die Objektart ist im Objektartenbaum angehakt (Config.Objektarten); ohne Wahl (leere Liste) wie bei den Modellarten jede.
+        /// </summary>
+        internal bool IstObjektartGewählt(IAA_Objekt objekt)
+        {
+            return Config.Objektarten.Count == 0 || Config.Objektarten.Contains(objekt.Objektart);
         }
 
         private void SchreibeObjekt(AA_Objekt objekt)
@@ -297,9 +307,10 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Die Vermessungspunkte des Themas an jedem Punktort (mit NurPunkteMitKartendarstellung nur an denen mit
-        /// Kartendarstellung): das Symbol ihrer Präsentationsregel oder ein Punkt; rechts daneben die Punktkennung und darunter
-        /// die Vermarkung (Abmarkung und Bemerkung dazu), wie die Beschreibung der Objektart im Thema es sagt.
+        /// Die Vermessungspunkte des Themas an jedem Punktort im Standardsystem (mit NurPunkteMitKartendarstellung nur an denen
+        /// mit Kartendarstellung): das Symbol ihrer Präsentationsregel oder ein Punkt; rechts daneben die Punktkennung und
+        /// darunter die Vermarkung (Abmarkung und Bemerkung dazu), wie die Beschreibung der Objektart im Thema es sagt. Punkt
+        /// und Texte haben die Darstellungspriorität ihrer Schriftsignatur.
         /// </summary>
         private void SchreibeVermessungspunkte(IAX_Bestandsdatenauszug bestand)
         {
@@ -312,10 +323,11 @@ namespace PelroTro.FenteNor
                 SOLDEVAN_SignaturNummern signatur = SOLDEVAN_PräsentationsRegel.Pos(objekt);
                 XDataALKISid id = new XDataALKISid(objekt.Objekt_Klassenname, objekt.id);
                 string layer = Config.VereinfachteLayerstruktur ? objekt.Basis_LayerRing : objekt.LayerRing;
-                ErzeugeTextStyleAusSignaturen(signatur.IsSchriftsignatur ? signatur.SchriftSignaturName : "4070");
+                IALKIS_SchriftSignatur schrift = ErzeugeTextStyleAusSignaturen(signatur.IsSchriftsignatur ? signatur.SchriftSignaturName : "4070");
                 double höhe = Zeichnung.ActiveTextStyle.Height * Maßstab;
-                foreach (IAX_Punktort ort in punkt.AllePunktorte.Values)
+                for (bool ok = punkt.SetzeErstenPunktort(Config.StandardKoordinatenSystem); ok; ok = punkt.SetzeNächstenPunktort(Config.StandardKoordinatenSystem))
                 {
+                    IAX_Punktort ort = punkt.AktuellerPunktort;
                     if (Config.NurPunkteMitKartendarstellung && !ort.MitKartendarstellung)
                         continue;
                     DALBETEC_Triple lage = new DALBETEC_Triple(ort.Rechts, ort.Hoch);
@@ -323,32 +335,70 @@ namespace PelroTro.FenteNor
                     if (signatur.IsPunktSignatur)
                         SchreibePunktSignatur(id, signatur.PunktSignaturName, lage, null, 1);
                     else
-                        ModelSpace.AddPoint(lage).AddXData(id);
+                    {
+                        Ifm_ac_Point punktElement = ModelSpace.AddPoint(lage);
+                        punktElement.AddXData(id);
+                        punktElement.DarstellungsPriorität = schrift.Darstellungsprioritaet;
+                    }
                     if (beschreibung.MitPunktnummern && !string.IsNullOrEmpty(punkt.PKN))
                     {
                         SetActiveLayer(objekt.Basis_LayerRing + (Config.VereinfachteLayerstruktur ? "" : "_Punktkennzeichen") + "_Text");
-                        ModelSpace.AddText(punkt.PKN, new DALBETEC_Triple(lage.Rechts + höhe, lage.Hoch), höhe);
+                        ModelSpace.AddText(punkt.PKN, new DALBETEC_Triple(lage.Rechts + höhe, lage.Hoch), höhe).DarstellungsPriorität = schrift.Darstellungsprioritaet;
                     }
                     if (beschreibung.ZusatzInfosVermessungspunkte)
                     {
                         SetActiveLayer(objekt.Basis_LayerRing + (Config.VereinfachteLayerstruktur ? "" : "_Vermarkung") + "_Text");
-                        ModelSpace.AddText((punkt.Abmarkung + " " + punkt.BemerkungZurAbmarkung).Trim(), new DALBETEC_Triple(lage.Rechts + höhe, lage.Hoch - 1.5 * höhe), höhe);
+                        ModelSpace.AddText((punkt.Abmarkung + " " + punkt.BemerkungZurAbmarkung).Trim(), new DALBETEC_Triple(lage.Rechts + höhe, lage.Hoch - 1.5 * höhe), höhe).DarstellungsPriorität = schrift.Darstellungsprioritaet;
                     }
                 }
             }
         }
 
         /// <summary>
-        /// Markiert die Passpunkte, die Punkte mit Punktorten in mindestens zwei Koordinatensystemen, an jedem Punktort mit
-        /// einem Kreis (Radius 2 mm auf dem Papier) auf dem Layer "Passpunkte".
+        /// Markiert die Passpunkte, die Punkte mit Punktorten in mindestens zwei Koordinatensystemen, an jedem Punktort im
+        /// Standardsystem mit einem Kreis (Radius 2 mm auf dem Papier, Darstellungspriorität der Schrift 4070 der
+        /// Punktnummern) auf dem Layer "Passpunkte".
         /// </summary>
         private void MarkierePasspunkte(IAX_Bestandsdatenauszug bestand)
         {
             SetActiveLayer("Passpunkte");
+            int priorität = SigDefs.GetSchriftSignatur("4070").Darstellungsprioritaet;
             foreach (IAX_Punkte punkt in bestand.Vermessungspunkte.Values)
                 if (punkt.AllePunktorte.Values.Select(ort => ort.crs).Distinct().Count() > 1)
-                    foreach (IAX_Punktort ort in punkt.AllePunktorte.Values)
-                        ModelSpace.AddCircle(new DALBETEC_Triple(ort.Rechts, ort.Hoch), 2 * Maßstab);
+                    for (bool ok = punkt.SetzeErstenPunktort(Config.StandardKoordinatenSystem); ok; ok = punkt.SetzeNächstenPunktort(Config.StandardKoordinatenSystem))
+                        ModelSpace.AddCircle(new DALBETEC_Triple(punkt.AktuellerPunktort.Rechts, punkt.AktuellerPunktort.Hoch), 2 * Maßstab).DarstellungsPriorität = priorität;
+        }
+
+        /// <summary>
+        /// Die Gitterkreuze (Symbol "Gitterkreuz") an jedem Knoten eines Gitters von 10 cm auf dem Papier (100 m · Maßstab)
+        /// an vollen Vielfachen der Weite und die Kilometerquadrate: Linien L_KMQUADRAT an jedem vollen Kilometer Rechts und
+        /// Hoch, je mit ihrem Kilometerwert in der Schrift KMQUADRAT; innerhalb der Ausdehnung der gezeichneten Objekte, auf
+        /// dem Layer "Gitterkreuze".
+        /// </summary>
+        private void SchreibeGitterkreuze()
+        {
+            // Die Ausdehnung vor dem Gitter: jedes neue Element erweitert sie.
+            IFM_AC_Limiten ausdehnung = ModelSpace.Limiten;
+            double links = ausdehnung.Links, rechts = ausdehnung.Rechts, unten = ausdehnung.Unten, oben = ausdehnung.Oben;
+            SetActiveLayer("Gitterkreuze");
+            double weite = 100 * Maßstab;
+            for (double i = Math.Ceiling(links / weite); i * weite <= rechts; i++)
+                for (double k = Math.Ceiling(unten / weite); k * weite <= oben; k++)
+                    SchreibePunktSignatur(null, "Gitterkreuz", new DALBETEC_Triple(i * weite, k * weite), null, 1);
+            for (double km = Math.Ceiling(links / 1000); km * 1000 <= rechts; km++)
+                SchreibeKilometerlinie(new DALBETEC_Triple(km * 1000, unten), new DALBETEC_Triple(km * 1000, oben), km);
+            for (double km = Math.Ceiling(unten / 1000); km * 1000 <= oben; km++)
+                SchreibeKilometerlinie(new DALBETEC_Triple(links, km * 1000), new DALBETEC_Triple(rechts, km * 1000), km);
+        }
+
+        /// <summary>
+        /// Die Linie des Kilometerquadrats, an ihrem Anfang ihr Kilometerwert.
+        /// </summary>
+        private void SchreibeKilometerlinie(DALBETEC_Triple anfang, DALBETEC_Triple ende, double km)
+        {
+            SchreibeElement(() => ModelSpace.AddLine(anfang, ende), LinienSignatur("L_KMQUADRAT"), "Gitterkreuze", null);
+            IALKIS_SchriftSignatur schrift = ErzeugeTextStyleAusSignaturen("KMQUADRAT");
+            ModelSpace.AddText(km.ToString(CultureInfo.InvariantCulture), anfang, Zeichnung.ActiveTextStyle.Height * Maßstab).DarstellungsPriorität = schrift.Darstellungsprioritaet;
         }
 
         /// <returns>die Polylinie, null ohne Geometrie</returns>

@@ -140,7 +140,7 @@ namespace PelroTro.FenteNor
     
     internal Boolean GehörtZuAuszugebendenObjektarten(IAA_Objekt aa_o)
     {
-      return DXFAusgabe.Thema.EnthältObjektArt(aa_o);
+      return DXFAusgabe.Thema.EnthältObjektArt(aa_o) && DXFAusgabe.IstObjektartGewählt(aa_o);
     }
 
     private Boolean Ermittle_AA_O()

@@ -161,6 +161,8 @@ namespace PelroTro.FenteNor
                 Config.StandardKoordinatenSystem = Bestand.StandardKoordinatenSystem;
                 List<string> modelle = Bestand.NamenDerModelle;
                 Config.ObjektMengen = ObjektMenge.Erzeuge(Bestand);
+                // Every object type read counts as checked, as in the tree filled below; without a window it stays so.
+                Config.Objektarten = Bestand.MemberNachObjektarten.Keys.ToList();
                 if (GUI != null)
                 {
                     GUI.FülleKoordinatenSysteme(koordinatensysteme);
