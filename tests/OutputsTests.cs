@@ -148,11 +148,11 @@ namespace Tests
         /// <summary>
         /// Writes the register of one option in DEMO (as every run is) and returns the folder's files.
         /// </summary>
-        private string[] SchreibeVerzeichnis(string option)
+        private string[] SchreibeVerzeichnis(params string[] optionen)
         {
             var bestand = Bestand(Eigentümer);
             NortaZa.XanaDu = true;
-            new EigentümerVerzeichnisSchreiber(new Mediator(Basis), Optionen(option), bestand).DoIt();
+            new EigentümerVerzeichnisSchreiber(new Mediator(Basis), Optionen(optionen), bestand).DoIt();
             return Directory.GetFiles(Ordner).Select(Path.GetFileName).OrderBy(d => d).ToArray();
         }
 
@@ -191,16 +191,50 @@ namespace Tests
             Assert.That(text, Does.Contain("Flurst. 2</a>").And.Contain("Flurst. 3</a>"));
         }
 
-        // Without a usage a row ends before the last column (Tatsächliche Nutzungen), as the code writes it;
-        // every other column stands under its heading, also for a parcel without booking.
-        [TestCase("Bestand.csv")]
-        [TestCase("Bestand.Mehrzeilig.csv")]
-        public void TabelleHatDieSpaltenDerKopfzeile(string datei)
+        // Without a usage a row ends before the last column (Tatsächliche Nutzungen), as the code writes it, unless
+        // "Mit Nutzung" assigned the usages; every other column stands under its heading, also for a parcel without booking.
+        [TestCase("Bestand.csv", false)]
+        [TestCase("Bestand.Mehrzeilig.csv", false)]
+        [TestCase("Bestand.csv", true)]
+        public void TabelleHatDieSpaltenDerKopfzeile(string datei, bool mitNutzung)
         {
-            SchreibeVerzeichnis("EigentümerTabelle");
+            SchreibeVerzeichnis(mitNutzung ? new[] { "EigentümerTabelle", "AusgabeMitNutzungsarten" } : new[] { "EigentümerTabelle" });
             string[] zeilen = File.ReadAllLines(Path.Combine(Ordner, datei), Encoding.Default);
-            int spalten = zeilen[0].Split(';').Length;
-            Assert.That(zeilen.Skip(1).Select(z => z.Split(';').Length), Is.EqualTo(new[] { spalten - 1, spalten - 1, spalten - 1 }));
+            int spalten = zeilen[0].Split(';').Length - (mitNutzung ? 0 : 1);
+            Assert.That(zeilen.Skip(1).Select(z => z.Split(';').Length), Is.EqualTo(new[] { spalten, spalten, spalten }));
+        }
+
+        // A land use from east links to links + 190 m over the rows of the TestBestand parcels.
+        private static string Nutzung(string objektart, string id, int links, string attribute)
+        {
+            return TestBestand.Objektbeginn(objektart, id) + "\t\t\t\t\t<position><gml:Surface gml:id=\"" + id + "S\" srsName=\"urn:adv:crs:ETRS89_UTM32\">"
+                + "<gml:patches><gml:PolygonPatch><gml:exterior><gml:Ring><gml:curveMember><gml:Curve gml:id=\"" + id + "C\"><gml:segments><gml:LineStringSegment><gml:posList>"
+                + links + " 5530650 " + (links + 190) + " 5530650 " + (links + 190) + " 5530800 " + links + " 5530800 " + links + " 5530650"
+                + "</gml:posList></gml:LineStringSegment></gml:segments></gml:Curve></gml:curveMember></gml:Ring></gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface></position>\r\n"
+                + attribute + TestBestand.Objektende(objektart);
+        }
+
+        // "Mit Nutzung": parcel 1 lies in a Wohnbaufläche, parcel 4, booked on the same sheet east of it, on Ackerland.
+        // Each register names them, and each table row fills the last column.
+        [Test]
+        public void EigentümerverzeichnisMitNutzung()
+        {
+            var bestand = Bestand(t => Eigentümer(t) + TestBestand.Flurstück("DENW44AL0000FS04", "07256600000004______", "4", "2013-01-31T04:33:53Z",
+                    TestBestand.Relation("istGebucht", "DENW44AL0000BS01")).Replace("349700.000", "349900.000").Replace("349600.000", "349800.000")
+                + Nutzung("AX_Wohnbauflaeche", "DENW44AL0000WB01", 349550, "")
+                + Nutzung("AX_Landwirtschaft", "DENW44AL0000LW01", 349760, "\t\t\t\t\t<vegetationsmerkmal>1010</vegetationsmerkmal>\r\n"));
+            NortaZa.XanaDu = true;
+            new EigentümerVerzeichnisSchreiber(new Mediator(Basis), Optionen("EigentümerHtml", "EigentümerText", "EigentümerTabelle", "AusgabeMitNutzungsarten"), bestand).DoIt();
+
+            Assert.That(File.ReadAllText(Basis + ".html", Encoding.Default), Does.Contain("Wohnbaufläche").And.Contain("Ackerland"));
+            Assert.That(File.ReadAllText(Basis + ".txt", Encoding.Default), Does.Contain("Wohnbaufläche").And.Contain("Ackerland"));
+            foreach (string datei in new[] { ".csv", ".Mehrzeilig.csv" })
+            {
+                string[] zeilen = File.ReadAllLines(Basis + datei, Encoding.Default);
+                Assert.That(zeilen.Skip(1).Select(z => z.Split(';').Length), Has.All.EqualTo(zeilen[0].Split(';').Length));
+                Assert.That(zeilen.Single(z => z.StartsWith("DENW44AL0000FS01;")), Does.Contain("Wohnbaufläche").And.Not.Contain("Ackerland"));
+                Assert.That(zeilen.Single(z => z.StartsWith("DENW44AL0000FS04;")), Does.Contain("Ackerland").And.Not.Contain("Wohnbaufläche"));
+            }
         }
 
         [Test]

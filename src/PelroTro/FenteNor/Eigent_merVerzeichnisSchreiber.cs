@@ -21,6 +21,9 @@ namespace PelroTro.FenteNor
 
         public void DoIt()
         {
+            // Mit Nutzung: zuerst die tatsächlichen Nutzungen jedem Flurstück zuordnen.
+            if (Config.AusgabeMitNutzungsarten && !Bestand.NutzungenSindZugeordnet)
+                Bestand.OrdneMöglicheNutzungsartenZu();
             if (Config.EigentümerHtml)
                 Schreibe(".html", "Html-Dateien (*.html)|*.html", d => new EigentümerverzeichnisAlsHtml(d, Bestand));
             // Die Seiten der Flurstücke stehen neben dem Inhaltsverzeichnis.

@@ -334,7 +334,10 @@ namespace PelroTro.FenteNor
 
         public override void SchreibeNutzungsarten()
         {
-            // With no possible usages, nothing is written, not even the column separator.
+            // Without assigned usages ("Mit Nutzung" off) the row ends before this column; with them a parcel
+            // without a possible usage gets the column empty.
+            if (FlurstückBeschrieb.Flurstück.möglicheNutzungsart.Objekte.Count == 0 && Bestand.NutzungenSindZugeordnet)
+                SB.Append(";");
             if (FlurstückBeschrieb.Flurstück.möglicheNutzungsart.Objekte.Count > 0)
             {
                 double gesamt = 0;
