@@ -111,6 +111,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// The drawing of the registry, every object type read checked (as the mediator sets it after the read).
+        /// </summary>
+        void Zeichne(IDXFAusgabeOptionen config, IAX_Bestandsdatenauszug bestand)
+        {
+            config.Objektarten = bestand.MemberNachObjektarten.Keys.ToList();
+            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+        }
+
+        /// <summary>
         /// "Type layer [text]" of each entity the program's DXF reader reads back.
         /// </summary>
         List<string> Gelesen(string datei)
@@ -138,7 +147,7 @@ namespace Tests
             IDXFAusgabeOptionen config = Optionen();
             config.ACAD2010 = true;
 
-            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+            Zeichne(config, bestand);
 
             Assert.That(Folgende(Gruppen(Path.Combine(Ordner, "plan.dxf")), "MTEXT", "8"), Is.EqualTo(new[] { "02_AP_PTO_ _fehlerhaft_Text" }));
         }
@@ -156,7 +165,7 @@ namespace Tests
             IDXFAusgabeOptionen config = Optionen();
             config.ACAD2010 = true;
 
-            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+            Zeichne(config, bestand);
 
             List<string> einfügungen = Einfügungen(Gruppen(Path.Combine(Ordner, "plan.dxf")));
             Assert.That(einfügungen.Where(e => e.StartsWith("3601")), Is.EqualTo(new[] { "3601 1001.80 1002.40 0.00", "3601 1005.40 1007.20 0.00", "3601 1009.00 1012.00 0.00" }));
@@ -193,7 +202,7 @@ namespace Tests
             IDXFAusgabeOptionen config = Optionen();
             config.ACAD2010 = config.Gruppe1_UmringAlsLinie = true;
 
-            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+            Zeichne(config, bestand);
 
             List<string> gelesen = Gelesen("plan.dxf");
             Assert.That(gelesen.Count(e => e == "LINE 11_AX_Flurstueck"), Is.EqualTo(7));
@@ -220,7 +229,7 @@ namespace Tests
             config.ZusatzInfosVermessungspunkte = config.MarkierePasspunkte = true;
             config.StandardKoordinatenSystem = bestand.StandardKoordinatenSystem;
 
-            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+            Zeichne(config, bestand);
 
             List<KeyValuePair<string, string>> dxf = Gruppen(Path.Combine(Ordner, "plan.dxf"));
             Assert.That(Folgende(dxf, "POINT", "10"), Is.EquivalentTo(new[] { "1000.0", "1010.0" }));
@@ -242,7 +251,7 @@ namespace Tests
             IDXFAusgabeOptionen config = Optionen();
             config.ACAD2010 = config.Vermessungspunkte = config.MitPunktNummern = config.MarkierePasspunkte = true;
 
-            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+            Zeichne(config, bestand);
 
             List<string> typen = Gruppen(Path.Combine(Ordner, "plan.dxf")).Where(g => g.Key == "0").Select(g => g.Value).ToList();
             Assert.That(typen, Has.Member("HATCH"));
@@ -262,7 +271,7 @@ namespace Tests
             config.ACAD2010 = config.MitGitterkreuzen = true;
             config.KartenMaßstab = "2000";
 
-            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+            Zeichne(config, bestand);
 
             List<KeyValuePair<string, string>> dxf = Gruppen(Path.Combine(Ordner, "plan.dxf"));
             Assert.That(Einfügungen(dxf), Is.EquivalentTo(new[] { 1000, 1200, 1400 }.SelectMany(x => new[] { 1000, 1200 }.Select(y => "Gitterkreuz " + x + ".00 " + y + ".00 0.00"))));

@@ -230,11 +230,11 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Die Objektart ist im Objektartenbaum angehakt (Config.Objektarten); ohne Wahl (leere Liste) wie bei den Modellarten jede.
+        /// Die Objektart ist im Objektartenbaum angehakt (Config.Objektarten; ohne Fenster jede gelesene).
         /// </summary>
         internal bool IstObjektartGewählt(IAA_Objekt objekt)
         {
-            return Config.Objektarten.Count == 0 || Config.Objektarten.Contains(objekt.Objektart);
+            return Config.Objektarten.Contains(objekt.Objektart);
         }
 
         private void SchreibeObjekt(AA_Objekt objekt)
