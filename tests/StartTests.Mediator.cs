@@ -180,11 +180,43 @@ namespace Tests
         [Test]
         public void Batch_SchreibtDieGespeichertenAusgabenUndDasLog()
         {
-            SpeichereOptionen(o => { o.PunktdateiNrwCsv = true; o.ACAD2007 = false; });
+            SpeichereOptionen(o => { o.PunktdateiNrwCsv = true; o.EigentümerHtml = true; o.ACAD2007 = false; });
             Assert.That(Functions.Start(new[] { NasMitAufnahmepunkt(), ZipMitGebäudepunkt() }), Is.EqualTo(0));
             string punkte = File.ReadAllText(Path.Combine(Ordner, "a.NRW.csv"));
             Assert.That(punkte, Does.Contain("323105662000107").And.Contain("323105662100101"));
-            Assert.That(File.ReadAllText(Path.Combine(Ordner, "a.log")), Does.Contain("Geschrieben: " + Path.Combine(Ordner, "a.NRW.csv")));
+            // Without parcels no owner register is written, and none is logged.
+            Assert.That(File.ReadAllText(Path.Combine(Ordner, "a.log")), Does.Contain("Geschrieben: " + Path.Combine(Ordner, "a.NRW.csv"))
+                .And.Not.Contain("Geschrieben: " + Path.Combine(Ordner, "a.html")));
+        }
+
+        /// <summary>
+        /// The survey point's locations in NW177 and NW101 take no part in the mean easting and the
+        /// lower left point: the factor is the one of its ETRS89_UTM32 easting, and the shift brings it to zero.
+        /// </summary>
+        [TestCase(false, "323105662000107 310912.000 5661962.000")]
+        [TestCase(true, "323105662000107 0.000 0.000")]
+        public void Batch_MaßstabUndVerschiebungNurAusDemSystemDerZeichnung(bool verschieben, string zeile)
+        {
+            SpeichereOptionen(o => { o.PunktdateiEinfach = true; o.ACAD2007 = false; o.KoordinatenTransformation = true; o.MaßstabHerausrechnen = true; o.VerschiebenAufNull = verschieben; });
+            Functions.Start(new[] { NasMitAufnahmepunkt() });
+            Assert.That(File.ReadAllText(Path.Combine(Ordner, "a.Einfach.txt")), Is.EqualTo(zeile + "\r\n"));
+        }
+
+        /// <summary>
+        /// Written from the window, where the data is read without the DEMO rounding (TestBestand): each
+        /// point is scaled by the factor of its own easting, 0.99996104 at 310923.646, 0.99996116 at 310950.120.
+        /// </summary>
+        [Test]
+        public void DropAufAusgabe_IndividuellerMaßstab_JederPunktMitDemFaktorSeinesRechtswerts()
+        {
+            SpeichereOptionen(o => { o.VorgabeDateinamen = true; o.PunktdateiEinfach = true; o.ACAD2007 = false; o.KoordinatenTransformation = true; o.IndividuellerMaßstab = true; });
+            using (GCRALKIS_Shell fenster = StarteFenster())
+            {
+                string[] dateien = { NasMitAufnahmepunkt(), ZipMitGebäudepunkt() };
+                MitDialogAntwort(DialogResult.OK, () => fenster.pbSchreibeDXFDragDrop(null, Drop(dateien)));
+                Assert.That(File.ReadAllText(Path.Combine(Ordner, "a.Einfach.txt")), Is.EqualTo(
+                    "323105662000107 310911.532 5661962.439\r\n323105662100101 310938.043 5661981.410\r\n"));
+            }
         }
     }
 }

@@ -290,17 +290,23 @@ namespace PelroTro.FM_XmlBasis
                 }
             }
 
+        /// <param name="rechtswert">Wert in Metern (5-stellig), wird in Kilometer umgerechnet!</param>
+        public static Double Maßstabsfaktor(Double rechtswert)
+            {
+            rechtswert = rechtswert / 1000;  //DA sind Meter !!!
+            // Kappa is the projection scale factor at the given easting in kilometres: 1 + (E
+            // - 500)² / (2 * 6380²), times 0.9996. At 500 km this is exactly 0.9996, so its
+            // inverse scales 999.6 to 1000.
+            Double Kappa = (1+(Math.Pow((rechtswert - 500),2)/(2*Math.Pow(6380,2)))) * 0.9996;
+            // Kappa is inverted so that multiplying each point by it removes the scale rather than
+            // applying it.
+            return 1 / Kappa;
+            }
+
         /// <param name="mittlererrechtswert">Wert in Metern (5-stellig), wird in Kilometer umgerechnet!</param>
         public static void RechneMaßstabrausAllePunkte(Double mittlererrechtswert)
             {
-            mittlererrechtswert = mittlererrechtswert / 1000;  //DA sind Meter !!!
-            // Kappa is the projection scale factor at the given mean easting in kilometres: 1 + (E
-            // - 500)² / (2 * 6380²), times 0.9996. At 500 km this is exactly 0.9996, so its
-            // inverse scales 999.6 to 1000.
-            Double Kappa = (1+(Math.Pow((mittlererrechtswert - 500),2)/(2*Math.Pow(6380,2)))) * 0.9996;
-            // Kappa is inverted so that multiplying each point by it removes the scale rather than
-            // applying it.
-            Kappa = 1 / Kappa;
+            Double Kappa = Maßstabsfaktor(mittlererrechtswert);
 
             gml_.ReportUnbehandelteNAS_Tags("PELROTRO.FM_XMLBASIS.NORTAZA.RECHNEMAßSTABRAUSALLEPUNKTE Faktor " + Kappa.ToString());
 
@@ -314,6 +320,17 @@ namespace PelroTro.FM_XmlBasis
                 }
 
             }
+
+        /// <summary>
+        /// Each point gets the factor of its own easting instead of the mean one.
+        /// </summary>
+        public static void RechneIndividuellenMaßstabrausAllePunkte()
+            {
+            foreach (NortaZa pupu in AllePunkte)
+                {
+                pupu.Varia(Maßstabsfaktor(pupu._Rechts));
+                }
+            }
         public static void Reset()
             {
             // Only empties the list; points already created keep their values and are no longer
@@ -324,11 +341,8 @@ namespace PelroTro.FM_XmlBasis
 
         public static void RechneMaßstabrausUndSchiebeAllePunkte(Double mittlererRechtswert, Double deltaR, Double deltaH)
             {
-            // Same factor as RechneMaßstabrausAllePunkte, with the mean easting given in metres
-            // and divided down to kilometres.
-            mittlererRechtswert = mittlererRechtswert / 1000;  //DA sind Meter !!!
-            Double Kappa = (1 + (Math.Pow((mittlererRechtswert - 500), 2) / (2 * Math.Pow(6380, 2)))) * 0.9996;
-            Kappa = 1 / Kappa;
+            // Same factor as RechneMaßstabrausAllePunkte, with the mean easting given in metres.
+            Double Kappa = Maßstabsfaktor(mittlererRechtswert);
 
             gml_.ReportUnbehandelteNAS_Tags("PELROTRO.FM_XMLBASIS.NORTAZA.RECHNEMAßSTABRAUSUNDSCHIEBEALLEPUNKTE Faktor " + Kappa.ToString());
 

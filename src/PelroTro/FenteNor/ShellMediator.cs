@@ -237,6 +237,8 @@ namespace PelroTro.FenteNor
             if (Config.EigentümerHtml || Config.EigentümerHtmlMiniGis || Config.EigentümerText || Config.EigentümerTabelle
                 || Config.EigentümerHausnummern || Config.EigentümerStruct)
                 Factory.MakeEigentümerVerzeichnisSchreiber(this, Config, Bestand).DoIt();
+            // A writer may write under other names than the one handed out, or nothing at all.
+            GeschriebeneDateien.RemoveAll(datei => !File.Exists(datei));
             foreach (string datei in GeschriebeneDateien)
                 Log.SchreibeMeldung("Geschrieben: " + datei);
             if (GUI != null)
@@ -248,7 +250,9 @@ namespace PelroTro.FenteNor
 
         /// <summary>
         /// Starts from the coordinates as read, then transforms to the other system, takes the
-        /// projection scale out and shifts the lower left point to zero, as chosen.
+        /// projection scale out (of the mean easting, or of each point's own easting) and shifts the
+        /// lower left point to zero, as chosen. The mean easting and the lower left point come from
+        /// the drawing's system: the point locations in another system stay out.
         /// </summary>
         private void RechneKoordinaten()
         {
@@ -257,11 +261,17 @@ namespace PelroTro.FenteNor
                 return;
             if (Config.AufAnderesSystem && Transformationsparameter != null)
                 NortaZa.TransformiereAllePunkte(Transformationsparameter);
-            List<NortaZa> punkte = NortaZa.AllePunkte.Where(p => !double.IsNaN(p.Rechts) && !double.IsNaN(p.Hoch)).ToList();
+            // A location's point is known by its coordinates as read.
+            HashSet<Tuple<double, double>> andereSysteme = new HashSet<Tuple<double, double>>(Bestand.Punktorte.Values
+                .Where(po => po.crs != Config.StandardKoordinatenSystem).Select(po => Tuple.Create(po.RechtsFix, po.HochFix)));
+            List<NortaZa> punkte = NortaZa.AllePunkte.Where(p => !double.IsNaN(p.Rechts) && !double.IsNaN(p.Hoch)
+                && !andereSysteme.Contains(Tuple.Create(p.RechtsFix, p.HochFix))).ToList();
             if (punkte.Count == 0)
                 return;
             if (Config.MaßstabHerausrechnen)
                 NortaZa.RechneMaßstabrausAllePunkte(punkte.Average(p => p.Rechts));
+            else if (Config.IndividuellerMaßstab)
+                NortaZa.RechneIndividuellenMaßstabrausAllePunkte();
             if (Config.VerschiebenAufNull)
                 NortaZa.SchiebeAllePunkte(-punkte.Min(p => p.Rechts), -punkte.Min(p => p.Hoch));
         }
