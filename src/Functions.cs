@@ -33,6 +33,8 @@ public static class Functions
 				IShellMediator oShell = ShellMediator.getInstance(oShellForm);
 				oShellForm.Init(oShell);
 				Console.WriteLine("Start");
+				// An exception from an event handler is shown as below, and the window goes on.
+				Application.ThreadException += delegate (object sender, ThreadExceptionEventArgs e) { MessageBox.Show(e.Exception.ToString(), "GCRNASSTART.EXE:START"); };
 				Application.Run(oShellForm);
 			}
 			catch (Exception e)

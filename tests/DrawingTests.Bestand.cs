@@ -111,6 +111,30 @@ namespace Tests
         }
 
         /// <summary>
+        /// "Lese weitere NAS-Datei hinzu": a file with a second parcel of the same Flur read into the registry of the first
+        /// (as the mediator reads with Hinzu) leaves the Flur and Gemarkung labels once.
+        /// </summary>
+        [Test]
+        public void FlurAndGemarkungLabels_AfterAnAddedFile_AreWrittenOnce()
+        {
+            string[] dateien = { Path.Combine(Ordner, "a.xml"), Path.Combine(Ordner, "b.xml") };
+            for (int i = 0; i < 2; i++)
+                File.WriteAllText(dateien[i], Nas(Objekt("AX_Flurstueck", "DEBBAL000000004" + i, Position("4" + i, "Surface", "1000 1000 1100 1000 1100 1100 1000 1100 1000 1000")
+                    + "<flurstueckskennzeichen>12345600100" + i + "170000__</flurstueckskennzeichen>")));
+            IDXFAusgabeOptionen config = Optionen();
+            config.ACAD2010 = true;
+            IAX_Bestandsdatenauszug bestand = new AX_Bestandsdatenauszug();
+            ILeseNAS lese = new GCRNAS_Basistool_ClassFactory().MakeLeseNAS(null, config);
+            lese.Lese(new[] { dateien[0] }, bestand);
+            lese.Lese(new[] { dateien[1] }, bestand);
+
+            new GrundrissSchreiber(new Mediator(Ordner), config, bestand).DoIt();
+
+            Assert.That(Folgende(Gruppen(Path.Combine(Ordner, "plan.dxf")), "MTEXT", "8"),
+                Is.EquivalentTo(new[] { "11_AX_Flurstueck_Flur_Text", "11_AX_Flurstueck_Gemarkung_Text" }));
+        }
+
+        /// <summary>
         /// "Type layer [text]" of each entity the program's DXF reader reads back.
         /// </summary>
         List<string> Gelesen(string datei)

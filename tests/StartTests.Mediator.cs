@@ -115,6 +115,65 @@ namespace Tests
             }
         }
 
+        /// <summary>
+        /// The window as Functions.Start runs it: a text file named .xml shows its error (an
+        /// exception from an event handler goes to Application.OnThreadException, as Windows Forms
+        /// hands it on), and the window goes on and reads a NAS file.
+        /// </summary>
+        [Test]
+        public void Start_FalscheDatei_ZeigtDenFehlerUndDasFensterLiestWeiter()
+        {
+            string text = Path.Combine(Ordner, "text.xml");
+            File.WriteAllText(text, "kein NAS");
+            string nas = NasMitAufnahmepunkt();
+            string[] gelesen = null;
+            int schritt = 0;
+            List<string> titel;
+            using (Timer timer = new Timer())
+            {
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    GCRALKIS_Shell fenster = Application.OpenForms.OfType<GCRALKIS_Shell>().FirstOrDefault();
+                    if (fenster == null || Application.OpenForms.Cast<Form>().Any(f => f.Modal))
+                        return;
+                    timer.Stop();
+                    if (schritt++ == 0)
+                    {
+                        try { fenster.pbEinlesenNASDragDrop(null, Drop(text)); }
+                        catch (Exception e) { Application.OnThreadException(e); }
+                        timer.Start();
+                    }
+                    else
+                    {
+                        fenster.pbEinlesenNASDragDrop(null, Drop(nas));
+                        gelesen = Objektarten(fenster);
+                        fenster.Close();
+                    }
+                };
+                timer.Start();
+                titel = MitDialogAntwort(DialogResult.Cancel, () => Functions.Start(new string[0]));
+            }
+            Assert.That(titel, Has.Some.EqualTo("GCRNASSTART.EXE:START"));
+            Assert.That(gelesen, Is.Not.Empty);
+        }
+
+        /// <summary>
+        /// A modal dialog disables the window for its time; "Verschieben auf Null" stays free with
+        /// the transformation on.
+        /// </summary>
+        [Test]
+        public void VerschiebenAufNull_BleibtNachEinemDialogFrei()
+        {
+            using (GCRALKIS_Shell fenster = StarteFenster())
+            {
+                fenster.pbEinlesenNASDragDrop(null, Drop(NasMitAufnahmepunkt()));
+                Steuerelement<CheckBox>(fenster, "chkKoordinatenTransformation").Checked = true;
+                MitDialogAntwort(DialogResult.Cancel, () => fenster.pbLeseDXFClick(null, EventArgs.Empty));
+                Assert.That(Steuerelement<CheckBox>(fenster, "chkVerschiebenAufNull").Enabled, Is.True);
+            }
+        }
+
         [Test]
         public void HoleConfig_NachDemLesen_NimmtNurGehakteObjektartenUndLässtAnderesSystemOhneTransformationGesperrt()
         {

@@ -41,10 +41,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// Runs a job and answers every modal dialog it opens (About, parameters, finished).
+        /// Runs a job and answers every modal dialog it opens (About, parameters, finished); gives
+        /// their titles back.
         /// </summary>
-        static void MitDialogAntwort(DialogResult antwort, Action job)
+        static List<string> MitDialogAntwort(DialogResult antwort, Action job)
         {
+            List<string> titel = new List<string>();
             using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
             {
                 timer.Interval = 100;
@@ -52,11 +54,15 @@ namespace Tests
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                         if (form.Modal)
+                        {
+                            titel.Add(form.Text);
                             form.DialogResult = antwort;
+                        }
                 };
                 timer.Start();
                 job();
             }
+            return titel;
         }
 
         static T Steuerelement<T>(Form form, string name) where T : Control
@@ -84,6 +90,22 @@ namespace Tests
             Assert.That(viewmodel.OkDemoLabel, Is.EqualTo("DEMO"));
             Assert.That(NortaZa.VariaDu, Is.True);
             Assert.That(GCRNASApplication.Lizenznehmer, Is.EqualTo("DEMO"));
+        }
+
+        /// <summary>
+        /// "Update ?" without a network: the button gives way to the fallback text.
+        /// </summary>
+        [Test]
+        public void Update_OhneNetz_ZeigtDenErsatztext()
+        {
+            AboutMelreRaViewModel viewmodel = new AboutMelreRaViewModel();
+            using (AboutGCRALKISBasistool about = new AboutGCRALKISBasistool(viewmodel))
+            {
+                about.Shown += delegate { Steuerelement<Button>(about, "btnCheckForUpdates").PerformClick(); };
+                MitDialogAntwort(DialogResult.Cancel, () => about.ShowDialog());
+            }
+            Assert.That(viewmodel.LinkLabelHPText, Is.EqualTo("Sie haben keine Internetverbindung."));
+            Assert.That(viewmodel.CheckForUpdatesVisible, Is.False);
         }
 
         [Test]

@@ -46,6 +46,10 @@ namespace PelroTro.FenteNor
                     // "Flur" label; only the first parcel seen with a given key creates it, so
                     // later parcels of the same key get no Flur or GEM label. Identifiers shorter
                     // than 9 characters throw and are reported as EX1019a.
+                    // A parcel that has its Flur label from an earlier read (a file added) is the
+                    // first of its key again and takes the key, so the labels are not made twice.
+                    if (!MussPtoErzeugen(flurstück, "Flur"))
+                        FlurListe.Add(flurstück.flurstueckskennzeichen.Text.Substring(0, 9));
                     if (!FlurListe.Contains(flurstück.flurstueckskennzeichen.Text.Substring(0, 9)))
                     {
                         FlurListe.Add(flurstück.flurstueckskennzeichen.Text.Substring(0, 9));
@@ -105,7 +109,7 @@ namespace PelroTro.FenteNor
 
             try
             {
-                // Unlike Flur and GEM, the parcel number label is checked against existing PTOs of
+                // Like Flur and GEM, the parcel number label is checked against existing PTOs of
                 // this parcel, so it is not duplicated when the input already has one.
                 if (MussPtoErzeugen(flurstück, "ZAE_NEN"))
                 {

@@ -291,7 +291,7 @@ namespace PelroTro.FenteNor {
 			ochklbKoordinatensysteme.DataBindings.Add("Enabled", viewmodel, "KoordinatensystemeEnabled");
 			ochkKoordinatenTransformation.DataBindings.Add("Enabled", viewmodel, "KoordinatenTransformationEnabled");
 			opnlAllgemeineOptionen.DataBindings.Add("Enabled", viewmodel, "KoordinatenTransformationEnabled");
-            ochkVerschiebenAufNull.DataBindings.Add("Enabled", viewmodel, "VerschiebenAufNullEnabled", false, DataSourceUpdateMode.OnPropertyChanged);
+            ochkVerschiebenAufNull.DataBindings.Add("Enabled", viewmodel, "VerschiebenAufNullEnabled");
             ochkVerschiebenAufNull.DataBindings.Add("Text", viewmodel, "VerschiebenAufNullText");
 			orbnHerausrechnen.DataBindings.Add("Enabled", viewmodel, "HerausrechnenEnabled");
 			orbnIndivMassstab.DataBindings.Add("Enabled", viewmodel, "IndivMassstabEnabled");

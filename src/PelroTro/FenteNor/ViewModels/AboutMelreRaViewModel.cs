@@ -648,6 +648,7 @@ namespace PelroTro.FenteNor.ViewModels
                 LinkLabelHPLinksX = 0;
                 LinkLabelHPLinksY = 0;
                 LinkLabelHPLinksText = GCRBasistool + "#revisionshistorie";
+                CheckForUpdatesVisible = false;
                 return;
                 #endregion//eof try  webread
             }//eof try Webread
