@@ -74,7 +74,7 @@ public class ALKIS_SignaturAbstract : gml_Object, SignaturToXMLInterface, IALKIS
 
         public virtual void GetXml(StringBuilder sb)
         {
-            sb.AppendLine("<Name>" + Name + "</Name>");
+            sb.AppendLine("<Name>" + System.Security.SecurityElement.Escape(Name) + "</Name>");
             sb.AppendLine("<SignaturTyp>" + SignaturTyp.ToString() + "</SignaturTyp>");
         }
 
