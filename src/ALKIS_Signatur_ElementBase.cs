@@ -84,8 +84,8 @@ public abstract class ALKIS_Signatur_ElementBase : FM_AA_XmlBase, IALKIS_Signatu
             }
         }
         /// <summary>
-        /// Builds the plot-style name as if the colour were white, then puts back the colour and
-        /// the cached name. Both must be saved before they are overwritten.
+        /// Builds the plot-style name as if the colour were white, then puts back the colour,
+        /// the cached name and its flag. All must be saved before they are overwritten.
         /// </summary>
         public string LinienPlotstyleNameWeiß
         {
@@ -93,11 +93,13 @@ public abstract class ALKIS_Signatur_ElementBase : FM_AA_XmlBase, IALKIS_Signatu
             {
                 string lfb = _Linienfarbe;
                 string ps = _PlotStyleName;
+                bool isPs = _IsPlotstyleName;
                 _Linienfarbe = ALKIS_FarbNamen.LinienfarbeWeiß;
                 _IsPlotstyleName = false;
                 string rr = LinienPlotstyleName;
                 _Linienfarbe = lfb;
                 _PlotStyleName = ps;
+                _IsPlotstyleName = isPs;
 
                 return rr;
             }
