@@ -57,10 +57,12 @@ public static class Functions
 			}
 			catch (Exception e)
 			{
-				MessageBox.Show(e.ToString(), "GCRNASSTART.EXE:START");
+				Console.Error.WriteLine("GCRNASSTART.EXE:START");
+				Console.Error.WriteLine(e.ToString());
+				return 1;
 			}
 		}
-		// The exit code is always 0, whether the window or batch path succeeded or threw.
+		// The exit code is 0 here; a failed batch run has already returned a nonzero code.
 		int iExitCode=0;
         return iExitCode;
 	}
