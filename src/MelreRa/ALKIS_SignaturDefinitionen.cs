@@ -213,8 +213,8 @@ namespace PelroTro.CadBase
             Add(alKIS_Linienpositionierung);
             alKIS_Linienpositionierung = new ALKIS_Linienpositionierung("2123", "3632", new ALKIS_LinienPositionierungAnordnung(365, 600, -340), true);
             Add(alKIS_Linienpositionierung);
-            // The second value is 60 here while every other "3632" rule uses 600.
-            alKIS_Linienpositionierung = new ALKIS_Linienpositionierung("2124", "3632", new ALKIS_LinienPositionierungAnordnung(590, 60, 340), true);
+            // The second value is 600 here as in every other "3632" rule.
+            alKIS_Linienpositionierung = new ALKIS_Linienpositionierung("2124", "3632", new ALKIS_LinienPositionierungAnordnung(590, 600, 340), true);
             Add(alKIS_Linienpositionierung);
             alKIS_Linienpositionierung = new ALKIS_Linienpositionierung("2125", "3632", new ALKIS_LinienPositionierungAnordnung(590, 600, -340), true);
             Add(alKIS_Linienpositionierung);
