@@ -3,6 +3,7 @@
 using PelroTro.FenteNor;
 using NUnit.Framework;
 using System;
+using System.Globalization;
 using System.Text;
 using System.Xml;
 #endregion
@@ -179,7 +180,7 @@ namespace PelroTro.CadBase
             sb.AppendLine("<Schriftstil>" + Schriftstil + "</Schriftstil>");
             // A whole number such as 12 is written as "12", so the integer sizes used in the tests
             // round-trip unchanged.
-            sb.AppendLine("<Schriftgrad>" + _Schriftgrad.ToString() + "</Schriftgrad>");
+            sb.AppendLine("<Schriftgrad>" + _Schriftgrad.ToString(CultureInfo.InvariantCulture) + "</Schriftgrad>");
             sb.AppendLine("<Schriftfarbe>" + Schriftfarbe + "</Schriftfarbe>");
             sb.AppendLine("<Freistellung>" + Freistellung + "</Freistellung>");
 
