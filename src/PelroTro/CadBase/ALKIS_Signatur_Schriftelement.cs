@@ -75,7 +75,7 @@ namespace PelroTro.CadBase
             sb.AppendLine("<Schriftelement>");
             SchriftDef.GetXml(sb); ;
             sb.AppendLine("<BezugsPunkt>" + Bezugspunkt + "</BezugsPunkt>");
-            sb.AppendLine("<Text>" + Text + "</Text>");
+            sb.AppendLine("<Text>" + System.Security.SecurityElement.Escape(Text) + "</Text>");
             sb.AppendLine("</Schriftelement>");
         }
         #endregion
