@@ -73,7 +73,7 @@ namespace PelroTro.CadBase
             // The same handle is written here as the record's own handle and also as the reference
             // in the table header above.
             o_str.AppendLine(HandleStandardStyle);
-            o_str.AppendLine("340");
+            o_str.AppendLine("330");
             o_str.AppendLine(Handle);
             o_str.AppendLine("100");
             o_str.AppendLine("AcDbSymbolTableRecord");
