@@ -370,15 +370,14 @@ namespace PelroTro.CadBase {
             c.MittelPunkt.DXF_String(20, o_str, false);
             o_str.AppendLine(" 40\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(c.Radius));
             o_str.AppendLine(" 50\r\n0.0");
-            // double.ToString follows the current culture, so a decimal comma is replaced with the
-            // point the exchange format needs.
-            o_str.AppendLine(" 51\r\n" + Math.PI.ToString().Replace(',', '.'));
+            // Angles are written in degrees; the first half arc ends at 180.
+            o_str.AppendLine(" 51\r\n180.0");
             o_str.AppendLine(" 73\r\n     1");
             // Ende
             o_str.AppendLine(" 72\r\n     2");
             c.MittelPunkt.DXF_String(20, o_str, false);
             o_str.AppendLine(" 40\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(c.Radius));
-            o_str.AppendLine(" 50\r\n" + Math.PI.ToString().Replace(',', '.'));
+            o_str.AppendLine(" 50\r\n180.0");
             o_str.AppendLine(" 51\r\n0.0");
             o_str.AppendLine(" 73\r\n     1");
         }
