@@ -231,12 +231,12 @@ namespace PelroTro.CadBase
                         continue;
 
                     case "70":
-                        // Group 70 is read as bit values: 128 sets PlineGen, and any value still
-                        // above zero then sets Geschlossen. Example: 129 gives PlineGen and
+                        // Group 70 is read as bit values: bit 128 sets PlineGen, and bit 1
+                        // sets Geschlossen. Example: 129 gives PlineGen and
                         // closed; 128 gives PlineGen only; 1 gives closed only.
                         int flug = group.AsInt32;
-                        if (flug > 127) { this.PlineGen = true; flug -= 128; }
-                        if (flug > 0) { this.Geschlossen = true; flug -= 1; }
+                        if ((flug & 128) != 0) { this.PlineGen = true; flug -= 128; }
+                        if ((flug & 1) != 0) { this.Geschlossen = true; flug -= 1; }
                         continue;
 
                     case "66": continue;
@@ -330,7 +330,7 @@ namespace PelroTro.CadBase
 
                         // Punkt neu in UDC-Punktliste aufnehmen
                         Vertex point = new Vertex();
-                        point.Triple = punkt; this.New_VerticesList.Add(point);
+                        point.Triple = new DALBETEC_Triple(punkt.Rechts, punkt.Hoch); this.New_VerticesList.Add(point);
 
                         continue; // Element: X-Koordinate im WKS
 
