@@ -193,6 +193,7 @@ namespace PelroTro.CadBase
                 {
                     value = value + 360.0;
                 }
+                _check = value;
                 if ( (_check <= 85.0) || (_check >= 275.0))
                 {
                     _ObliqueAngle = value;
