@@ -61,12 +61,11 @@ namespace PelroTro.CadBase
         /// <param name="radius">Radius des Maskierungskreises</param>
         public void UmringAusKreis(IFM_AC_Triple mittelpunkt, double radius)
         {
-            // The extremes start at 0, not at the first sample, so the origin is always inside the
-            // box; a circle at (10,10) with radius 2 yields xmin 0 and width 12, not 8 and 4.
-            double xmin = 0.0;
-            double ymin = 0.0;
-            double xmax = 0.0;
-            double ymax = 0.0;
+            // The extremes start at the widest possible values, so the first sample sets them.
+            double xmin = double.MaxValue;
+            double ymin = double.MaxValue;
+            double xmax = double.MinValue;
+            double ymax = double.MinValue;
             double grad;
             double rechts, hoch;
             _Umring.Clear();
