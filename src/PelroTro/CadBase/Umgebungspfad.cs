@@ -446,9 +446,13 @@ namespace PelroTro.CadBase
 			}
             private void AufLiniefolgtArc(Ifm_ac_Bogen arcaktuell)
 			{
-                // Assumes the arc offset yields at least one element; an empty array here throws,
-                // unlike the guarded first-arc case.
-                Ifm_ac_Bogen Bogen2orig = (Ifm_ac_Bogen)arcaktuell.Offset(this.Umgebungspfad.Distance)[0];
+                // An arc whose offset yields no element is skipped.
+                I_dalbetec_Element[] ns = arcaktuell.Offset(this.Umgebungspfad.Distance);
+                if (ns.Length == 0)
+                {
+                    return;
+                }
+                Ifm_ac_Bogen Bogen2orig = (Ifm_ac_Bogen)ns[0];
 				Ifm_ac_Linie Linie2parallel = (Ifm_ac_Linie)this.Element1Parallel;
 				IFM_AC_Triple[] nq = Linie2parallel.IntersectWith(Bogen2orig, acExtendOption.acExtendBoth);
 				if (nq.Length != 0)
@@ -495,7 +499,12 @@ namespace PelroTro.CadBase
 			private void AufArcfolgtArc(Ifm_ac_Bogen arcaktuell)
 			{
                 Ifm_ac_Bogen arc2parallel = (Ifm_ac_Bogen)this.Element1Parallel;
-                Ifm_ac_Bogen arc2orig = (Ifm_ac_Bogen)arcaktuell.Offset(this.Umgebungspfad.Distance)[0];
+                I_dalbetec_Element[] ns = arcaktuell.Offset(this.Umgebungspfad.Distance);
+                if (ns.Length == 0)
+                {
+                    return;
+                }
+                Ifm_ac_Bogen arc2orig = (Ifm_ac_Bogen)ns[0];
 				// Arc to arc is never trimmed: the joint checks only log, and the previous
 				// parallel arc is added with its full extent.
 				IFM_AC_Triple[] nq = arc2parallel.IntersectWith(arc2orig, acExtendOption.acExtendBoth);
