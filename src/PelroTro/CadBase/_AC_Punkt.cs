@@ -86,17 +86,17 @@ namespace PelroTro.CadBase {
         }
 
         public void DXF_String(int nachK, StringBuilder o_str, IFM_AC_Triple insertionPoint, IFM_AC_Triple scale, double rotation) {
-            // Length takes the scaled components, but the angle comes from the unscaled point, and
-            // Z (Hoehe) is written unscaled. Example: point (1,0), scale (2,2), rotation π/2 and
+            // Length and angle both come from the scaled components, and Z (Hoehe) is scaled and
+            // offset by the insertion point. Example: point (1,0), scale (2,2), rotation π/2 and
             // insertion point (10,5) give length 2, angle 0 and output (10,7).
             double l_length = Math.Sqrt(Math.Pow(this.Rechts, 2.0) * Math.Pow(scale.Rechts, 2.0) + Math.Pow(this.Hoch, 2.0) * Math.Pow(scale.Hoch, 2.0));
-            double l_angle = Math.Atan2(this.Hoch, this.Rechts);
+            double l_angle = Math.Atan2(this.Hoch * scale.Hoch, this.Rechts * scale.Rechts);
             double l_rechts = insertionPoint.Rechts + l_length * Math.Cos(rotation + l_angle);
             double l_hoch = insertionPoint.Hoch + l_length * Math.Sin(rotation + l_angle);
             // This overload always writes the Z group and puts a space before _Vorsatz.
             o_str.AppendLine(" " + _Vorsatz + "1" + _Typ + "\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(l_rechts)).
                 AppendLine(" " + _Vorsatz + "2" + _Typ + "\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(l_hoch)).
-                AppendLine(" " + _Vorsatz + "3" + _Typ + "\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(Hoehe));
+                AppendLine(" " + _Vorsatz + "3" + _Typ + "\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(insertionPoint.Hoehe + Hoehe * scale.Hoehe));
         }
 
         public void Move(double dR, double dH, double dho) {
