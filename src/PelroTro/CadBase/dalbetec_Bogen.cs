@@ -85,16 +85,16 @@ namespace PelroTro.CadBase
         internal dalbetec_Bogen(IFM_AC_Triple startpunkt, IFM_AC_Triple mittelpunkt, IFM_AC_Triple endpunkt, Ifm_ac_Zeichnung x)
             : base(x)
         {
-             // The three-point path keeps the caller's start and end instances as _StartPoint and
-             // _EndPoint. Once a setter, Move or Radius marks the basics stale, CalculateBasics
-             // writes the new coordinates into those same objects.
+             // The three-point path stores copies of the caller's start and end points as
+             // _StartPoint and _EndPoint. Once a setter, Move or Radius marks the basics stale,
+             // CalculateBasics writes the new coordinates into those copies.
              KreisBogen = new KreisBogenDefinition(startpunkt, mittelpunkt, endpunkt);
-            _StartPoint = startpunkt;
-            _EndPoint = endpunkt;
+            _StartPoint = new DALBETEC_Triple(startpunkt.Rechts, startpunkt.Hoch, startpunkt.Hoehe);
+            _EndPoint = new DALBETEC_Triple(endpunkt.Rechts, endpunkt.Hoch, endpunkt.Hoehe);
             // Set before Initialize, because the center/angle constructors leave the flag false
             // and the angles then map directly (start = _Anf_Winkel).
             _GegenUhrzeigerSinn = KreisBogen.GegenUhrzeigerSinn;
-            _MittelPunkt_ = mittelpunkt;
+            _MittelPunkt_ = new DALBETEC_Triple(mittelpunkt.Rechts, mittelpunkt.Hoch, mittelpunkt.Hoehe);
             Initialize(KreisBogen.Center, KreisBogen.Radius, KreisBogen.StartAngle, KreisBogen.EndAngle);
             // Must come after Initialize, which sets the flag to true. The given points are
             // already exact here, so the first getter returns them unchanged instead of rounding
@@ -498,13 +498,19 @@ namespace PelroTro.CadBase
         }
 
         /// <summary>
-        /// Moves only the center by the difference toPoint - fromPoint. Start and end follow on the
-        /// next read because the basics are marked stale.
+        /// Moves the center and, when present, the on-arc point by the difference toPoint -
+        /// fromPoint. Start and end follow on the next read because the basics are marked stale.
         /// </summary>
         public override void Move(IFM_AC_Triple fromPoint, IFM_AC_Triple toPoint)
         {
             _MittelPunkt.Move(toPoint.Rechts - fromPoint.Rechts, toPoint.Hoch - fromPoint.Hoch,
                 toPoint.Hoehe - fromPoint.Hoehe);
+            if (_MittelPunkt_ != null)
+            {
+                _MittelPunkt_.Rechts += toPoint.Rechts - fromPoint.Rechts;
+                _MittelPunkt_.Hoch += toPoint.Hoch - fromPoint.Hoch;
+                _MittelPunkt_.Hoehe += toPoint.Hoehe - fromPoint.Hoehe;
+            }
             MustCalculateBasics = true;
         }
 
