@@ -41,8 +41,8 @@ namespace PelroTro.CadBase
 			this.ElementTyp = "CIRCLE";
     	    this.ClassName = "AcDbCircle";
             this._Center = center;
-            // _MittelPunkt is a separate point, and Move shifts only it, so after a move Center
-            // still holds the original position while DXF output, limits and offsets use the moved
+            // _MittelPunkt is a separate point; Move shifts it and points Center at it, so after a
+            // move Center, DXF output, limits and offsets all use the moved
             // one.
             this._MittelPunkt = new _AC_Punkt("0", center.Rechts, center.Hoch, center.Hoehe);
             this._Radius = radius;
@@ -93,7 +93,7 @@ namespace PelroTro.CadBase
 		
 
 		public void Move(double dR, double dH, double dho)
-			{ this._MittelPunkt.Move(dR, dH, dho); } //LIB-PJ-PR-11yvGZP
+			{ this._MittelPunkt.Move(dR, dH, dho); this._Center = this._MittelPunkt; } //LIB-PJ-PR-11yvGZP
 		#endregion Circle
 		}
 	}
