@@ -85,9 +85,10 @@ namespace PelroTro.CadBase
                 this.DXF_String_Eig(o_str);
                 this._MittelPunkt.DXF_String(_Document.DECI_K1, o_str, insertionpoint, scale, rotation);
                 this._ZweiterPunkt.DXF_String(_Document.DECI_K1, o_str, insertionpoint, scale, rotation);
-                // Group 40 is written here as ratio times the X scale, unlike the plain ratio in
-                // DXF_StringBegin.
-                o_str.AppendLine(" 40\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(this._Ratio * scale.Rechts));
+                // Group 40 is the plain ratio, as in DXF_StringBegin.
+                o_str.AppendLine(" 40\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(this._Ratio));
+                o_str.AppendLine(" 41\r\n0.0");
+                o_str.AppendLine(" 42\r\n6.283185307179586");
 
             }
 
