@@ -492,10 +492,11 @@ namespace PelroTro.CadBase
             List<I_dalbetec_Element> _Liste = new List<I_dalbetec_Element>();   //die Liste der neuen Elementen geht zurück           
 
             IFM_AC_Triple startpoint = this.GetPointAtStation(0.0, distance);  // der Anfangspunkt des Elements ist wohl dem Bogen gemäss
-            // The end station is Length2D, but GetPointAtStation scales the station by the 3D
-            // cosines. On a sloped line the offset end therefore falls short of the projected end
-            // point. For a flat line the two coincide.
-            IFM_AC_Triple endpoint = this.GetPointAtStation(this.Length2D, distance);
+            startpoint = new DALBETEC_Triple(startpoint.Rechts, startpoint.Hoch, this.StartPoint.Hoehe);
+            // The end station is the 3D length, because GetPointAtStation scales the station by
+            // the 3D cosines. The heights of the original points are kept.
+            IFM_AC_Triple endpoint = this.GetPointAtStation(this.Length, distance);
+            endpoint = new DALBETEC_Triple(endpoint.Rechts, endpoint.Hoch, this.EndPoint.Hoehe);
             // The new line belongs to the same drawing as the original.
             _Liste.Add(new dalbetec_Linie(startpoint, endpoint, this.Document));
             return _Liste.ToArray();
