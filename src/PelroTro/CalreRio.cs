@@ -37,7 +37,7 @@ namespace PelroTro
 
         static CalreRio()
         {
-            // The entries are 10^0 down to 10^-11, indexed by the number of decimal places. The
+            // The entries are 10^0 down to 10^-12, indexed by the number of decimal places. The
             // setter is public and static, so a replacement array affects every caller.
             Digits = new double[]
             {
@@ -53,6 +53,7 @@ namespace PelroTro
                 0.000000001,
                 0.0000000001,
                 0.00000000001,
+                0.000000000001,
             };
 
 
