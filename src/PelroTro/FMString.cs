@@ -722,7 +722,7 @@ namespace PelroTro
 			while((poz = FM_AtDelim(list, delimiter)) != 0)
 			{
 				retval.Add(list.Substring(0, poz -1));
-				list = list.Substring(poz + lenDelim);
+				list = list.Substring(Math.Min(poz + lenDelim, list.Length));
 				// With a blank delimiter, the remainder loses its leading blanks, so a run of
 				// blanks yields no empty items.
 				if(delimiter == " ")
