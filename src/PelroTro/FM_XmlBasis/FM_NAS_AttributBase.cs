@@ -89,7 +89,7 @@ namespace PelroTro.FM_XmlBasis
 
                 // After reading, the reader sits on the node following the text, normally the
                 // closing tag, which ReadToEndElement later consumes.
-                if (xmlR.NodeType == XmlNodeType.Text)
+                if (xmlR.NodeType == XmlNodeType.Text || xmlR.NodeType == XmlNodeType.CDATA || xmlR.NodeType == XmlNodeType.Comment)
                     _Text = xmlR.ReadContentAsString();                              // Sonderbezeichung liegt vor! oder AX:Hausnummer 300a
             }
         }
@@ -179,6 +179,7 @@ namespace PelroTro.FM_XmlBasis
                     string addWert = wert;
                     // Escaping applies only to the output copy; _Text keeps the raw characters.
                     // For example "a<b" is written as "a&lt;b".
+                    if (addWert.Contains("&")) { addWert = addWert.Replace("&", "&amp;"); }
                     if (addWert.Contains("<")) { addWert = addWert.Replace("<", "&lt;"); }
                     if (addWert.Contains(">")) { addWert = addWert.Replace(">", "&gt;"); }
                     xml_out.AppendLine(tabs + "<" + nameSpace + this.xmlBezeichnung + ">" + addWert
