@@ -135,6 +135,8 @@ namespace PelroTro.FM_XmlBasis
         /// </summary>
         public ISimpleBoundingBox GetBoundingBox()
         {
+            if (m_Envelope == null)
+            { return null; }
             return m_Envelope.GetBoundingBox();
         }
         # endregion
