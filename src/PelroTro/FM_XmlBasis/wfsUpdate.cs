@@ -132,14 +132,14 @@ namespace PelroTro.FM_XmlBasis
                 // Only the text after the last colon is used, so "adv:endet" and "endet" produce
                 // the same tag.
                 ss2 = ss1[a].Split (':');
-                sr += "<" + ss2[ss2.Length - 1] + ">";
+                sr += "<" + XmlConvert.EncodeLocalName (ss2[ss2.Length - 1]) + ">";
             }
-            sr += value;
+            sr += System.Security.SecurityElement.Escape (value);
             // Closes in reverse order so the tags nest correctly.
             for (int a = ss1.Length - 1; a >= 0; a += -1)
             {
                 string[] ss12 = ss1[a].Split (':');
-                sr += "</" + ss12[ss12.Length - 1] + ">";
+                sr += "</" + XmlConvert.EncodeLocalName (ss12[ss12.Length - 1]) + ">";
             }
             return sr;
         }
