@@ -73,12 +73,12 @@ namespace PelroTro.FenteNor
 			// the input.
 			if (uri != null)
 			{
-				// uri and name are written unescaped, so characters such as & would break the XML.
-				xml_out.AppendLine($"{tabs}\t<uri>{uri}</uri>");
+				// uri and name are written escaped, so characters such as & keep the XML well formed.
+				xml_out.AppendLine($"{tabs}\t<uri>{System.Security.SecurityElement.Escape(uri)}</uri>");
 			}
 			if (name != null)
 			{
-				xml_out.AppendLine($"{tabs}\t<name>{name}</name>");
+				xml_out.AppendLine($"{tabs}\t<name>{System.Security.SecurityElement.Escape(name)}</name>");
 			}
 			xml_out.AppendLine($"{tabs}</AA_Fachdatenobjekt>");
 		} // this.Write_XML()
