@@ -135,11 +135,11 @@ namespace PelroTro.FenteNor
             if (art.Valid)
                 art.Write_XML(xml_out, tabs);
             if (this.name != null)
-                xml_out.AppendLine(@"	<adv:name>" + this.name + @"</adv:name>");
+                xml_out.AppendLine(@"	<adv:name>" + System.Security.SecurityElement.Escape(this.name) + @"</adv:name>");
             if (markierung.Valid)
                 markierung.Write_XML(xml_out, tabs);
             if (bezeichnung != null)
-                xml_out.AppendLine(@"	<adv:bezeichnung>" + bezeichnung + @"</adv:bezeichnung>");
+                xml_out.AppendLine(@"	<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + @"</adv:bezeichnung>");
             foreach (IFM_NAS_StringAttribut _regionalsprache in regionalsprachen)
                 _regionalsprache.Write_XML(xml_out, tabs);
             if (breiteDesVerkehrsweges != null)
