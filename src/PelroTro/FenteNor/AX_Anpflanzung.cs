@@ -49,9 +49,9 @@ namespace PelroTro.FenteNor
 			Liste = new FM_NAS_SchlüsselWerte_WerteListe(2); //Anzahl für Size
 
 			Liste.Add("2000", "Nicht ständig Wasser führend", 
-				"	'Mit Fußweg' bedeutet, dass parallel zur <'Objektart>' ein Fußweg verläuft, der aber nicht als eigenständiges Objekt erfasst wird."); 
-			Liste.Add("3000", "Mit Rad- und Fußweg", 
-				"	'Mit Rad- und Fußweg' bedeutet, dass parallel zur <'Objektart>' Objektart ein Rad- und Fußweg verläuft, der aber nicht als eigenständiges Objekt erfasst wird."); 
+				"	'Nicht ständig Wasser führend' bedeutet, dass 'Gewässerachse' nicht ganzjährig Wasser führt."); 
+			Liste.Add("3000", "Trocken, versiegt", 
+				"	'Trocken, versiegt' bedeutet, dass 'Gewässerachse' kein Wasser mehr führt."); 
 		}
 		
 		public AX_HydrologischesMerkmal_Gewaesserachse() : this("    ") { }
