@@ -209,7 +209,7 @@ namespace PelroTro.FenteNor
 											Signatur.Signatur = "3554";
 											break;
 										case "1202":
-											Signatur.Signatur = "3528";
+											Signatur.Signatur = "3328";
 											break;
 										default:
 											// The fallback name joins the object type and both
