@@ -109,9 +109,8 @@ namespace PelroTro.FenteNor
 		}
 
 		/// <summary>
-		/// The function is written through its own writer, but the condition is written as an
-		/// inline element and then through its own writer as well. This method itself never writes
-		/// a closing tag.
+		/// The function and the condition are each written through their own writer. This method
+		/// itself never writes a closing tag.
 		/// </summary>
 		public override void Write_XML(StringBuilder xml_out, string tabs)
 		{
@@ -126,8 +125,6 @@ namespace PelroTro.FenteNor
 			if(bezeichnung != null)
 			    bezeichnung.Write_XML(xml_out, tabs);
 			
-			// This line writes the condition even when its key is only the blank default.
-			xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
     		zustand.Write_XML(xml_out, tabs);
 		}
 
@@ -336,9 +333,8 @@ namespace PelroTro.FenteNor
 			                case "2090":
 			                    pos.Signatur = "3594";
 			                    break;
-			                // The function value list below contains no 2100, so this case only
-			                // matches a key that is not in that list.
-			                case "2100":
+			                // Fischtreppe in the function value list below.
+			                case "2110":
 			                    pos.Signatur = "3595";
 			                    break;
 			                case "2120":
