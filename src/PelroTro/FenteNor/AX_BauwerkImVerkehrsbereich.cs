@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -102,7 +103,7 @@ namespace PelroTro.FenteNor {
 
 		/// <summary>
 		/// Unlike the waterway class, this writes its own closing element. Name and designation are
-		/// written without XML escaping.
+		/// written with XML escaping.
 		/// </summary>
 		public override void Write_XML(StringBuilder xml_out, string tabs)
 		{
@@ -110,10 +111,11 @@ namespace PelroTro.FenteNor {
 			base.Write_XML(xml_out, tabs);
 	        xml_out.AppendLine("\t<adv:bauwerksfunktion>" + bauwerksfunktion.Schlüssel + "</adv:bauwerksfunktion>");
 			if(name != null)
-		        xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+		        xml_out.AppendLine("\t<adv:name>" + SecurityElement.Escape(name) + "</adv:name>");
 			if(bezeichnung != null)
-		        xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
-			xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
+		        xml_out.AppendLine("\t<adv:bezeichnung>" + SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
+			if(zustand.Schlüssel != null && zustand.Schlüssel.Trim().Length > 0)
+				xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
 			xml_out.AppendLine("</adv:AX_BauwerkImVerkehrsbereich>");
 		}
 
