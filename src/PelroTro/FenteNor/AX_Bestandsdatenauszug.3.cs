@@ -56,6 +56,10 @@ namespace PelroTro.FenteNor
                         // receives this Bestandsdatenauszug and the same XmlReader.
                         var collection = new FeatureCollection(this, xmlR);
                         collection.Lese();
+                        // Lese stops on the collection's end tag; reading over it goes on with
+                        // the next sibling.
+                        xmlR.Read();
+                        continue;
                     }
                     // With an active filter, only object types in its list are built. Every other
                     // element is consumed without creating an object.
