@@ -371,6 +371,9 @@ namespace PelroTro.FenteNor {
                                 Bestand.Lese_UnbehandeltesObjektReader(xmlR);
                             }
                         }
+                        else {
+                            xmlR.Read();
+                        }
                     }
                     catch (Exception e) {
                         // The log includes the id of the last object read successfully, to help
