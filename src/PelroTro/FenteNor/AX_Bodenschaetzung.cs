@@ -312,6 +312,7 @@ namespace PelroTro.FenteNor
             // These key objects are created in Initialize and never replaced, so they are written
             // without null checks. The order here fixes the output element order.
             kulturart.Write_XML(xml_out, tabs);
+            nutzungsart.Write_XML(xml_out, tabs);
             bodenart.Write_XML(xml_out, tabs);
             zustandsstufeOderBodenstufe.Write_XML(xml_out, tabs);
             zustandsstufe.Write_XML(xml_out, tabs);
