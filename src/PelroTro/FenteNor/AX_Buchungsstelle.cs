@@ -216,8 +216,10 @@ namespace PelroTro.FenteNor {
         void LöseBeherrschtAuf(IFM_NAS_Relation locan) {
             if (locan != null) {
                 if(locan.IsObjekt) {
-                    foreach(AX_Buchungsstelle bs in locan.Objekte) {
+                    foreach(object o in locan.Objekte) {
                         try {
+                            // Parcels and plots reached through an or zu are not entries and are skipped.
+                            AX_Buchungsstelle bs = o as AX_Buchungsstelle;
                             if (bs != null) {
                                 // Keyed by the referring entry's id, so resolving the same
                                 // reference again overwrites the slot instead of adding a
@@ -228,7 +230,7 @@ namespace PelroTro.FenteNor {
                             // A self-reference is only reported. The entry has already been stored
                             // in its own Beherrscht by the assignment above, and resolution
                             // continues.
-                            if (bs.id == id) {
+                            if (bs != null && bs.id == id) {
                                 NAS_Utility.ReportErrorMessages("NX1001", "Buchungsstelle referenziert sich selbst.", id);
                             }
                         } catch (Exception _exp) {
