@@ -21,12 +21,11 @@ namespace PelroTro.FenteNor
         {
             get
             {
-                // The name attribute is created on first read with an empty text, so this getter
-                // never returns null and LayerRing always gets a "_" suffix, even when no name was
-                // set.
+                // Reading does not create the name attribute, so this getter returns null when no
+                // name was set.
                 if (name == null)
                 {
-                    name = GetFM_NAS_StringAttribut(string.Empty, "name", "NAM");
+                    return null;
                 }
 
                 return name.Text;
@@ -137,8 +136,7 @@ namespace PelroTro.FenteNor
 
                 if (funktion.Valid)
                     layer += "_" + funktion.Schlüssel + "_" + funktion.BeschreibungFürLayername;
-                // Name is never null here, because reading it creates the attribute. This check is
-                // therefore always true.
+                // Name is null when no name was set, and then no suffix is added.
                 if (Name != null)
                     layer += "_" + Name;
 
