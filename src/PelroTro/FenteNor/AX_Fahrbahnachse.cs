@@ -187,8 +187,8 @@ namespace PelroTro.FenteNor
 		// ---------  Write_XML  ---------
         public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
         {
-            // The element is written under the tag AX_Strassenachse, not the class name.
-            xml_out.AppendLine("<AX_Strassenachse gml:id=\"" + id + "\">");
+            // The element is written under the tag AX_Fahrbahnachse, the class name.
+            xml_out.AppendLine("<AX_Fahrbahnachse gml:id=\"" + id + "\">");
             base.Write_XML(xml_out, tabs);
             // Coded attributes are written unconditionally; the optional numeric and boolean ones
             // only when read.
@@ -202,7 +202,7 @@ namespace PelroTro.FenteNor
             oberflaechenmaterial.Write_XML(xml_out, tabs);
             if (fahrtrichtung != null)
                 fahrtrichtung.Write_XML(xml_out, tabs);
-            xml_out.AppendLine("</AX_Strassenachse>");
+            xml_out.AppendLine("</AX_Fahrbahnachse>");
         }
 
 		// ---------  Signaturen  ---------
