@@ -335,17 +335,18 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine("<adv:AX_FlaecheGemischterNutzung gml:id=\"" + id + "\">");
             base.Write_XML(xml_out, tabs);
 
-            // artDerBebauung, funktion and zustand are written even when they have no key. name is
-            // written only when it is not null.
+            // artDerBebauung and funktion are written even when they have no key. name is written
+            // only when it is not null, zustand only when it has a key.
             xml_out.AppendLine("\t<adv:artDerBebauung>" + artDerBebauung.Schlüssel + "</adv:artDerBebauung>");
 
             if (name != null)
             {
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
 
             xml_out.AppendLine("\t<adv:funktion>" + funktion.Schlüssel + "</adv:funktion>");
-            xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
+            if (zustand.IsSchlüssel)
+                xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
 
             xml_out.AppendLine("</adv:AX_FlaecheGemischterNutzung>");
         }
