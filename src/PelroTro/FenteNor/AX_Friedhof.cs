@@ -185,7 +185,7 @@ namespace PelroTro.FenteNor
             // was read.
             base.Write_XML(xml_out, tabs);
 
-            if (name != null) xml_out.AppendLine("	<adv:name>" + name + "</adv:name>");
+            if (name != null) xml_out.AppendLine("	<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             funktion.Write_XML(xml_out, tabs);
 
             zustand.Write_XML(xml_out, tabs);
