@@ -643,7 +643,7 @@ namespace PelroTro.FenteNor
                 if (gfk != null)
                 {
                     string gk = gfk.Schlüssel;
-                    string gk1 = gk.Substring(0, 1);
+                    string gk1 = string.IsNullOrEmpty(gk) ? "" : gk.Substring(0, 1);
                     // The first digit of the function key picks the area signature: 1 gives 1301,
                     // 2 and 9 give 1304, and 3 gives 1309. Any other first digit leaves
                     // FlächenSignaturName unset. Examples: key 2000 gives 1304, and key 9998 also
