@@ -123,8 +123,16 @@ namespace PelroTro.FenteNor
 			return ret;			
 		}
 		
+		public override SOLDEVAN_SignaturNummern PosSignatur
+		{
+			get
+			{
+				return GetPosSignatur();
+			}
+		}
+		
 		/// <summary>
-		/// Not an override, so this is reached only through a direct call. The area symbol depends
+		/// Reached through the PosSignatur property or a direct call. The area symbol depends
 		/// on the key group: 1330 for general types, 1317 for ruins, and 1305 with a straight
 		/// border for castles.
 		/// </summary>
