@@ -13,9 +13,9 @@ namespace PelroTro.FenteNor
         {
             Liste = new FM_NAS_SchlüsselWerte_WerteListe(1);
 
-            // This key is stored as "2000 " with a trailing blank, so a lookup of "2000" matches
-            // it only if the list trims or pads keys.
-            Liste.Add("2000 ", "Nicht ständig Wasser führend", "'Nicht ständig Wasser führend' heißt, dass ein Gewässer nicht ganzjährig Wasser führt.");
+            // This key is stored as "2000", so a lookup of "2000" matches
+            // it directly.
+            Liste.Add("2000", "Nicht ständig Wasser führend", "'Nicht ständig Wasser führend' heißt, dass ein Gewässer nicht ganzjährig Wasser führt.");
         }
 
         public AX_HydrologischesMerkmal_Fliessgewaesser() : this("    ")
