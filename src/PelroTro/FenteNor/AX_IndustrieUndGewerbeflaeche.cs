@@ -318,7 +318,7 @@ namespace PelroTro.FenteNor
 						_NutzungsartNRWSchlüssel = "12330";
 						break;
 					case "2531":
-						_NutzungsartNRWSchlüssel = "12332";
+						_NutzungsartNRWSchlüssel = "12331";
 						break;
 					case "2532":
 						_NutzungsartNRWSchlüssel = "12332";
@@ -542,7 +542,7 @@ namespace PelroTro.FenteNor
 			base.Write_XML(xml_out, tabs);
 			funktion.Write_XML(xml_out, tabs);
 			if (name != null)
-				xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+				xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 			foerdergut.Write_XML(xml_out, tabs);
 			lagergut.Write_XML(xml_out, tabs);
 			primaerenergie.Write_XML(xml_out, tabs);
