@@ -78,9 +78,10 @@ namespace PelroTro.FenteNor
 			{
 				if (empfaenger == null)
 				{
-					// A recipient created here gets no xmlBezeichnung, unlike the one made in the
+					// A recipient created here gets the same xmlBezeichnung as the one made in the
 					// constructor.
 					empfaenger = new AA_Empfaenger("EMP");
+					empfaenger.xmlBezeichnung = "empfaenger";
 				}
 				empfaenger.Direkt = value;
 			}
