@@ -92,7 +92,7 @@ namespace PelroTro.FenteNor
     /// non-null PunktortSource among the steps is taken, but the source loop then runs
     /// unconditionally and overwrites it with the first non-null source key. With a source present,
     /// the source key wins: the test input yields "1600" from the top-level source. If no source
-    /// has a non-null key, the last value seen is returned, which may be null.
+    /// has a non-null key, the step value is kept, which may be null.
     /// </summary>
     public string Herkunft
     {
@@ -115,8 +115,8 @@ namespace PelroTro.FenteNor
 
           foreach (AX_LI_Source_Punktort o in source)
           {
-            punktort_source = o.DES;
-            if (punktort_source != null)
+            punktort_source = o.DES ?? punktort_source;
+            if (o.DES != null)
               break;
           }
         }
