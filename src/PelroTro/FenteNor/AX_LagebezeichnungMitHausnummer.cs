@@ -179,10 +179,10 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine(tabs + "<AX_LagebezeichnungMitHausnummer gml:id=\"" + id + "\">");
             base.Write_XML(xml_out, tabs + "\t");
             // Written even when null, as an empty element.
-            xml_out.AppendLine(tabs + "\t<hausnummer>" + hausnummer + "</hausnummer>");
+            xml_out.AppendLine(tabs + "\t<hausnummer>" + System.Security.SecurityElement.Escape(hausnummer) + "</hausnummer>");
             if (ortsteil != null)
             {
-                xml_out.AppendLine(tabs + "\t<ortsteil>" + ortsteil + "</ortsteil>");
+                xml_out.AppendLine(tabs + "\t<ortsteil>" + System.Security.SecurityElement.Escape(ortsteil) + "</ortsteil>");
             }
             beziehtSichAuf.Write_XML(xml_out, tabs + "\t");
             weistZum.Write_XML(xml_out, tabs + "\t");
