@@ -161,8 +161,8 @@ namespace PelroTro.FenteNor
         }
         /// <summary>
         /// Returns the symbol and label for the given art. Label text is set only when pseudonummer
-        /// is present, e.g. laufendeNummer "12" gives "(12)". Without laufendeNummer, "PNR" puts P
-        /// before the pseudo number, while "LNR" gives "(?)". Any other art returns an unfilled
+        /// is present, e.g. laufendeNummer "12" gives "(12)" for "LNR". "PNR" always puts P
+        /// before the pseudo number, while "LNR" without laufendeNummer gives "(?)". Any other art returns an unfilled
         /// PTO_Signatur.
         /// </summary>
         public override PTO_Signatur GetPtoSignatur(string art)
@@ -185,8 +185,7 @@ namespace PelroTro.FenteNor
                     signatur.Signatur = "8124";
                     if (pseudonummer != null)
                     {
-                        if (laufendeNummer != null) { signatur.Schriftinhalt = "(" + laufendeNummer + ")"; }
-                        else { signatur.Schriftinhalt = "P" + pseudonummer; }
+                        signatur.Schriftinhalt = "P" + pseudonummer;
                     }
                     break;
                 case "Ort":
