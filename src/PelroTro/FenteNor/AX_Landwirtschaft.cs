@@ -211,8 +211,8 @@ namespace PelroTro.FenteNor
 					case "1031": _NutzungsartNRWSchlüssel = "31030100"; break;
 					case "1040": _NutzungsartNRWSchlüssel = "31040000"; break;
 					case "1050": _NutzungsartNRWSchlüssel = "31050000"; break;
-					case "1051": _NutzungsartNRWSchlüssel = "31510"; break;
-					case "1052": _NutzungsartNRWSchlüssel = "31520"; break;
+					case "1051": _NutzungsartNRWSchlüssel = "31050100"; break;
+					case "1052": _NutzungsartNRWSchlüssel = "31050200"; break;
 					case "1060": _NutzungsartNRWSchlüssel = "31060000"; break;
 					case "1100": _NutzungsartNRWSchlüssel = "31100000"; break;
 					case "1200": _NutzungsartNRWSchlüssel = "31200000"; break;
