@@ -292,6 +292,7 @@ namespace PelroTro.FenteNor
             }
             #endregion
 
+            if (jahreszahl != null) { jahreszahl.Write_XML(xml_out, tabs); }
             if (qualitaetsangaben != null) { qualitaetsangaben.Write_XML(xml_out, tabs); }
 
             // The relation goes one tab deeper than the other attributes.
