@@ -27,6 +27,6 @@ namespace PelroTro.FenteNor
 			: this("    ") { }
 		
 		private AX_Nutzung(string schlüssel)
-			: base(schlüssel, "nutzung", "NTZ") { }
+			: base(schlüssel, "nutzung", "NTZ") { InterneListe = Liste; }
 	}
 }
