@@ -15,8 +15,7 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// AX_Art_Punktkennung trägt den Elementnamen der Punktreservierung ("punktkennung"); hier
-        /// steht die Liste im Element "art".
+        /// Hier steht die Liste im Element "art" mit der Kurzbezeichnung "ART".
         /// </summary>
         public AX_PunktkennungUntergegangen(bool leer) : base(leer)
         {

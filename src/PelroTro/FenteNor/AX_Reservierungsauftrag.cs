@@ -148,7 +148,7 @@ namespace PelroTro.FenteNor {
 		/// The default key is four spaces, the same width as the codes in the list.
 		/// </summary>
 		public AX_Art_Punktkennung() : this("    ") {}
-		private AX_Art_Punktkennung(string schlüssel) : base(schlüssel, "punktkennung", "PKN") {
+		private AX_Art_Punktkennung(string schlüssel) : base(schlüssel, "art", "PKN") {
 			InterneListe = Liste;
 		}
 	}
