@@ -1,3 +1,4 @@
+using System.Security;
 using System.Text;
 using System.Xml;
 using System.Windows;
@@ -107,27 +108,27 @@ namespace PelroTro.FenteNor
 			xml_out.AppendLine(tabs + "\t<AX_SonstigeEigenschaften_Flurstueck>");
 			if (kennungSchluessel != null)
 			{
-				xml_out.AppendLine(tabs + "\t\t<kennungSchluessel>" + kennungSchluessel + "</kennungSchluessel>");
+				xml_out.AppendLine(tabs + "\t\t<kennungSchluessel>" + SecurityElement.Escape(kennungSchluessel) + "</kennungSchluessel>");
 			}
 			if (flaecheDesAbschnitts != null)
 			{
-				xml_out.AppendLine(tabs + "\t\t" + string.Format("<flaecheDesAbschnitts uom=\"urn:adv:uom:m2\">{0}", flaecheDesAbschnitts) + "</flaecheDesAbschnitts>");
+				xml_out.AppendLine(tabs + "\t\t" + string.Format("<flaecheDesAbschnitts uom=\"urn:adv:uom:m2\">{0}", SecurityElement.Escape(flaecheDesAbschnitts)) + "</flaecheDesAbschnitts>");
 			}
 			if (angabenZumAbschnittFlurstueck != null)
 			{
-				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittFlurstueck>" + angabenZumAbschnittFlurstueck + "</angabenZumAbschnittFlurstueck>");
+				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittFlurstueck>" + SecurityElement.Escape(angabenZumAbschnittFlurstueck) + "</angabenZumAbschnittFlurstueck>");
 			}
 			if (angabenZumAbschnittStelle != null)
 			{
-				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittStelle>" + angabenZumAbschnittStelle + "</angabenZumAbschnittStelle>");
+				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittStelle>" + SecurityElement.Escape(angabenZumAbschnittStelle) + "</angabenZumAbschnittStelle>");
 			}
 			if (angabenZumAbschnittNummerAktenzeichen != null)
 			{
-				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittNummerAktenzeichen>" + angabenZumAbschnittNummerAktenzeichen + "</angabenZumAbschnittNummerAktenzeichen>");
+				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittNummerAktenzeichen>" + SecurityElement.Escape(angabenZumAbschnittNummerAktenzeichen) + "</angabenZumAbschnittNummerAktenzeichen>");
 			}
 			if (angabenZumAbschnittBemerkung != null)
 			{
-				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittBemerkung>" + angabenZumAbschnittBemerkung + "</angabenZumAbschnittBemerkung>");
+				xml_out.AppendLine(tabs + "\t\t<angabenZumAbschnittBemerkung>" + SecurityElement.Escape(angabenZumAbschnittBemerkung) + "</angabenZumAbschnittBemerkung>");
 			}
 			xml_out.AppendLine(tabs + "\t</AX_SonstigeEigenschaften_Flurstueck>");
 			xml_out.AppendLine(tabs + "</" + xmlBezeichnung + ">");
