@@ -195,8 +195,8 @@ namespace PelroTro.FenteNor
 			funktion.Write_XML(xml_out, tabs);
 			if (bezeichnung != null)
 			{
-				// The text is written as read, without XML escaping.
-				xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+				// The text is written XML-escaped.
+				xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
 			}
 			dachform.Write_XML(xml_out, tabs);
 
