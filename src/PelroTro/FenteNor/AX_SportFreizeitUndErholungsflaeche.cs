@@ -454,8 +454,8 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// name is appended as is, without XML escaping, so markup characters in it would reach the
-        /// output unchanged.
+        /// name is XML-escaped before it is appended, so markup characters in it are written as
+        /// entities.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
@@ -466,7 +466,7 @@ namespace PelroTro.FenteNor
             funktion.Write_XML(xml_out, tabs);
             if (name != null)
             {
-                xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+                xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
             }
             zustand.Write_XML(xml_out, tabs);
             xml_out.AppendLine("</adv:AX_SportFreizeitUndErholungsflaeche>");
