@@ -176,7 +176,7 @@ namespace PelroTro.FenteNor
             // attributes only when present.
             if (fahrbahntrennung.IsSchlüssel)
                 fahrbahntrennung.Write_XML(xml_out, tabs);
-            if (internationaleBedeutung != null)
+            if (internationaleBedeutung.IsSchlüssel)
                 internationaleBedeutung.Write_XML(xml_out, tabs);
             if (bezeichnung != null)
                 bezeichnung.Write_XML(xml_out, tabs);
