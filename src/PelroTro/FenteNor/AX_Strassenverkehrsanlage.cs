@@ -1,4 +1,5 @@
 using System;
+using System.Security;
 using System.Text;
 using System.Xml;
 using PelroTro.FM_XmlBasis;
@@ -114,16 +115,16 @@ namespace PelroTro.FenteNor
         /// <param name="tabs">fürs Einrücken in die XML</param>
         public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
         {
-            // The id and the plain string values are concatenated without escaping, so bezeichnung
-            // and name are written exactly as stored.
+            // The id is concatenated without escaping, while bezeichnung and name are escaped
+            // as XML text.
             xml_out.AppendLine(@"<adv:AX_Strassenverkehrsanlage gml:id=""" + id + @""">");
             // The base attributes are written before the class's own attributes, and this order
             // decides the element order in the output.
             base.Write_XML(xml_out, tabs);
             // art is written without a null check because it is always assigned in Initialize.
             art.Write_XML(xml_out, tabs);
-            if (bezeichnung != null) { xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>"); }
-            if (name != null) { xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>"); }
+            if (bezeichnung != null) { xml_out.AppendLine("\t<adv:bezeichnung>" + SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>"); }
+            if (name != null) { xml_out.AppendLine("\t<adv:name>" + SecurityElement.Escape(name) + "</adv:name>"); }
             if (strassenschluessel != null) { strassenschluessel.Write_XML(xml_out, tabs + "\t"); }
             xml_out.AppendLine(@"</adv:AX_Strassenverkehrsanlage>");
         }
