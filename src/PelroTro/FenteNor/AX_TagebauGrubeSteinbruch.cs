@@ -388,7 +388,7 @@ namespace PelroTro.FenteNor
 			xml_out.AppendLine("<adv:AX_TagebauGrubeSteinbruch gml:id=\"" + id + "\">");
 			base.Write_XML(xml_out, tabs);
 			if(name != null) {
-				xml_out.AppendLine("	<adv:name>" + name + "</adv:name>");
+				xml_out.AppendLine("	<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 			}
 			abbaugut.Write_XML(xml_out, tabs);
 			zustand.Write_XML(xml_out, tabs);
