@@ -258,7 +258,7 @@ namespace PelroTro.FenteNor
                             break;
                         case "1103":
                             //Attributart OFL
-                            if (lageZurErdoberflaeche == null)
+                            if (lageZurErdoberflaeche.Valid == false)
                             {
                                 ret.Signatur = "3523";
                             }
