@@ -247,11 +247,13 @@ namespace PelroTro.FenteNor
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
             xml_out.AppendLine("<adv:AX_Wald gml:id=\"" + id + "\">");
-            // Child elements follow in this order: base content, vegetationsmerkmal, name,
-            // bezeichnung. The text attributes are indented one tab deeper.
+            // Child elements follow in this order: base content, nutzung, vegetationsmerkmal,
+            // zustand, name, bezeichnung. The text attributes are indented one tab deeper.
             base.Write_XML(xml_out, tabs);
 
+            nutzung.Write_XML(xml_out, tabs);
             vegetationsmerkmal.Write_XML(xml_out, tabs);
+            zustand.Write_XML(xml_out, tabs);
             if (name != null)
             {
                 ((IFM_NAS_AttributBase)name).Write_XML(xml_out, tabs + "\t");
