@@ -141,13 +141,14 @@ namespace PelroTro.FenteNor
             this._WithPoints = false;
             this._AllObjects = false;
             this._Path = 1;
+            this.InternerPath = 0;
 
             this.IsBoundingBox = false;
         }
         /// <summary>
-        /// Only the pass number is reset; the relation maps keep their contents.
+        /// Only the pass number and its call counter are reset; the relation maps keep their contents.
         /// </summary>
-        void IBestandEinleseFilter.SetFirstPath() { this._Path = 1; }
+        void IBestandEinleseFilter.SetFirstPath() { this._Path = 1; this.InternerPath = 0; }
         /// <summary>
         /// Moves to the next pass and returns whether another pass over the data is needed. Passes
         /// 1 to 3 always run in order when a bounding box is set. From then on the pass number
