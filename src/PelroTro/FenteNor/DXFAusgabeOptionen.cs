@@ -983,7 +983,7 @@ namespace PelroTro.FenteNor
                     // Only a non-empty list moves the window. It is then fitted around the union
                     // of all polygon boxes. An empty list leaves Links, Unten, Breite and Höhe as
                     // they were.
-                    if (Polygons.Count > 0)
+                    if (_Polygons != null && _Polygons.Count > 0)
                     {
                         ISimpleBoundingBox bb = new SimpleBoundingBox();
                         foreach (var item in _Polygons)
