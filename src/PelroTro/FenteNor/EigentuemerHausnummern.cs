@@ -56,9 +56,11 @@ namespace PelroTro.FenteNor
             {
                 
                 System.Console.WriteLine(e.ToString());
+                _ErrorMessage = e.Message;
+                _OK = false;
+                return;
             }
-            // Set even when the visit threw, so OK here only means the list was attempted; the
-            // empty-list check decides the final state.
+            // Set only when the visit completed; the empty-list check decides the final state.
             _OK = true;
         }
 
