@@ -336,7 +336,7 @@ namespace PelroTro.FenteNor
                 IAP_PTO pto = ErzeugePto(objekt, "NAM");
                 if (pto != null)
                 {
-                    pto.schriftinhalt = "Felsen";
+                    pto.schriftinhalt = objekt.name.Text;
                     pto.signaturnummer = "4070";
                 }
             }
