@@ -147,34 +147,34 @@ namespace PelroTro.FenteNor
                 case "2004":// Flurstücksgrenze nicht feststellbar 
                     signaturen.LinienSignaturName = "2008";
                     break;
-                case "2500":// Grenze der Flur
+                case "2500":// Grenze der Region
                     signaturen.LinienSignaturName = "2010";
                     break;
-                case "3000":// Grenze der Gemarkung
+                case "3000":// Grenze der Flur
                     signaturen.LinienSignaturName = "2012";
                      break;
-                case "7003":// Grenze der Bundesrepublik Deutschland 
+                case "7003":// Grenze der Gemarkung
                     signaturen.LinienSignaturName = "2014";
                     break;
-                case "7101":// Grenze des Bundeslandes
+                case "7101":// Grenze der Bundesrepublik Deutschland
                     signaturen.LinienSignaturName = "2016";
                     break;
-                case "7102":// Grenze des Regierungsbezirks
+                case "7102":// Grenze des Bundeslandes
                     signaturen.LinienSignaturName = "2018";
                     break;
-                case "7103":// Grenze des Landkreises
+                case "7103":// Grenze des Regierungsbezirks
                     signaturen.LinienSignaturName = "2020";
                     break;
-                case "7104":// Grenze der Gemeinde
+                case "7104":// Grenze des Landkreises
                     signaturen.LinienSignaturName = "2010";
                     break;
-                case "7106":// Grenze des Gemeindeteils
+                case "7106":// Grenze der Gemeinde
                     signaturen.LinienSignaturName = "2022";
                     break;
-                case "7107":// Grenze der Verwaltungsgemeinschaft 
+                case "7107":// Grenze des Gemeindeteils
                     signaturen.LinienSignaturName = "2024";
                     break;
-                case "7108":// Ortsteil (Dorf)
+                case "7108":// Grenze der Verwaltungsgemeinschaft
                     signaturen.LinienSignaturName = "2026";
                     break;
                 default:
@@ -205,6 +205,7 @@ namespace PelroTro.FenteNor
             Liste.Add("2003", "Mittellinie in Gewässern");
             Liste.Add("2004", "Flurstücksgrenze nicht feststellbar");
             Liste.Add("2100", "Topographische Gewaesserbegrenzung");
+            Liste.Add("2500", "Grenze der Region");
             Liste.Add("3000", "Grenze der Flur");
             Liste.Add("7003", "Grenze der Gemarkung");
             Liste.Add("7101", "Grenze der Bundesrepublik Deutschland");
