@@ -226,7 +226,7 @@ namespace PelroTro.FenteNor
                     }
                     else
                     {
-                        xml_out.AppendLine(tabs + "<" + sNameSpace + xmlBezeichnung + ">" + _Text + "</" + sNameSpace + xmlBezeichnung + ">");
+                        xml_out.AppendLine(tabs + "<" + sNameSpace + xmlBezeichnung + ">" + EscapeText(_Text) + "</" + sNameSpace + xmlBezeichnung + ">");
                     }
             }
             else
@@ -234,9 +234,15 @@ namespace PelroTro.FenteNor
                 Console.WriteLine("PELROTRO.FENTENOR.FM_NAS_ATTRIBUTBASE.WRITE_XML !!! Sollte nie passieren !!!");
                 // The decorator wraps the element in one extra enclosing tag.
                 xml_out.AppendLine(tabs + "<" + decorator + ">");
-                xml_out.AppendLine(tabs + "\t<" + sNameSpace + xmlBezeichnung + ">" + _Text + "</" + sNameSpace + xmlBezeichnung + ">");
+                xml_out.AppendLine(tabs + "\t<" + sNameSpace + xmlBezeichnung + ">" + EscapeText(_Text) + "</" + sNameSpace + xmlBezeichnung + ">");
                 xml_out.AppendLine(tabs + "</" + decorator  + ">");
             }
+        }
+
+        private static string EscapeText(string s)
+        {
+            if (s == null) return s;
+            return s.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
         #endregion
 
