@@ -18,12 +18,16 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// Envelope is assigned only if an Envelope child is present. The accessors below
-        /// dereference it directly.
+        /// Envelope is read from an Envelope child if present, otherwise an empty one with all
+        /// corners NaN is used. The accessors below dereference it directly.
         /// </summary>
         public gml_boundedBy(XmlReader xmlR)
         {
             this.ReadXmlNodes("boundedBy", xmlR);
+            if (this.Envelope == null)
+            {
+                this.Envelope = new gml_Envelope();
+            }
         }
 
         public override void AnalyseXML(XmlReader xmlR)
