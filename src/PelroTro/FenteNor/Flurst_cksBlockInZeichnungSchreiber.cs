@@ -286,7 +286,7 @@ namespace PelroTro.FenteNor
                 // FlstNr is frozen unless the signature is "4113", while Zähler and Nenner are
                 // frozen only when it is "4113", so exactly one of the two number forms is
                 // visible.
-                SchreibeAttrib_("_FlurstückNummer", 0.0, "FlstNr", this._BeschriftungsText, (Schreiber.SchriftSignaturDefinition.Name != "4113"));
+                SchreibeAttrib_("_FlurstückNummer", 0.0, "FlstNr", this._BeschriftungsText, (Schreiber.SchriftSignaturDefinition == null || Schreiber.SchriftSignaturDefinition.Name != "4113"));
                 PtosAlsDXFSchreiber.RegeleHorizontaleUndVertikaleAusrichtung(Attrib, Schreiber.Pto);
             }
 
@@ -299,7 +299,7 @@ namespace PelroTro.FenteNor
                 // Under "4111" without a denominator the numerator stays at 0, on the FlstNr line.
                 // In every other case it is reset to the absolute value 2, which is not scaled by
                 // text height.
-                if (Schreiber.SchriftSignaturDefinition.Name == "4111")
+                if (Schreiber.SchriftSignaturDefinition != null && Schreiber.SchriftSignaturDefinition.Name == "4111")
                 {
                     BeschriftungsPosition = 0;
                     if (NennerIstVorhanden)
@@ -320,7 +320,7 @@ namespace PelroTro.FenteNor
                 // "%%u" is the DXF underline code, so the numerator is underlined only when a
                 // denominator follows.
                 if (NennerIstVorhanden) {Zählertext = "%%u" + Zählertext; } //unterstrichen
-                SchreibeAttrib_("_Zähler", 0.0, "Zähler", Zählertext, (Schreiber.SchriftSignaturDefinition.Name == "4113"));      
+                SchreibeAttrib_("_Zähler", 0.0, "Zähler", Zählertext, (Schreiber.SchriftSignaturDefinition != null && Schreiber.SchriftSignaturDefinition.Name == "4113"));      
                 PtosAlsDXFSchreiber.RegeleHorizontaleUndVertikaleAusrichtung(Attrib, Schreiber.Pto);
                 if (NennerIstVorhanden)
                 {
@@ -334,7 +334,7 @@ namespace PelroTro.FenteNor
             private void SchreibeAttrib_Nenner()
             {
                                 //springe einen kleinen Schritt nach unten
-                SchreibeAttrib_("_Nenner", 1.4, "Nenner", FlurstückBeschrieb.Flurstück.Nenner, (Schreiber.SchriftSignaturDefinition.Name == "4113"));
+                SchreibeAttrib_("_Nenner", 1.4, "Nenner", FlurstückBeschrieb.Flurstück.Nenner, (Schreiber.SchriftSignaturDefinition != null && Schreiber.SchriftSignaturDefinition.Name == "4113"));
                 PtosAlsDXFSchreiber.RegeleHorizontaleUndVertikaleAusrichtung(Attrib, Schreiber.Pto);
             }
 
