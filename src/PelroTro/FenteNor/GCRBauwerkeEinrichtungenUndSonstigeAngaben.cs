@@ -888,10 +888,10 @@ namespace PelroTro.FenteNor
 
 			// Each of these elements is written only when it was read.
 			if (name != null)
-				xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+				xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 
 			if (bezeichnung != null)
-				xml_out.AppendLine("\t<adv:bezeichnung>" + bezeichnung + "</adv:bezeichnung>");
+				xml_out.AppendLine("\t<adv:bezeichnung>" + System.Security.SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
 
 			xml_out.AppendLine("</adv:AX_Gewaessermerkmal>");
 		}
