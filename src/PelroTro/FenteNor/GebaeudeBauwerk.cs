@@ -238,8 +238,8 @@ namespace PelroTro.FenteNor { /// <summary>
                 result.LinienSignaturName = "2505";
                 if (GFK != null) {
 
-                    // Throws if the key is null or empty.
-                    string GFKgr = GFK.Schlüssel.Substring(0, 1);
+                    // A null or empty key counts as the blank default key.
+                    string GFKgr = string.IsNullOrEmpty(GFK.Schlüssel) ? " " : GFK.Schlüssel.Substring(0, 1);
                     switch (GFKgr) {
                         case "1":
                             result.FlächenSignaturName = "1301";
