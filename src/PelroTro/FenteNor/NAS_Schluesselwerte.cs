@@ -325,8 +325,8 @@ namespace PelroTro.FenteNor
 
 		/// <summary>
 		/// Element order is base content, function, type of development, name, state; keep it in
-		/// step with what the reader expects. The name is written only when set and is appended
-		/// without escaping.
+		/// step with what the reader expects. The name is written only when set and is escaped for
+		/// XML.
 		/// </summary>
 		public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
 		{
@@ -335,7 +335,7 @@ namespace PelroTro.FenteNor
 			funktion.Write_XML(xml_out, tabs);
 			artDerBebauung.Write_XML(xml_out, tabs);
 			if (name != null)
-				xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+				xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 			zustand.Write_XML(xml_out, tabs);
 			xml_out.AppendLine("</adv:AX_FlaecheBesondererFunktionalerPraegung>");
 		}
