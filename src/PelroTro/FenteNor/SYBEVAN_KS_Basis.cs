@@ -455,6 +455,7 @@ namespace PelroTro.FenteNor
       string Schl = null;
       switch (ppoart)
       {
+        case "BWF":
         case "ART":
           Schl = this.bauwerksfunktion.Schlüssel;
 
