@@ -776,7 +776,7 @@ namespace PelroTro.FenteNor
         }
 
         private AX_Funktion_Bahnverkehr(string Schlüssel)
-            : base(Schlüssel, "funktion", "ZUS")
+            : base(Schlüssel, "funktion", "FKT")
         {
             InterneListe = Liste;
         }
