@@ -163,11 +163,11 @@ public sealed class AX_UntergeordnetesGewaesser:	AX_BauwerkeEinrichtungenUndSons
 			// the element.
 			xml_out.AppendLine("<adv:AX_UntergeordnetesGewaesser gml:id=\"" + id + "\">");
 			base.Write_XML(xml_out,tabs);
-			// name is optional and written only when it was read or set; it is appended as given,
-			// without escaping.
+			// name is optional and written only when it was read or set; it is appended with its
+			// XML special characters escaped.
 			if (name != null)
 											{
-	            xml_out.AppendLine("\t<adv:name>" + name + "</adv:name>");
+	            xml_out.AppendLine("\t<adv:name>" + System.Security.SecurityElement.Escape(name) + "</adv:name>");
 	            }
 			funktion.Write_XML(xml_out,tabs);
 			lageZurErdoberflaeche.Write_XML(xml_out, tabs);
