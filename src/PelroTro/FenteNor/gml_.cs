@@ -126,7 +126,7 @@ namespace PelroTro.FenteNor
         }
         internal void Initialize()
         {
-            this._crs = VorgabeKoordinatenSystem;
+            this.crs = VorgabeKoordinatenSystem;
         }
 
         internal void ReadAttributes_id_srsName(XmlReader xmlR)
