@@ -101,7 +101,8 @@ namespace PelroTro.FenteNor
 
         ISimplePoint Igml_Surface.FindPunktInPolygon()
         {
-            ISimplePoint spR = ExteriorPolygon.FindPunktInPolygon(new ISimplePolygon[0]);
+            ISimplePolygon[] holes = interiors != null ? ((Igml_Surface)this).GetInteriorPolygons() : new ISimplePolygon[0];
+            ISimplePoint spR = ExteriorPolygon.FindPunktInPolygon(holes);
             return spR;
         }
 
