@@ -117,6 +117,11 @@ namespace PelroTro.FenteNor
                 // A fresh polygon is built on every access, so the box always reflects the current
                 // coordinates.
                 UpdatePolygon(Polygon);
+                if (_LineStrings.Count > 0)
+                {
+                    IFM_NAS_Linie Letzte = _LineStrings[_LineStrings.Count - 1];
+                    Polygon.Add(new SimplePoint(Letzte.EndPunkt.Rechts, Letzte.EndPunkt.Hoch, 0.0d));
+                }
 
                 // BoundingBox des Polygons liefern
                 return Polygon.BoundingBox;

@@ -156,10 +156,14 @@ namespace PelroTro.VelbeTra
 		}
 		public override ISimpleBoundingBox BoundingBox
 		{
-			// The box spans just the points that UpdatePolygon adds.
+			// The box spans the points that UpdatePolygon adds and the last end point.
 			get {
 				ISimplePolygon poly=new SimplePolygon();
 				UpdatePolygon(poly);
+				if (m_LineStrings.Count>0){
+					IFM_NAS_Linie letzte=m_LineStrings[m_LineStrings.Count-1];
+					poly.Add(new SimplePoint(letzte.EndPunkt.Rechts,letzte.EndPunkt.Hoch,0));
+				}
 				return poly.BoundingBox;
 			}
 		}
