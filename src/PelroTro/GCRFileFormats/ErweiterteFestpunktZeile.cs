@@ -14,17 +14,20 @@ public sealed class ErweiterteFestpunktZeile : FestpunktZeile
     public ErweiterteFestpunktZeile(string eingabezeile, ErweitertesPunktFormat format, KAFKASteuerdatei owner)
         : base(eingabezeile, format, owner)
     {
-        // Positions come from the format; without the flag group they stay 0 and the first column
-        // is read as each flag.
+        // Positions come from the format; without the flag group they stay 0 and the flags are
+        // left unset.
         string s = eingabezeile.Substring(format.Auffelderung, 1);
         // A non-digit leaves the flag at 0 instead of throwing.
-        int.TryParse(s, out Auffelderung);
+        if (format.Auffelderung > 0)
+            int.TryParse(s, out Auffelderung);
 
         s = eingabezeile.Substring(format.BeweglAnschluss, 1);
-        int.TryParse(s, out BeweglAnschluss);
+        if (format.BeweglAnschluss > 0)
+            int.TryParse(s, out BeweglAnschluss);
 
         s = eingabezeile.Substring(format.Nachweis, 1);
-        int.TryParse(s, out Nachweis);
+        if (format.Nachweis > 0)
+            int.TryParse(s, out Nachweis);
 
         // TrimEnd with an empty array strips trailing whitespace only, keeping leading blanks.
         Kommentar = eingabezeile.Substring(format.Kommentar_Von).TrimEnd(Array.Empty<char>());
