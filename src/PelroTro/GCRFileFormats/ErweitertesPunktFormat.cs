@@ -20,7 +20,7 @@ public class ErweitertesPunktFormat : FestpunktFormat
     {
         base.AnalyseToken2_4_PKZ();
         // Each flag is preceded by one blank: skip it, take the digit, step past the next blank.
-        if (Tokens[NextToken] == "3(1X")
+        if (NextToken < Tokens.Length && Tokens[NextToken] == "3(1X")
         {
             ++AktuellePosition;
             Auffelderung = AktuellePosition;
