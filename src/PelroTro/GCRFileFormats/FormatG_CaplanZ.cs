@@ -52,16 +52,16 @@ namespace PelroTro.GCRFileFormats
         }
 
         /// <summary>
-        /// The line must be at least 69 characters long, because column 68 is read unconditionally.
+        /// Column 68 is read only when the line is at least 69 characters long.
         /// A "!" in column 0 or a "*" in column 68 marks a comment.
         /// </summary>
         public static bool _isKommentarZeile(string input)
         {
             // hier wird versucht jede der möglichen Kommentarformen abzuarbeiten
             bool value = false;
-            if (input.Substring(0, 1) == "!")
+            if (input.Length > 0 && input.Substring(0, 1) == "!")
                 value = true;
-            if (input.Substring(68, 1) == "*")
+            if (input.Length > 68 && input.Substring(68, 1) == "*")
                 value = true;
             return value;
         }
