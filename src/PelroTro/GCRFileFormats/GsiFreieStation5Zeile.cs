@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace PelroTro.GCRFileFormats
 {
@@ -33,7 +34,7 @@ namespace PelroTro.GCRFileFormats
             PNR = pnr;
         }
         /// <summary>
-        /// Both heights are given in metres and go through the setters, so they are truncated to
+        /// Both heights are given in metres and go through the setters, so they are rounded to
         /// whole millimetres.
         /// </summary>
         public GsiFreieStation5Zeile(string pnr, double instrhöhe, double tafelhöhe)
@@ -67,14 +68,13 @@ namespace PelroTro.GCRFileFormats
             get
             {
                 double dHoehe = 0.0;
-                // The point is swapped for a comma before parsing, so the metre form only parses
-                // as intended under a culture that uses a comma as its decimal separator. Text
-                // that cannot be parsed gives 0.0, and an unset slot is treated the same way (test
-                // TafelHöhe_2x345).
-                if (double.TryParse(Info2.Replace('.', ','), out dHoehe))
+                // The text is parsed with the invariant culture, so the point is always the
+                // decimal separator. Text that cannot be parsed gives 0.0, and an unset slot is
+                // treated the same way (test TafelHöhe_2x345).
+                if (double.TryParse(Info2, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dHoehe))
                 {
-                    // This checks the raw text, not the replaced text, to decide between the metre
-                    // form and the millimetre form.
+                    // This checks the text for a point to decide between the metre form and the
+                    // millimetre form.
                     if (!Info2.Contains("."))
                     {
                         dHoehe *= 0.001;
@@ -82,10 +82,9 @@ namespace PelroTro.GCRFileFormats
                 }
                 return dHoehe;
             }
-            // Cutting to Int32 truncates toward zero, not rounding; a double just below the exact
-            // millimetre product can lose one millimetre. Values above about 2147483 m overflow
-            // Int32.
-            set { Info2 = ((Int32)(value * 1000)).ToString(); }
+            // The millimetre product is rounded to the nearest whole millimetre before cutting to
+            // Int32. Values above about 2147483 m overflow Int32.
+            set { Info2 = ((Int32)Math.Round(value * 1000)).ToString(); }
         }
 
         public bool IsTafelHöhe
@@ -100,8 +99,8 @@ namespace PelroTro.GCRFileFormats
             get
             {
                 double dHoehe = 0.0;
-                // The comma swap depends on the culture here too; unparsable text gives 0.0.
-                if (double.TryParse(Info3.Replace('.', ','), out dHoehe))
+                // Parsed with the invariant culture here too; unparsable text gives 0.0.
+                if (double.TryParse(Info3, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dHoehe))
                 {
                     if (!Info3.Contains("."))
                     {
@@ -110,9 +109,9 @@ namespace PelroTro.GCRFileFormats
                 }
                 return dHoehe;
             }
-            // Truncates to whole millimetres. Example: 0.005 m is written as 5, and 5.432 m as
+            // Rounds to whole millimetres. Example: 0.005 m is written as 5, and 5.432 m as
             // 5432.
-            set { Info3 = ((Int32)(value * 1000)).ToString(); }
+            set { Info3 = ((Int32)Math.Round(value * 1000)).ToString(); }
         }
 
         /// <summary>
