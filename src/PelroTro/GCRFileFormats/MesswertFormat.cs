@@ -317,9 +317,9 @@ namespace PelroTro.GCRFileFormats
                 Temp = Tokens[NextToken].Substring(1);
                 if (Temp.StartsWith("F"))
                 {
-                    // Only the two digits after "2F" are read. For "2F10.4" both Mess1 and Mess2
+                    // The width after "2F", up to the decimal point, is read. For "2F10.4" both Mess1 and Mess2
                     // get width 10; Mess1_Von itself is set by the point number analysis.
-                    Temp = Temp.Substring(1, 2);
+                    Temp = Temp.Substring(1).Split('.')[0];
                     int ABC = 0;
                     if (int.TryParse(Temp, out ABC))
                     {
@@ -339,7 +339,7 @@ namespace PelroTro.GCRFileFormats
 
             // A "4F" token gives Mess3 to Mess6 the same width. "4F8.3" gives 4*8 = 32 columns.
             // Without that token, Mess3 falls back to width 7 and Mess4 to Mess6 stay 0.
-            if (Tokens[NextToken + 1].StartsWith("4"))
+            if (Tokens.Length > NextToken + 1 && Tokens[NextToken + 1].StartsWith("4"))
             {
                 Temp = Tokens[NextToken + 1].Substring(1);
                 if (Temp.StartsWith("F"))
