@@ -77,9 +77,9 @@ namespace PelroTro.Html
 		/// </summary>
 		public virtual Attribut AddAttribut(string name, double inhalt, string einheit)
 		{
-			// The number is turned into text using the current culture, so the decimal separator
-			// can be a comma.
-			Attribut att = new Attribut(name, inhalt + einheit);
+			// The number is turned into text using the invariant culture, so the decimal separator
+			// is always a point.
+			Attribut att = new Attribut(name, inhalt.ToString(System.Globalization.CultureInfo.InvariantCulture) + einheit);
 			_Attribute.Add(att);
 
 			return att;
