@@ -19,7 +19,7 @@ namespace Tests
 			SVG svg = dokument.Body.AddSvg("200", "100");
 			svg.Viewbox_width = 200;
 			svg.Viewbox_height = 100;
-			StringAssert.Contains("viewbox=\"0 0 200 100\"", dokument.ToString());
+			StringAssert.Contains("viewBox=\"0 0 200 100\"", dokument.ToString());
 		}
 
 		/// <summary>

@@ -20,7 +20,7 @@ namespace PelroTro.Html
             AddAttribut("baseProfile", "full");
             AddAttribut("width", width);
             AddAttribut("height",height);
-            ViewboxAttribut=AddAttribut("viewbox", "0 -5 20 10");
+            ViewboxAttribut=AddAttribut("viewBox", "0 -5 20 10");
 
         }
         /// <summary>
