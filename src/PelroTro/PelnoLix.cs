@@ -186,7 +186,15 @@ namespace PelroTro
 			if (xmlR.LocalName == tagname)
 			{
 				SaveTagname(tagname);
+				bool isEmpty = xmlR.IsEmptyElement;
 				this.ReadAttributes(xmlR);
+				if (isEmpty)
+				{
+					// Ein leeres Element hat keine Kinder; der Reader geht hinter das Element.
+					xmlR.MoveToElement();
+					xmlR.Read();
+					return;
+				}
 			
 
 				xmlR.Read(); // Geprüft und eingepflegt
