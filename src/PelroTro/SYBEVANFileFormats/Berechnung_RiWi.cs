@@ -1,5 +1,6 @@
 using PelroTro.FenteNor;
 using System;
+using System.Globalization;
 using System.Xml;
 
 namespace PelroTro.SYBEVANFileFormats {
@@ -91,7 +92,7 @@ namespace PelroTro.SYBEVANFileFormats {
         }
 
         /// <summary>
-        /// Parsed with the current culture and not through GetDouble. Text that fails to parse, and
+        /// Parsed with a point or a comma as decimal separator and not through GetDouble. Text that fails to parse, and
         /// a missing key, both give 0.
         /// </summary>
         public double S {
@@ -99,7 +100,7 @@ namespace PelroTro.SYBEVANFileFormats {
                 if (Werte.ContainsKey("S") == true) {
                     string s_raw = Werte["S"];
                     double S = 0;
-                    Double.TryParse(s_raw, out S);
+                    Double.TryParse(s_raw.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out S);
                     return S;
                 }
                 return 0;
