@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace PelroTro.SYBEVANFileFormats
 	{
@@ -93,9 +94,9 @@ namespace PelroTro.SYBEVANFileFormats
 				PKZ = input.Substring(0, 16);
 				}
 			Marke = input.Substring(25,1);
-			// The point is replaced by a comma before parsing, which gives the intended value only
-			// under a culture whose decimal separator is a comma.
-			if (double.TryParse(input.Substring(44,10).Replace(".",","), out _Standardabweichung))
+			// A comma is replaced by a point and the value is parsed with the invariant culture,
+			// so the result does not depend on the machine's culture.
+			if (double.TryParse(input.Substring(44,10).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out _Standardabweichung))
 				{
 				// The field is filled through out, so the setter does not run and the flag has to
 				// be set here by hand.
