@@ -131,6 +131,7 @@ namespace PelroTro.SYBEVANFileFormats
                 catch (Exception exception)
                 {
                     Console.WriteLine(exception.ToString());
+                    throw;
                 }
             }
         }
