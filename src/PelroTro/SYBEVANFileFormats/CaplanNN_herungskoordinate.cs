@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace PelroTro.SYBEVANFileFormats
 	{
@@ -111,12 +112,12 @@ namespace PelroTro.SYBEVANFileFormats
 				input.Substring(16,2) == " 7")
 				{
 				// Rechts is read from 14 columns at index 18 and Hoch from 14 columns at index 32;
-				// the point becomes a comma before parsing.
-				if (double.TryParse(input.Substring(18,14).Replace(".",","), out _Rechts))
+				// the point is read as decimal separator independent of the current culture.
+				if (double.TryParse(input.Substring(18,14), NumberStyles.Float, CultureInfo.InvariantCulture, out _Rechts))
 					{
 					_IsRechts = true;
 					}
-				if (double.TryParse(input.Substring(32,14).Replace(".",","), out _Hoch))
+				if (double.TryParse(input.Substring(32,14), NumberStyles.Float, CultureInfo.InvariantCulture, out _Hoch))
 					{
 					_IsHoch = true;
 					}
@@ -125,7 +126,7 @@ namespace PelroTro.SYBEVANFileFormats
 				input.Substring(16,2) == " 7")
 				{
 				// The height is read from 13 columns at index 46, which ends at index 58.
-				if (double.TryParse(input.Substring(46,13).Replace(".",","), out _Höhe))
+				if (double.TryParse(input.Substring(46,13), NumberStyles.Float, CultureInfo.InvariantCulture, out _Höhe))
 					{
 					_IsHöhe = true;
 					}
