@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace PelroTro.SYBEVANFileFormats
 	{
@@ -116,11 +117,11 @@ namespace PelroTro.SYBEVANFileFormats
 			PKZE = input.Substring(16,16);
 			// The direction is filled through out, so IsRichtung is set by hand; a failed parse
 			// leaves 0 and the flag false.
-			if (double.TryParse(input.Substring(32,12).Replace(".",","), out _Richtung))
+			if (double.TryParse(input.Substring(32,12).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out _Richtung))
 				{
 				_IsRichtung = true;
 				}
-			if (double.TryParse(input.Substring(44,10).Replace(".",","), out _Standardabweichung))
+			if (double.TryParse(input.Substring(44,10).Replace(",","."), NumberStyles.Float, CultureInfo.InvariantCulture, out _Standardabweichung))
 				{
 				_IsStandardabweichung = true;
 				}
