@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace PelroTro.SYBEVANFileFormats
 	{
@@ -106,15 +107,15 @@ namespace PelroTro.SYBEVANFileFormats
 			// Start point in columns 1-16 and end point in 17-32, both kept with their blanks.
 			PKZA = input.Substring(0,16);
 			PKZE = input.Substring(16,16);
-			// Distance in columns 33-44; the point is turned into a comma, so parsing depends on
-			// the culture, and on failure the value is 0 and IsStrecke stays false.
-			if (double.TryParse(input.Substring(32,12).Replace(".",","), out _Strecke))
+			// Distance in columns 33-44; the point is read as decimal separator in any culture,
+			// and on failure the value is 0 and IsStrecke stays false.
+			if (double.TryParse(input.Substring(32,12), NumberStyles.Float, CultureInfo.InvariantCulture, out _Strecke))
 				{
 				_IsStrecke = true;
 				}
 			// Standard deviation in columns 45-54; it is written through out, so the flag is set
 			// here rather than by the setter.
-			if (double.TryParse(input.Substring(44,10).Replace(".",","), out _Standardabweichung))
+			if (double.TryParse(input.Substring(44,10), NumberStyles.Float, CultureInfo.InvariantCulture, out _Standardabweichung))
 				{
 				_IsStandardabweichung = true;
 				}
