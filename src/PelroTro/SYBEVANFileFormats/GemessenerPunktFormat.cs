@@ -210,7 +210,7 @@ namespace PelroTro.SYBEVANFileFormats
 						this.PKZ_Länge = 99;
 						}
 					}
-				Position += 3;
+				Position += Tokens[Position+2].StartsWith("F") ? 3 : (Tokens[Position+1].StartsWith("I") ? 2 : 1);
 				Rechts_Von = AktuellePosition;
 				}
 			else if (Tokens[Position].StartsWith("A"))
@@ -243,9 +243,9 @@ namespace PelroTro.SYBEVANFileFormats
 				TempString = Tokens[Position].Substring(1);
 				if (TempString.StartsWith("F"))
 					{
-					// Only the two characters after "2F" are read as the width, so "2F8.2" yields
-					// "8." and fails to parse, which leaves Rechts_Länge at 99.
-					TempString = TempString.Substring(1,2);
+					// The characters after "2F" up to the dot are read as the width, so "2F8.2"
+					// yields 8.
+					TempString = TempString.Substring(1).Split('.')[0];
 					int LocalInt = 0;
 					if (int.TryParse(TempString, out LocalInt))
 						{
@@ -265,7 +265,7 @@ namespace PelroTro.SYBEVANFileFormats
 					}
 				Position ++;
 				}
-			if (Tokens[Position].StartsWith("2"))
+			if (GetToken(Position).StartsWith("2"))
 				{
 				String TempString;
 				TempString = Tokens[Position].Substring(1);
