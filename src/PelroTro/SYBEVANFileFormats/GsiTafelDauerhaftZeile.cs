@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using NUnit.Framework;
 using PelroTro;
 
@@ -67,10 +68,10 @@ namespace PelroTro.SYBEVANFileFormats
 			get
 			{
 				double dtafelhöhe = 0.0;
-				// The comma replacement makes TryParse accept decimal points under a culture that
-				// uses a comma. A value without a point is read as millimetres, so "2345" gives
+				// Parsing with the invariant culture reads decimal points the same under any
+				// culture. A value without a point is read as millimetres, so "2345" gives
 				// 2.345 m. If parsing fails, the height is 0.
-				if (double.TryParse(Info1.Replace('.', ','), out dtafelhöhe))
+				if (double.TryParse(Info1.Replace(',', '.'), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dtafelhöhe))
 					if (!Info1.Contains("."))
 						dtafelhöhe *= 0.001;
 				return dtafelhöhe;
