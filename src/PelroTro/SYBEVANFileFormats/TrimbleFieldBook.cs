@@ -20,9 +20,13 @@ namespace PelroTro.SYBEVANFileFormats
 			Initialize();
 			// The constructor does all the parsing and then writes one summary line per kept point
 			// to the console. A point with no ComputedGrid or QualityControl1 element leaves those
-			// fields null, and this loop would then throw.
+			// fields null, and such a point is not written.
 			foreach (PointRecord pr in ListOfPointRecords)
 			{
+				if (pr.ComputedGrid == null || pr.QualityControl1 == null)
+				{
+					continue;
+				}
 				System.Console.WriteLine(pr.Name + " " + pr.RefName + " " + pr.ComputedGrid.North.ToString("F3") + "HP: " + 
 					pr.Precision.ToString("F3") + " SV " + pr.QualityControl1.NumberOfSatellites + " PDop " + pr.QualityControl1.PDOP.ToString("F3") + 
 					" T " + pr.QualityControl1.StartTime.ToShortDateString() + " Z " + pr.QualityControl1.StartTime.ToShortTimeString());
