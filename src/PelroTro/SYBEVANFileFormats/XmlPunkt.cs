@@ -115,11 +115,6 @@ namespace PelroTro.SYBEVANFileFormats {
                                             Console.WriteLine("XmlPunkt Höhe: " + nodeHöhe.Name + " ! " + nodeHöhe.InnerText);
                                             break;
                                     }
-                                    // Unless LST is "489", only the first child of each Höhe is
-                                    // read. LST comes from the Lagen block, so a Höhen block read
-                                    // before it sees the LST of an earlier point, or null.
-                                    if (LST != "489")
-                                        break;
                                 }
                                 break;
                             default:
