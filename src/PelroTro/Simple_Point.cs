@@ -167,6 +167,10 @@ namespace PelroTro
         /// </summary>        
         public static bool operator ==(SimplePoint point1, SimplePoint point2)
         {
+            if ((object)point1 == null)
+            {
+                return (object)point2 == null;
+            }
             return point1.Equals(point2);
         }
 
@@ -175,6 +179,10 @@ namespace PelroTro
         /// </summary>        
         public static bool operator ==(SimplePoint point1, ISimplePoint point2)
         {
+            if ((object)point1 == null)
+            {
+                return (object)point2 == null;
+            }
             return point1.Equals(point2);
         }
 
@@ -183,6 +191,10 @@ namespace PelroTro
         /// </summary>        
         public static bool operator ==(ISimplePoint point1, SimplePoint point2)
         {
+            if ((object)point1 == null)
+            {
+                return (object)point2 == null;
+            }
             // This calls the interface's Equals on point1, not SimplePoint's own, so the result
             // depends on point1's implementation.
             return point1.Equals(point2);
@@ -193,7 +205,7 @@ namespace PelroTro
         /// </summary>        
         public static bool operator !=(SimplePoint point1, SimplePoint point2)
         {
-            return !point1.Equals(point2);
+            return !(point1 == point2);
         }
 
         /// <summary>
@@ -201,7 +213,7 @@ namespace PelroTro
         /// </summary>        
         public static bool operator !=(SimplePoint point1, ISimplePoint point2)
         {
-            return !point1.Equals(point2);
+            return !(point1 == point2);
         }
 
         /// <summary>
@@ -209,7 +221,7 @@ namespace PelroTro
         /// </summary>        
         public static bool operator !=(ISimplePoint point, SimplePoint point2)
         {
-            return !(point.Equals(point2));
+            return !(point == point2);
         }
         #endregion Operatoren
 
