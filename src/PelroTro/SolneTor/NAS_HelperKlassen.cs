@@ -1046,7 +1046,8 @@ namespace PelroTro.GARTEVO_HelperClasses
                 }
                 else
                 {
-                    if (String.IsNullOrWhiteSpace(eigentümer.SortierbarerName))
+                    if (String.IsNullOrWhiteSpace(eigentümer.SortierbarerName) &&
+                        String.IsNullOrWhiteSpace(eigentümer.ArtDerRechtsgemeinschaft))
                     {
                         return;
                     }
