@@ -95,7 +95,13 @@ namespace PelroTro.FenteNor
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
             // Writes Wert formatted with Format, not the original text, so the output is
-            // normalised. It is always written as an open and close pair.
+            // normalised. It is always written as an open and close pair. A text that is not a
+            // date is written as read.
+            if (this.Wert == DateTime.MinValue)
+            {
+                base.Write_XML(xml_out, tabs);
+                return;
+            }
             xml_out.Append(tabs + "<" + xmlBezeichnung);
             xml_out.AppendLine(">" + this.Wert.ToString(this.Format) + "</" + xmlBezeichnung + ">");
         }

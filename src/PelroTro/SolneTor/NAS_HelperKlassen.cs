@@ -907,7 +907,8 @@ namespace PelroTro.GARTEVO_HelperClasses
             {
                 Name =  Person.ToString();
                 NameProfan = Person.ToString("");
-                if (Person.geburtsdatum != null)
+                // A birth date whose text is not a date (Wert DateTime.MinValue) is left out.
+                if (Person.geburtsdatum != null && Person.geburtsdatum.Wert != DateTime.MinValue)
                     Geburtsdatum = Person.geburtsdatum.Wert.ToString("d");
                 SortierbarerName = Person.SortierbarerName;
                 int idx = 0;

@@ -59,9 +59,8 @@ namespace PelroTro.FenteNor
             Format = "yyyy-MM-ddTHH:mm:ssZ";
         }
         /// <summary>
-        /// The return value of TryParse is ignored; when parsing fails the out parameter is
-        /// DateTime.MinValue, so unreadable text becomes 0001-01-01, not the DateTime.Now set just
-        /// before.
+        /// When the text cannot be parsed as a date, TryParse gives DateTime.MinValue, and
+        /// Write_XML then writes the text as read.
         /// </summary>
         private void ErzeugeDatum()
         {
@@ -79,9 +78,15 @@ namespace PelroTro.FenteNor
 
         /// <summary>
         /// Only the value is written; the element has no attributes, and the text is not escaped.
+        /// A text that is not a date is written as read.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
+            if (this.Wert == DateTime.MinValue)
+            {
+                base.Write_XML(xml_out, tabs);
+                return;
+            }
             xml_out.Append(tabs + "<" + xmlBezeichnung);
             xml_out.AppendLine(">" + this.Wert.ToString(this.Format) + "</" + xmlBezeichnung + ">");
         }
