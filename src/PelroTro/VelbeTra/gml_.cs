@@ -168,11 +168,12 @@ namespace PelroTro.VelbeTra
         public static string Koord2StringALKIS(double rechts, double hoch)
         {
             StringBuilder sbKoordString = new StringBuilder();
-            // The 12-wide field is cut by two leading characters, so 32399123.456 becomes
+            // A 12-wide field with no padding is cut by two leading characters, so 32399123.456 becomes
             // "32399123.456" and then "399123.456". A short value such as 123.456 loses only
             // padding: "     123.456" becomes "   123.456", trimmed to "123.456". PadLeft makes
             // the string at least 12 long, so Substring(2) never throws.
-            sbKoordString.Append(strP(rechts, 12, 3).Substring(2).Trim());
+            string strRechts = strP(rechts, 12, 3);
+            sbKoordString.Append((strRechts.StartsWith(" ") ? strRechts : strRechts.Substring(2)).Trim());
             sbKoordString.Append(" ");
             // Northing keeps all its digits; the width of 11 is removed again by Trim, so only the
             // three decimals and the point matter.
