@@ -45,9 +45,8 @@ namespace PelroTro.VelbeTra
         #endregion
 
         /// <summary>
-        /// Set by the first Polygon member. Write_XML then casts every member to gml_Polygon, so a
-        /// MultiSurface that mixes Surface and Polygon members throws an InvalidCastException on
-        /// output.
+        /// Set by the first Polygon member. Write_XML then writes each member by its own type, so
+        /// Surface and Polygon members may be mixed.
         /// </summary>
         private bool IsPolygon = false;
 
@@ -161,19 +160,25 @@ namespace PelroTro.VelbeTra
                     break;
 
 
-                // Only one Surface is read from a surfaceMembers wrapper. Later Surface elements
-                // inside it are skipped by the loop that searches for the closing tag.
+                // Every Surface or Polygon inside a surfaceMembers wrapper is read, up to the
+                // closing tag.
                 case "surfaceMembers":
                     IsSurfaceMembers = true;
-                    // Searches for the Surface element by name only. A Polygon inside
-                    // surfaceMembers is not matched, and the search runs on until the next Surface
-                    // or the end of the input.
-                    while (xmlR.LocalName != "Surface" && !xmlR.EOF)
+                    // Steps past the opening tag, then reads each Surface or Polygon element
+                    // until the closing surfaceMembers tag.
+                    xmlR.Read();
+                    while (!(xmlR.NodeType == XmlNodeType.EndElement && xmlR.LocalName == "surfaceMembers") && !xmlR.EOF)
                     {
+                        if (xmlR.NodeType == XmlNodeType.Element && xmlR.LocalName == "Surface")
+                            m_surfaceMemberSurface.Add(new gml_Surface(xmlR));
+                        else if (xmlR.NodeType == XmlNodeType.Element && xmlR.LocalName == "Polygon")
+                        {
+                            m_surfaceMemberSurface.Add(new gml_Polygon(xmlR));
+                            IsPolygon = true;
+                        }
+                        // Steps past the member's end tag (or an empty member) or any other node.
                         xmlR.Read();
                     }
-
-                    m_surfaceMemberSurface.Add(new gml_Surface(xmlR));
 
                     // Am Ende von xmlR muss sein
                     while (xmlR.LocalName != "surfaceMembers" && !xmlR.EOF)
@@ -266,11 +271,13 @@ namespace PelroTro.VelbeTra
                 if (IsSurfaceMembers)
                 {
                     xml_out.AppendLine(tabs + "\t<gml:surfaceMembers>");
-                    // Casts every member to gml_Surface, so this fails if a Polygon member reached
-                    // the list.
-                    foreach (gml_Surface surfaceMember in this.m_surfaceMemberSurface)
+                    // Writes each member by its own type, Surface or Polygon.
+                    foreach (Igml_Surface surfaceMember in this.m_surfaceMemberSurface)
                     {
-                        surfaceMember.Write_XML(xml_out, tabs + "\t");
+                        if (surfaceMember is gml_Polygon)
+                            ((gml_Polygon)surfaceMember).Write_XML(xml_out, tabs + "\t");
+                        else
+                            ((gml_Surface)surfaceMember).Write_XML(xml_out, tabs + "\t");
                     }
                     xml_out.AppendLine(tabs + "\t</gml:surfaceMembers>");
                 }
@@ -278,10 +285,13 @@ namespace PelroTro.VelbeTra
                 {
                     if (IsPolygon)
                     {
-                        foreach (gml_Polygon surfaceMember in this.m_surfaceMemberSurface)
+                        foreach (Igml_Surface surfaceMember in this.m_surfaceMemberSurface)
                         {
                             xml_out.AppendLine(tabs + "\t<gml:surfaceMember>");
-                            surfaceMember.Write_XML(xml_out, tabs + "\t\t");
+                            if (surfaceMember is gml_Polygon)
+                                ((gml_Polygon)surfaceMember).Write_XML(xml_out, tabs + "\t\t");
+                            else
+                                ((gml_Surface)surfaceMember).Write_XML(xml_out, tabs + "\t\t");
                             xml_out.AppendLine(tabs + "\t</gml:surfaceMember>");
                         }
                     }
