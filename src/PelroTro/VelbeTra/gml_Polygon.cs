@@ -143,9 +143,9 @@ namespace PelroTro.VelbeTra
 		}
 		ISimplePoint Igml_Surface.FindPunktInPolygon()
 		{
-			// An empty hole array is passed, so the interiors are ignored and the point found may
-			// lie inside a hole.
-			ISimplePoint punktInPolygon = ExteriorPolygon.FindPunktInPolygon(new ISimplePolygon[0]);
+			// The interior polygons are passed as holes; without interiors an empty array is used.
+			ISimplePolygon[] holes = interiors != null ? ((Igml_Surface)this).GetInteriorPolygons() : new ISimplePolygon[0];
+			ISimplePoint punktInPolygon = ExteriorPolygon.FindPunktInPolygon(holes);
 			return punktInPolygon;
 		}
 		/// <summary>
