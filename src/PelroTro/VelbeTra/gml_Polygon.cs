@@ -166,8 +166,8 @@ namespace PelroTro.VelbeTra
 		}
 
 		/// <summary>
-		/// Only the exterior is null-checked; interiors must be non-null. A cached ExteriorPolygon
-		/// is not rebuilt here.
+		/// Only the exterior is null-checked; interiors must be non-null. The cached ExteriorPolygon
+		/// is rebuilt on its next read.
 		/// </summary>
 		public override void Schieben(double deltaR)
 		{
@@ -179,6 +179,7 @@ namespace PelroTro.VelbeTra
 			{
 				interior.Schieben(deltaR);
 			}
+			m_IsExteriorPolygon = false;
 		}
 
 		public override void Write_XML(StringBuilder xml_out, string tabs)

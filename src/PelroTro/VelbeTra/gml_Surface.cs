@@ -157,6 +157,7 @@ namespace PelroTro.VelbeTra
 			{
 				interior.Schieben(deltaR);
 			}
+			m_IsExteriorPolygon = false;
 		}
 		
 		#endregion
@@ -312,9 +313,8 @@ namespace PelroTro.VelbeTra
 		{
 			get 
 			{
-				// The polygon is built from the ring once and cached. After Schieben or a new
-				// exterior, this getter still returns the earlier polygon until ExteriorPolygonNew
-				// clears the flag.
+				// The polygon is built from the ring once and cached. Schieben and a new
+				// exterior clear the flag, so the next read rebuilds it.
 				if(!m_IsExteriorPolygon)
 				{
 					gml_Ring exteriorRing = ExteriorRing;
@@ -335,8 +335,9 @@ namespace PelroTro.VelbeTra
 					m_patches = new gml_patches();
 				}
 				// The cast means value must be a SimplePolygon instance; any other ISimplePolygon
-				// throws InvalidCastException. The cache flag is not reset here.
+				// throws InvalidCastException. The cache flag is reset here.
 				m_patches.PolygonPatch.exterior = new gml_exterior((SimplePolygon)value);
+				m_IsExteriorPolygon = false;
 			}
 		}
 
