@@ -132,6 +132,13 @@ namespace PelroTro.ViewModelSupport
 
             return item;
         }
+
+        public new void Add(fmColumnDefinition item)
+        {
+            base.Add(item);
+
+            _InterneListe.Add(item.MemberName, item);
+        }
     }
 
     public sealed class fmTextColumnDefinition : fmColumnDefinition
