@@ -14,7 +14,7 @@ namespace PelroTro.ViewModelSupport
         virtual public void SendMessage()
         {
             // Only recipients registered for this message type receive it.
-            Messenger.Default.Send(this);
+            Messenger.Default.Send((dynamic)this);
         }
     }
 }
