@@ -112,6 +112,21 @@ namespace Tests
 			Assert.That(((Ifm_ac_Text)gelesen.Entities.GetItem(2)).TextString, Is.EqualTo("Flur 1"));
 		}
 
+		/// <summary>
+		/// The STANDARD dimension style names its table as owner (group 330), as every table record does.
+		/// </summary>
+		[Test]
+		public void Dxf2FileInEineDatei_DimStyleStandard_GehörtZurTabelle()
+		{
+			string datei = Path.Combine(_Verzeichnis, "plan.dxf");
+			ErzeugeZeichnung(2010).Dxf2FileInEineDatei(datei);
+
+			List<KeyValuePair<int, string>> gruppen = Gruppen(datei);
+			int tabelle = gruppen.FindIndex(g => g.Key == 2 && g.Value == "DIMSTYLE");
+			int eintrag = gruppen.FindIndex(tabelle, g => g.Key == 0 && g.Value == "DIMSTYLE");
+			Assert.That(gruppen[eintrag + 2], Is.EqualTo(new KeyValuePair<int, string>(330, gruppen[tabelle + 1].Value)));
+		}
+
 		[Test]
 		public void Dxf2FileAufgeteiltNachDarstellungspriorität_SchreibtEineDateiJeBenutztePriorität()
 		{
