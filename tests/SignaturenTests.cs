@@ -39,6 +39,15 @@ namespace Tests
         }
 
         [Test]
+        public void Katalog_Linienpositionierung_2124_wie_2125()
+        {
+            // The pair for symbol 3632 on either side of the line: the same indent and spacing.
+            ALKIS_LinienPositionierungAnordnung links = ((ALKIS_Linienpositionierung)Katalog.GetPositionierung("2124")).Anordnung;
+            ALKIS_LinienPositionierungAnordnung rechts = ((ALKIS_Linienpositionierung)Katalog.GetPositionierung("2125")).Anordnung;
+            Assert.That(new[] { links.Einzug, links.Abstand, links.Versatz }, Is.EqualTo(new[] { rechts.Einzug, rechts.Abstand, -rechts.Versatz }));
+        }
+
+        [Test]
         public void Katalog_Flaechensignatur()
         {
             IALKIS_Flächensignatur f = Katalog.GetFlächenSignatur("1301");
