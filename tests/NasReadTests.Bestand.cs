@@ -158,6 +158,34 @@ namespace Tests
             Assert.That(Alle(bestand.AP_PTOExtras).Cast<IAP_PTO>().Where(p => p.art == "ZAE_NEN"), Is.Empty);
         }
 
+        /// <summary> An empty wfs:member before a member with an object: the object after it is read. </summary>
+        [Test, Timeout(60000)]
+        public void Bestand_EmptyMemberBeforeAnObject_TheObjectIsRead()
+        {
+            IAX_Bestandsdatenauszug bestand = new AX_Bestandsdatenauszug();
+            bestand.LeseBestand(Leser(Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n<wfs:member/>\r\n"
+                + Flurstück("DEBBAL0000000001", 1000, 1000).Replace("gml:featureMember", "wfs:member")
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n"), "leer.xml");
+            bestand.AbschlussAktion();
+
+            Assert.That(Alle(bestand.Flurstuecke).Select(o => o.id), Is.EqualTo(new[] { "DEBBAL0000000001" }));
+        }
+
+        /// <summary> A booking entry may point with "an" to a parcel; the entries pointing at an entry are still collected. </summary>
+        [Test]
+        public void Bestand_BookingEntryPointingAtAParcel_IsResolved()
+        {
+            string datei = Path.Combine(Ordner, "buchung.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n" + Flurstück("DEBBAL0000000001", 1000, 1000)
+                + Objekt("AX_Buchungsstelle", "DEBBAL0000000008", "<buchungsart>1100</buchungsart><an xlink:href=\"urn:adv:oid:DEBBAL0000000001\" />")
+                + Objekt("AX_Buchungsstelle", "DEBBAL0000000009", "<buchungsart>1100</buchungsart><an xlink:href=\"urn:adv:oid:DEBBAL0000000008\" />")
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
+
+            IAX_Bestandsdatenauszug bestand = Lese(datei);
+
+            Assert.That(((AX_Buchungsstelle)bestand.getHat("DEBBAL0000000008")).Beherrscht.Keys, Is.EqualTo(new[] { "DEBBAL0000000009" }));
+        }
+
         [Test]
         public void Bestand_ReadsThroughItsBaseClassAndKeepsTheDefaultCrs()
         {
