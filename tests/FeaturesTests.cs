@@ -73,6 +73,31 @@ namespace Tests
             Assert.That(signatur.Signatur + " " + signatur.Schriftinhalt, Is.EqualTo("4141 Nordfriedhof"));
         }
 
+        /// <summary> A station (1010) of the underground (1202) gets the underground station symbol, as the other station kinds do. </summary>
+        [Test]
+        public void Bahnverkehrsanlage_UBahnhof_GetsTheUBahnSymbol()
+        {
+            AX_Bahnverkehrsanlage anlage = new AX_Bahnverkehrsanlage(PelnoLix.CreateReader(
+                "<AX_Bahnverkehrsanlage xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234BAHN0001\">\r\n"
+                + "\t<bahnhofskategorie>1010</bahnhofskategorie>\r\n"
+                + "\t<bahnkategorie>1202</bahnkategorie>\r\n"
+                + "</AX_Bahnverkehrsanlage>\r\n"));
+
+            Assert.That(anlage.GetPpoSignatur("BFK").Signatur, Is.EqualTo("3328"));
+        }
+
+        /// <summary> A fish ladder (function 2110 of the value list) gets its point symbol 3595. </summary>
+        [Test]
+        public void BauwerkImGewaesserbereich_Fischtreppe_GetsItsSymbol()
+        {
+            AX_BauwerkImGewaesserbereich bauwerk = new AX_BauwerkImGewaesserbereich(PelnoLix.CreateReader(
+                "<AX_BauwerkImGewaesserbereich xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234BWG00001\">\r\n"
+                + "\t<bauwerksfunktion>2110</bauwerksfunktion>\r\n"
+                + "</AX_BauwerkImGewaesserbereich>\r\n"));
+
+            Assert.That(bauwerk.GetPpoSignatur("BWF").Signatur, Is.EqualTo("3595"));
+        }
+
         /// <summary> A share of 10/1000 must not lose the zeros of its whole numbers. </summary>
         [Test]
         public void AnteilToString_WholeNumbersKeepTheirZeros()
