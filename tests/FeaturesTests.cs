@@ -98,6 +98,18 @@ namespace Tests
             Assert.That(bauwerk.GetPpoSignatur("BWF").Signatur, Is.EqualTo("3595"));
         }
 
+        /// <summary> A historic building is drawn with the area signature of its type, e.g. a ruin with 1317. </summary>
+        [Test]
+        public void HistorischesBauwerk_RuinGetsItsAreaSignature()
+        {
+            AX_HistorischesBauwerkOderHistorischeEinrichtung ruine = new AX_HistorischesBauwerkOderHistorischeEinrichtung(PelnoLix.CreateReader(
+                "<AX_HistorischesBauwerkOderHistorischeEinrichtung xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234HIST0001\">\r\n"
+                + "\t<archaeologischerTyp>1400</archaeologischerTyp>\r\n"
+                + "</AX_HistorischesBauwerkOderHistorischeEinrichtung>\r\n"));
+
+            Assert.That(SOLDEVAN_PräsentationsRegel.Pos(ruine).FlächenSignaturName, Is.EqualTo("1317"));
+        }
+
         /// <summary> A share of 10/1000 must not lose the zeros of its whole numbers. </summary>
         [Test]
         public void AnteilToString_WholeNumbersKeepTheirZeros()
