@@ -110,6 +110,17 @@ namespace Tests
             Assert.That(SOLDEVAN_PräsentationsRegel.Pos(ruine).FlächenSignaturName, Is.EqualTo("1317"));
         }
 
+        /// <summary> A pseudo number is labelled with P in front, the running number beside it in brackets. </summary>
+        [Test]
+        public void LagebezeichnungMitPseudonummer_LabelsPseudoAndRunningNumber()
+        {
+            AX_LagebezeichnungMitPseudonummer lage = new AX_LagebezeichnungMitPseudonummer();
+            lage.pseudonummer = "071";
+            lage.laufendeNummer = "54";
+
+            Assert.That(lage.GetPtoSignatur("PNR").Schriftinhalt + " " + lage.GetPtoSignatur("LNR").Schriftinhalt, Is.EqualTo("P071 (54)"));
+        }
+
         /// <summary> A share of 10/1000 must not lose the zeros of its whole numbers. </summary>
         [Test]
         public void AnteilToString_WholeNumbersKeepTheirZeros()
