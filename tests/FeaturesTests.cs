@@ -121,6 +121,16 @@ namespace Tests
             Assert.That(lage.GetPtoSignatur("PNR").Schriftinhalt + " " + lage.GetPtoSignatur("LNR").Schriftinhalt, Is.EqualTo("P071 (54)"));
         }
 
+        /// <summary> The NRW land-use key of the owner register: function 2531 has its own key beside 2532. </summary>
+        [Test]
+        public void IndustrieUndGewerbeflaeche_Funktion2531_HasItsOwnNrwKey()
+        {
+            AX_IndustrieUndGewerbeflaeche flaeche = new AX_IndustrieUndGewerbeflaeche();
+            flaeche.funktion.Schlüssel = "2531";
+
+            Assert.That(flaeche.NutzungsartNRWSchlüssel6(), Is.EqualTo("12331"));
+        }
+
         /// <summary> A share of 10/1000 must not lose the zeros of its whole numbers. </summary>
         [Test]
         public void AnteilToString_WholeNumbersKeepTheirZeros()
