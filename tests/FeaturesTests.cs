@@ -131,6 +131,17 @@ namespace Tests
             Assert.That(flaeche.NutzungsartNRWSchlüssel6(), Is.EqualTo("12331"));
         }
 
+        /// <summary> From GeoInfoDok 7 on the NRW land-use key has eight digits, also for the vegetation keys 1051 and 1052. </summary>
+        [TestCase("1051", "31050100")]
+        [TestCase("1052", "31050200")]
+        public void Landwirtschaft_EightDigitNrwKey(string vegetationsmerkmal, string schlüssel)
+        {
+            AX_Landwirtschaft flaeche = new AX_Landwirtschaft();
+            flaeche.vegetationsmerkmal.Schlüssel = vegetationsmerkmal;
+
+            Assert.That(flaeche.NutzungsartNRWSchlüssel7(), Is.EqualTo(schlüssel));
+        }
+
         /// <summary> A share of 10/1000 must not lose the zeros of its whole numbers. </summary>
         [Test]
         public void AnteilToString_WholeNumbersKeepTheirZeros()
