@@ -219,5 +219,25 @@ namespace Tests
                 AA_Objekt.GeoInfoDokVersion = version;
             }
         }
+
+        /// <summary> A building with an empty function element is drawn like one without a function. </summary>
+        [Test]
+        public void Gebaeude_EmptyFunctionKey_IsDrawnLikeOneWithout()
+        {
+            SOLDEVAN_SignaturNummern ohne = LeseGebaeude("").PosSignatur;
+            SOLDEVAN_SignaturNummern leer = LeseGebaeude("\t<gebaeudefunktion></gebaeudefunktion>\r\n").PosSignatur;
+
+            Assert.That(leer.FlächenSignaturName + "/" + leer.LinienSignaturName, Is.EqualTo(ohne.FlächenSignaturName + "/" + ohne.LinienSignaturName));
+        }
+
+        private static AX_Gebaeude LeseGebaeude(string attribute)
+        {
+            System.Xml.XmlReader leser = PelnoLix.CreateReader(
+                "<AX_Gebaeude xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234GEB00002\">\r\n"
+                + attribute
+                + "</AX_Gebaeude>\r\n");
+            PelnoLix.SkipToNextElement(leser);
+            return new AX_Gebaeude(leser);
+        }
     }
 }
