@@ -167,6 +167,20 @@ namespace Tests
             Assert.That(signatur, Is.EqualTo("2004"));
         }
 
+        /// <summary> A pump (function 1103) read without a position to the ground gets its point symbol 3523. </summary>
+        [Test]
+        public void PraesentationsregelPpo_PumpWithoutPositionToTheGround()
+        {
+            AX_Transportanlage pumpe = new AX_Transportanlage(PelnoLix.CreateReader(
+                "<AX_Transportanlage xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234TRANS001\">\r\n"
+                + "\t<bauwerksfunktion>1103</bauwerksfunktion>\r\n"
+                + "</AX_Transportanlage>\r\n"));
+            string signatur = null;
+
+            Assert.That(SOLDEVAN_PräsentationsRegel.PP_O(pumpe, ref signatur), Is.True);
+            Assert.That(signatur, Is.EqualTo("3523"));
+        }
+
         /// <summary>
         /// The read filter keeps objects inside the clip polygon; parcels get the land-use areas
         /// they overlap, with the overlapping parts.
