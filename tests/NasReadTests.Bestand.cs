@@ -123,13 +123,9 @@ namespace Tests
             Assert.That(bestand.NamenDerKoordinatensysteme, Is.EqualTo(new[] { "DE_DHDN_3GK4" }));
         }
 
-        [Test]
-        public void Bestand_FilterWindowKeepsOnlyTheObjectsInside()
+        /// <summary> A read filter window from (900, 900) to (1200, 1200). </summary>
+        static IDXFAusgabeOptionen Fenster()
         {
-            string datei = Path.Combine(Ordner, "fenster.xml");
-            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
-                + Flurstück("DEBBAL0000000001", 1000, 1000) + Flurstück("DEBBAL0000000006", 5000, 5000)
-                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
             IDXFAusgabeOptionen config = new DXFAusgabeOptionen();
             config.MitEinlesefilter = true;
             config.MitEinleseFilterFenster = true;
@@ -137,10 +133,41 @@ namespace Tests
             config.Breite = 300;
             config.Unten = 900;
             config.Höhe = 300;
+            return config;
+        }
+
+        [Test]
+        public void Bestand_FilterWindowKeepsOnlyTheObjectsInside()
+        {
+            string datei = Path.Combine(Ordner, "fenster.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
+                + Flurstück("DEBBAL0000000001", 1000, 1000) + Flurstück("DEBBAL0000000006", 5000, 5000)
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
+            IDXFAusgabeOptionen config = Fenster();
 
             IAX_Bestandsdatenauszug bestand = Lese(config, datei);
 
             Assert.That(Alle(bestand.Flurstuecke).Select(o => o.id), Is.EqualTo(new[] { "DEBBAL0000000001" }));
+        }
+
+        /// <summary>
+        /// A name number that only refers to the parcel's booking sheet is read in the fourth filter pass, also when
+        /// the same window is read again and again.
+        /// </summary>
+        [Test]
+        public void Bestand_FilterWindowReadAgainKeepsTheObjectsOfTheFourthPass()
+        {
+            string datei = Path.Combine(Ordner, "fenster4.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
+                + Objekt("AX_Namensnummer", "DEBBAL0000000010", "<istBestandteilVon xlink:href=\"urn:adv:oid:DEBBAL0000000011\" />")
+                + Objekt("AX_Buchungsblatt", "DEBBAL0000000011", "")
+                + Objekt("AX_Buchungsstelle", "DEBBAL0000000012", "<istBestandteilVon xlink:href=\"urn:adv:oid:DEBBAL0000000011\" />")
+                + Objekt("AX_Flurstueck", "DEBBAL0000000001", Fläche(1000, 1000, 100) + "<flurstueckskennzeichen>123456001000010000__</flurstueckskennzeichen><istGebucht xlink:href=\"urn:adv:oid:DEBBAL0000000012\" />")
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
+            IDXFAusgabeOptionen config = Fenster();
+
+            for (int lesen = 1; lesen <= 7; lesen++)
+                Assert.That(Alle(Lese(config, datei).PersonenDaten).Select(o => o.id), Does.Contain("DEBBAL0000000010"), "Lesen " + lesen);
         }
 
         [Test]
