@@ -66,6 +66,15 @@ namespace Tests
             Assert.That(position.Curve.id, Is.EqualTo("DEGMLX01"));
         }
 
+        [Test]
+        public void LineString_BoundingBox_ReichtBisZumLetztenPunkt()
+        {
+            System.Xml.XmlReader xmlR;
+            Iadv_Position position = LesePosition("<gml:LineString gml:id=\"L1\"><gml:posList>0 0 20 0 20 30</gml:posList></gml:LineString>", out xmlR);
+
+            Assert.That(position.Curve.BoundingBox.UpperRightCorner.Hoch, Is.EqualTo(30.0));
+        }
+
         static SimplePolygon Polygon(params double[] koordinaten)
         {
             SimplePolygon polygon = new SimplePolygon();
