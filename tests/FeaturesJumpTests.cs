@@ -102,5 +102,18 @@ namespace Tests
             Assert.That(bauart.BeschriftungsText, Is.EqualTo("BAT 2100"));
             Assert.That(bauart.Rechts, Is.EqualTo(300));
         }
+
+        [Test]
+        public void Felsen_BekommtSeinenNamenAlsBeschriftung()
+        {
+            AX_FelsenFelsblockFelsnadel felsen = new AX_FelsenFelsblockFelsnadel(Leser(Kopf("AX_FelsenFelsblockFelsnadel", "DEFEL0000000001A")
+                + Punkt(100, 200) + "\t<name>Teufelskanzel</name>\r\n</AX_FelsenFelsblockFelsnadel>\r\n"));
+
+            felsen.Accept(new ErzeugeFehlendePräsentationsobjekteVisitor());
+
+            AP_PTO name = (AP_PTO)felsen.GetApPto(0);
+            Assert.That(name.art, Is.EqualTo("NAM"));
+            Assert.That(name.BeschriftungsText, Is.EqualTo("Teufelskanzel"));
+        }
     }
 }
