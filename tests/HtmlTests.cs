@@ -23,6 +23,18 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A rectangle in an SVG writes its measures with a decimal point.
+		/// </summary>
+		[Test]
+		public void Svg_RechteckMitDezimalpunkt()
+		{
+			HtmlDokument dokument = new HtmlDokument();
+			dokument.Body.AddSvg("200", "100").AddRect(1.5, 2, 10, 5, "none", "black", 0.25);
+			StringAssert.Contains("x=\"1.5\"", dokument.ToString());
+			StringAssert.Contains("stroke-width=\"0.25\"", dokument.ToString());
+		}
+
+		/// <summary>
 		/// The clip area lists its measures top, right, bottom, left, separated by commas.
 		/// </summary>
 		[Test]
