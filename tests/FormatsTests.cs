@@ -20,6 +20,17 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A station height set in metres is kept to the whole millimetre.
+		/// </summary>
+		[Test]
+		public void GsiFreieStation5Zeile_HöheAufDenMillimeter()
+		{
+			GsiFreieStation5Zeile zeile = new GsiFreieStation5Zeile("1", 1.015, 2.03);
+			Assert.AreEqual(1.015, zeile.InstrHöhe, 1e-9);
+			Assert.AreEqual(2.03, zeile.TafelHöhe, 1e-9);
+		}
+
+		/// <summary>
 		/// The -99 line of a block of measured points ends that block, not the block of measured values.
 		/// </summary>
 		[Test]
