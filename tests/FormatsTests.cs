@@ -31,6 +31,15 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A point format that ends with the height field has no flags; its comment starts after the height.
+		/// </summary>
+		[Test]
+		public void ErweitertesPunktFormat_EndetMitHöhe()
+		{
+			Assert.AreEqual(61, new ErweitertesPunktFormat("(I1,1X,A14,2F14.4,F7.4,F10.4)").Kommentar_Von);
+		}
+
+		/// <summary>
 		/// The -99 line of a block of measured points ends that block, not the block of measured values.
 		/// </summary>
 		[Test]
