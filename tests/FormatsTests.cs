@@ -40,6 +40,18 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The two measured values of a "2F8.3" token are eight columns wide each.
+		/// </summary>
+		[Test]
+		public void MesswertFormat_EinstelligeBreite()
+		{
+			MesswertFormat format = new MesswertFormat("(I1,2(1X,2I4,I1,F5.0),2F8.3,4F6.3)");
+			Assert.AreEqual(8, format.Mess1_Länge);
+			Assert.AreEqual(format.Mess1_Von + 8, format.Mess2_Von);
+			Assert.AreEqual(format.Mess1_Von + 16, format.Mess3_Von);
+		}
+
+		/// <summary>
 		/// The -99 line of a block of measured points ends that block, not the block of measured values.
 		/// </summary>
 		[Test]
