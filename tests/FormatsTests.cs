@@ -1,5 +1,6 @@
 using System.IO;
 using System.Reflection;
+using System.Xml;
 using NUnit.Framework;
 using PelroTro.GCRFileFormats;
 using PelroTro.SYBEVANFileFormats;
@@ -96,6 +97,19 @@ namespace Tests
 			Punkte punkte = new Punkte();
 			new ArrayOfXML_Berechnung(new StringReader(datei)).Accept(punkte);
 			Assert.AreEqual(95.475, punkte.HEllip("1"), 1e-9);
+		}
+
+		/// <summary>
+		/// The distance of a bearing and distance step is read with a point or a comma as decimal separator.
+		/// </summary>
+		[TestCase("12.345")]
+		[TestCase("12,345")]
+		public void RiWi_Entfernung(string wert)
+		{
+			XmlDocument schritt = new XmlDocument();
+			schritt.LoadXml("<XML_Berechnungsschritt><Typ_Bezeichnung>Richtungswinkel_und_Entfernung</Typ_Bezeichnung>"
+				+ "<Werte><STRING>P1=1</STRING><STRING>P2=2</STRING><STRING>S=" + wert + "</STRING></Werte></XML_Berechnungsschritt>");
+			Assert.AreEqual(12.345, new BerechnungsschrittRiWi("Richtungswinkel_und_Entfernung", schritt.DocumentElement).S, 1e-9);
 		}
 
 		private sealed class Punkte : IxriTraXmlVisitorAbstract
