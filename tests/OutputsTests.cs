@@ -171,6 +171,23 @@ namespace Tests
             Assert.That(text, Does.Not.Contain("Mustermann"));
         }
 
+        // A name number without a person that names the kind of community (here an Erbengemeinschaft) stands in
+        // each register.
+        [TestCase("EigentümerHtml", "Bestand.html")]
+        [TestCase("EigentümerText", "Bestand.txt")]
+        [TestCase("EigentümerTabelle", "Bestand.csv")]
+        public void RechtsgemeinschaftOhnePersonImVerzeichnis(string option, string datei)
+        {
+            var bestand = Bestand(t => Eigentümer(t) + TestBestand.Objektbeginn("AX_Namensnummer", "DENW44AL0000NN02")
+                + "\t\t\t\t\t<laufendeNummerNachDIN1421>0002.00.00.00.00</laufendeNummerNachDIN1421>\r\n"
+                + "\t\t\t\t\t<artDerRechtsgemeinschaft>1000</artDerRechtsgemeinschaft>\r\n"
+                + TestBestand.Relation("istBestandteilVon", "DENW44AL0000BB01") + TestBestand.Objektende("AX_Namensnummer"));
+            new EigentümerVerzeichnisSchreiber(new Mediator(Basis), Optionen(option), bestand).DoIt();
+
+            string text = File.ReadAllText(Path.Combine(Ordner, datei), Encoding.Default);
+            Assert.That(text, Does.Contain("in Erbengemeinschaft"));
+        }
+
         [Test]
         public void EigentümerverzeichnisMiniGIS()
         {
