@@ -56,6 +56,49 @@ namespace Tests
             Assert.That(aussen.IsPunktInPolygon(label) && !löcher[0].IsPunktInPolygon(label), Is.True);
         }
 
+        static bool PunktInFlächeNichtImLoch(Igml_Surface fläche, ISimplePoint punkt)
+        {
+            return fläche.ExteriorPolygon.IsPunktInPolygon(punkt) && !fläche.GetInteriorPolygons()[0].IsPunktInPolygon(punkt);
+        }
+
+        // The label point of an area with a hole, read as Surface or as Polygon, lies outside the hole, also after
+        // the area read before was shifted (as the coordinate transformation does).
+        [TestCase(false)]
+        [TestCase(true)]
+        public void FlächeMitLoch_PunktInPolygon_AuchNachSchieben(bool alsPolygon)
+        {
+            string geometrie = alsPolygon
+                ? "<gml:Polygon gml:id=\"P1\"><gml:exterior><gml:LinearRing><gml:posList>0 0 20 0 20 20 0 20 0 0</gml:posList></gml:LinearRing></gml:exterior>"
+                    + "<gml:interior><gml:LinearRing><gml:posList>8 8 12 8 12 12 8 12 8 8</gml:posList></gml:LinearRing></gml:interior></gml:Polygon>"
+                : "<gml:Surface gml:id=\"S1\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("0 0 20 0 20 20 0 20 0 0") + "</gml:exterior>"
+                    + "<gml:interior>" + Ring("8 8 12 8 12 12 8 12 8 8") + "</gml:interior></gml:PolygonPatch></gml:patches></gml:Surface>";
+            System.Xml.XmlReader xmlR;
+            Iadv_Position position = LesePosition(geometrie, out xmlR);
+            Igml_Surface fläche = position.Surface;
+            Assert.That(PunktInFlächeNichtImLoch(fläche, fläche.FindPunktInPolygon()), Is.True);
+
+            position.Schieben(100);
+            Assert.That(fläche.ExteriorPolygon.BoundingBox.LowerLeftCorner.Rechts, Is.EqualTo(100));
+            Assert.That(PunktInFlächeNichtImLoch(fläche, fläche.FindPunktInPolygon()), Is.True);
+        }
+
+        // A surfaceMembers wrapper gives every Surface and Polygon in it, and the feature goes on behind the geometry.
+        [Test]
+        public void MultiSurface_SurfaceMembers_JedeFläche()
+        {
+            System.Xml.XmlReader xmlR;
+            Iadv_Position position = LesePosition(("<gml:MultiSurface gml:id=\"M1\"><gml:surfaceMembers>"
+                + "<gml:Surface gml:id=\"S1\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("0 0 10 0 10 10 0 10 0 0") + "</gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface>"
+                + "<gml:Surface gml:id=\"S2\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("20 0 30 0 30 10 20 10 20 0") + "</gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface>"
+                + "<gml:Polygon gml:id=\"P3\"><gml:exterior><gml:LinearRing><gml:posList>40 0 50 0 50 10 40 10 40 0</gml:posList></gml:LinearRing></gml:exterior></gml:Polygon>"
+                + "</gml:surfaceMembers></gml:MultiSurface>").Replace("><", ">\r\n<"), out xmlR);
+
+            PelnoLix.SkipToNextElement(xmlR);
+            Assert.That(xmlR.LocalName, Is.EqualTo("name"));
+            Assert.That(position.MultiSurface.surfaceMember.Select(f => f.ExteriorPolygon.BoundingBox.LowerLeftCorner.Rechts),
+                Is.EqualTo(new[] { 0.0, 20.0, 40.0 }));
+        }
+
         [Test]
         public void GmlxId_WirdGelesen()
         {
