@@ -73,6 +73,16 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// The layout of the documented example (15 blanks, then a 2F8.2 coordinate pair) gives the columns of east and north.
+		/// </summary>
+		[Test]
+		public void GemessenerpunktFormat_BeispielMit2F8p2()
+		{
+			GemessenerpunktFormat format = new GemessenerpunktFormat("(I2,1X,2I6,15X,2F8.2)");
+			Assert.AreEqual(new[] { 30, 8, 38, 8 }, new[] { format.Rechts_Von, format.Rechts_Länge, format.Hoch_Von, format.Hoch_Länge });
+		}
+
+		/// <summary>
 		/// A GSI-8 line read after a GSI-16 line is cut into 16-character words and keeps the last digit of each.
 		/// </summary>
 		[Test]
