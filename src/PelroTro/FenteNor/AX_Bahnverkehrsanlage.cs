@@ -463,7 +463,7 @@ namespace PelroTro.FenteNor
 		}
 
 		private AX_Zustand_Bahnverkehrsanlage(string schlüssel)
-			: base(schlüssel, "zustand", "BFK")
+			: base(schlüssel, "zustand", "ZUS")
 		{
 			InterneListe = Liste;
 		}
