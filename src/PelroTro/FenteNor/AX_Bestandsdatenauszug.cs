@@ -191,7 +191,7 @@ namespace PelroTro.FenteNor
  switch (localName)
                         {
                             case "erlaeuterung":
-                                erlaeuterung.Text = xmlR.ReadInnerXml();
+                                erlaeuterung.Text = xmlR.ReadElementContentAsString();
                                 weitergelesen = true;
                                 break;
                             case "erfolgreich":
