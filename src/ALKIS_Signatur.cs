@@ -439,7 +439,7 @@ public abstract class ALKIS_Signatur : ALKIS_SignaturAbstract, SignaturToXMLInte
             // The test below expects exactly this order.
             SB.AppendLine("\r\n<Signatur>");
             base.GetXml(SB);
-            SB.AppendLine("<Beschreibung>" + Beschreibung + "</Beschreibung>");
+            SB.AppendLine("<Beschreibung>" + System.Security.SecurityElement.Escape(Beschreibung) + "</Beschreibung>");
             SB.AppendLine("<darstellungsPrioritaet>" + Darstellungsprioritaet.ToString() + "</darstellungsPrioritaet>");
             SB.AppendLine("<BezugsPunkt>" + Bezugspunkt + "</BezugsPunkt>");
             // Every element must derive from ALKIS_Signatur_ElementBase; any other

@@ -174,7 +174,7 @@ namespace PelroTro.CadBase
             // documents in the tests reproduce.
             sb.AppendLine("\r\n<SchriftSignatur>");
 
-            sb.AppendLine("<Name>" + Name + "</Name>");
+            sb.AppendLine("<Name>" + System.Security.SecurityElement.Escape(Name) + "</Name>");
             sb.AppendLine("<darstellungsPrioritaet>" + Darstellungsprioritaet.ToString() + "</darstellungsPrioritaet>");
             sb.AppendLine("<Schriftart>" + Schriftart + "</Schriftart>");
             sb.AppendLine("<Schriftstil>" + Schriftstil + "</Schriftstil>");

@@ -107,7 +107,7 @@ namespace PelroTro.FenteNor
         protected override void Write_XML_Eigene(StringBuilder xml_out, string tabs)
         {
             if (schriftinhalt != null)
-                xml_out.AppendLine(tabs + "<schriftinhalt>" + schriftinhalt + "</schriftinhalt>");
+                xml_out.AppendLine(tabs + "<schriftinhalt>" + System.Security.SecurityElement.Escape(schriftinhalt) + "</schriftinhalt>");
             if (m_FontSperrung != null)
                 xml_out.AppendLine(tabs + "<fontSperrung>" + m_FontSperrung + "</fontSperrung>");
             if (m_Skalierung != null)

@@ -76,7 +76,7 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine(tabs + "<" + xmlBezeichnung + ">");
             xml_out.AppendLine(tabs + "\t<AX_Lagebezeichnung>");
             if (unverschluesselt != null)
-                xml_out.AppendLine(tabs + "\t\t<unverschluesselt>" + unverschluesselt + "</unverschluesselt>");
+                xml_out.AppendLine(tabs + "\t\t<unverschluesselt>" + System.Security.SecurityElement.Escape(unverschluesselt) + "</unverschluesselt>");
             if (verschluesselt != null)
                 verschluesselt.Write_XML(xml_out, tabs + "\t\t");
             xml_out.AppendLine(tabs + "\t</AX_Lagebezeichnung>");

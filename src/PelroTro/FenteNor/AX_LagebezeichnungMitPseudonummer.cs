@@ -145,7 +145,7 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine(tabs + "\t<laufendeNummer>" + laufendeNummer + "</laufendeNummer>");
             if (ortsteil != null)
             {
-                xml_out.AppendLine(tabs + "\t<ortsteil>" + ortsteil + "</ortsteil>");
+                xml_out.AppendLine(tabs + "\t<ortsteil>" + System.Security.SecurityElement.Escape(ortsteil) + "</ortsteil>");
             }
             gehoertZu.Write_XML(xml_out, tabs + "\t");
             xml_out.AppendLine(tabs + "</AX_LagebezeichnungMitPseudonummer>");

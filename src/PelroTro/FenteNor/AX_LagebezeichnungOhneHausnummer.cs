@@ -66,9 +66,9 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine(tabs + "<AX_LagebezeichnungOhneHausnummer gml:id=\"" + id + "\">");
             base.Write_XML(xml_out, tabs + "\t");
             if (zusatzZurLagebezeichnung != null)
-                xml_out.AppendLine(tabs + "\t<zusatzZurLagebezeichnung>" + zusatzZurLagebezeichnung + "</zusatzZurLagebezeichnung>");
+                xml_out.AppendLine(tabs + "\t<zusatzZurLagebezeichnung>" + System.Security.SecurityElement.Escape(zusatzZurLagebezeichnung) + "</zusatzZurLagebezeichnung>");
             if (ortsteil != null)
-                xml_out.AppendLine(tabs + "\t<ortsteil>" + ortsteil + "</ortsteil>");
+                xml_out.AppendLine(tabs + "\t<ortsteil>" + System.Security.SecurityElement.Escape(ortsteil) + "</ortsteil>");
             xml_out.AppendLine(tabs + "</AX_LagebezeichnungOhneHausnummer>");
         }
 

@@ -101,7 +101,7 @@ namespace PelroTro.FenteNor
             if (organisationName != null)
             {
                 xml_out.AppendLine(tabs + "\t\t<gmd:organisationName>");
-                xml_out.AppendLine(tabs + "\t\t\t<gco:CharacterString>" + organisationName + "</gco:CharacterString>");
+                xml_out.AppendLine(tabs + "\t\t\t<gco:CharacterString>" + System.Security.SecurityElement.Escape(organisationName) + "</gco:CharacterString>");
                 xml_out.AppendLine(tabs + "\t\t</gmd:organisationName>");
             }
             if (Role != null)
