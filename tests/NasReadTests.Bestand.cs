@@ -225,6 +225,27 @@ namespace Tests
             Assert.That(AX_Bestandsdatenauszug.VorgabeKoordinatenSystem, Is.EqualTo("ETRS89_UTM33"));
         }
 
+        /// <summary>
+        /// A wfs:Update of an object read before (a Fortfuehrung) gives the object the new value.
+        /// The update is read back as XML; when that fails, reading does not end, hence the timeout.
+        /// </summary>
+        [Test, Timeout(30000)]
+        public void Bestand_UpdateWithAnAmpersandInTheValueChangesTheObject()
+        {
+            string datei = Path.Combine(Ordner, "update.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
+                + Objekt("AX_Gebaeude", "DEBBAL0000000002", Fläche(1010, 1010, 10) + "<gebaeudefunktion>2000</gebaeudefunktion><name>Haus Müller</name>")
+                + "</wfs:FeatureCollection></enthaelt>\r\n"
+                + "<geaenderteObjekte><wfs:Transaction><wfs:Update typeName=\"AX_Gebaeude\" xmlns:ogc=\"http://www.adv-online.de/namespaces/adv/gid/ogc\">"
+                + "<wfs:Property><wfs:Name>adv:name</wfs:Name><wfs:Value>Haus Müller &amp; Söhne</wfs:Value></wfs:Property>"
+                + "<ogc:Filter><ogc:FeatureId fid=\"DEBBAL0000000002\" /></ogc:Filter></wfs:Update></wfs:Transaction></geaenderteObjekte>\r\n"
+                + "</AX_Bestandsdatenauszug>\r\n");
+
+            IAX_Bestandsdatenauszug bestand = Lese(datei);
+
+            Assert.That(((IAX_GebaeudeBauwerk)Alle(bestand.Gebaeude).Single()).Name, Is.EqualTo("Haus Müller & Söhne"));
+        }
+
         [Test]
         public void Bestand_HeaderElementsWithoutWhitespaceAreAllRead()
         {
