@@ -109,11 +109,12 @@ namespace Tests
             Assert.That(position.Curve.id, Is.EqualTo("DEGMLX01"));
         }
 
-        [Test]
-        public void LineString_BoundingBox_ReichtBisZumLetztenPunkt()
+        [TestCase("<gml:LineString gml:id=\"L1\"><gml:posList>0 0 20 0 20 30</gml:posList></gml:LineString>")]
+        [TestCase("<gml:Curve gml:id=\"C1\"><gml:segments><gml:LineStringSegment><gml:posList>0 0 20 0 20 30</gml:posList></gml:LineStringSegment></gml:segments></gml:Curve>")]
+        public void LineString_BoundingBox_ReichtBisZumLetztenPunkt(string xml)
         {
             System.Xml.XmlReader xmlR;
-            Iadv_Position position = LesePosition("<gml:LineString gml:id=\"L1\"><gml:posList>0 0 20 0 20 30</gml:posList></gml:LineString>", out xmlR);
+            Iadv_Position position = LesePosition(xml, out xmlR);
 
             Assert.That(position.Curve.BoundingBox.UpperRightCorner.Hoch, Is.EqualTo(30.0));
         }
