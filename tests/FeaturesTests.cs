@@ -73,6 +73,75 @@ namespace Tests
             Assert.That(signatur.Signatur + " " + signatur.Schriftinhalt, Is.EqualTo("4141 Nordfriedhof"));
         }
 
+        /// <summary> A station (1010) of the underground (1202) gets the underground station symbol, as the other station kinds do. </summary>
+        [Test]
+        public void Bahnverkehrsanlage_UBahnhof_GetsTheUBahnSymbol()
+        {
+            AX_Bahnverkehrsanlage anlage = new AX_Bahnverkehrsanlage(PelnoLix.CreateReader(
+                "<AX_Bahnverkehrsanlage xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234BAHN0001\">\r\n"
+                + "\t<bahnhofskategorie>1010</bahnhofskategorie>\r\n"
+                + "\t<bahnkategorie>1202</bahnkategorie>\r\n"
+                + "</AX_Bahnverkehrsanlage>\r\n"));
+
+            Assert.That(anlage.GetPpoSignatur("BFK").Signatur, Is.EqualTo("3328"));
+        }
+
+        /// <summary> A fish ladder (function 2110 of the value list) gets its point symbol 3595. </summary>
+        [Test]
+        public void BauwerkImGewaesserbereich_Fischtreppe_GetsItsSymbol()
+        {
+            AX_BauwerkImGewaesserbereich bauwerk = new AX_BauwerkImGewaesserbereich(PelnoLix.CreateReader(
+                "<AX_BauwerkImGewaesserbereich xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234BWG00001\">\r\n"
+                + "\t<bauwerksfunktion>2110</bauwerksfunktion>\r\n"
+                + "</AX_BauwerkImGewaesserbereich>\r\n"));
+
+            Assert.That(bauwerk.GetPpoSignatur("BWF").Signatur, Is.EqualTo("3595"));
+        }
+
+        /// <summary> A historic building is drawn with the area signature of its type, e.g. a ruin with 1317. </summary>
+        [Test]
+        public void HistorischesBauwerk_RuinGetsItsAreaSignature()
+        {
+            AX_HistorischesBauwerkOderHistorischeEinrichtung ruine = new AX_HistorischesBauwerkOderHistorischeEinrichtung(PelnoLix.CreateReader(
+                "<AX_HistorischesBauwerkOderHistorischeEinrichtung xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234HIST0001\">\r\n"
+                + "\t<archaeologischerTyp>1400</archaeologischerTyp>\r\n"
+                + "</AX_HistorischesBauwerkOderHistorischeEinrichtung>\r\n"));
+
+            Assert.That(SOLDEVAN_PräsentationsRegel.Pos(ruine).FlächenSignaturName, Is.EqualTo("1317"));
+        }
+
+        /// <summary> A pseudo number is labelled with P in front, the running number beside it in brackets. </summary>
+        [Test]
+        public void LagebezeichnungMitPseudonummer_LabelsPseudoAndRunningNumber()
+        {
+            AX_LagebezeichnungMitPseudonummer lage = new AX_LagebezeichnungMitPseudonummer();
+            lage.pseudonummer = "071";
+            lage.laufendeNummer = "54";
+
+            Assert.That(lage.GetPtoSignatur("PNR").Schriftinhalt + " " + lage.GetPtoSignatur("LNR").Schriftinhalt, Is.EqualTo("P071 (54)"));
+        }
+
+        /// <summary> The NRW land-use key of the owner register: function 2531 has its own key beside 2532. </summary>
+        [Test]
+        public void IndustrieUndGewerbeflaeche_Funktion2531_HasItsOwnNrwKey()
+        {
+            AX_IndustrieUndGewerbeflaeche flaeche = new AX_IndustrieUndGewerbeflaeche();
+            flaeche.funktion.Schlüssel = "2531";
+
+            Assert.That(flaeche.NutzungsartNRWSchlüssel6(), Is.EqualTo("12331"));
+        }
+
+        /// <summary> From GeoInfoDok 7 on the NRW land-use key has eight digits, also for the vegetation keys 1051 and 1052. </summary>
+        [TestCase("1051", "31050100")]
+        [TestCase("1052", "31050200")]
+        public void Landwirtschaft_EightDigitNrwKey(string vegetationsmerkmal, string schlüssel)
+        {
+            AX_Landwirtschaft flaeche = new AX_Landwirtschaft();
+            flaeche.vegetationsmerkmal.Schlüssel = vegetationsmerkmal;
+
+            Assert.That(flaeche.NutzungsartNRWSchlüssel7(), Is.EqualTo(schlüssel));
+        }
+
         /// <summary> A share of 10/1000 must not lose the zeros of its whole numbers. </summary>
         [Test]
         public void AnteilToString_WholeNumbersKeepTheirZeros()
@@ -96,6 +165,20 @@ namespace Tests
 
             Assert.That(gefunden, Is.True);
             Assert.That(signatur, Is.EqualTo("2004"));
+        }
+
+        /// <summary> A pump (function 1103) read without a position to the ground gets its point symbol 3523. </summary>
+        [Test]
+        public void PraesentationsregelPpo_PumpWithoutPositionToTheGround()
+        {
+            AX_Transportanlage pumpe = new AX_Transportanlage(PelnoLix.CreateReader(
+                "<AX_Transportanlage xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234TRANS001\">\r\n"
+                + "\t<bauwerksfunktion>1103</bauwerksfunktion>\r\n"
+                + "</AX_Transportanlage>\r\n"));
+            string signatur = null;
+
+            Assert.That(SOLDEVAN_PräsentationsRegel.PP_O(pumpe, ref signatur), Is.True);
+            Assert.That(signatur, Is.EqualTo("3523"));
         }
 
         /// <summary>
@@ -149,6 +232,26 @@ namespace Tests
             {
                 AA_Objekt.GeoInfoDokVersion = version;
             }
+        }
+
+        /// <summary> A building with an empty function element is drawn like one without a function. </summary>
+        [Test]
+        public void Gebaeude_EmptyFunctionKey_IsDrawnLikeOneWithout()
+        {
+            SOLDEVAN_SignaturNummern ohne = LeseGebaeude("").PosSignatur;
+            SOLDEVAN_SignaturNummern leer = LeseGebaeude("\t<gebaeudefunktion></gebaeudefunktion>\r\n").PosSignatur;
+
+            Assert.That(leer.FlächenSignaturName + "/" + leer.LinienSignaturName, Is.EqualTo(ohne.FlächenSignaturName + "/" + ohne.LinienSignaturName));
+        }
+
+        private static AX_Gebaeude LeseGebaeude(string attribute)
+        {
+            System.Xml.XmlReader leser = PelnoLix.CreateReader(
+                "<AX_Gebaeude xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234GEB00002\">\r\n"
+                + attribute
+                + "</AX_Gebaeude>\r\n");
+            PelnoLix.SkipToNextElement(leser);
+            return new AX_Gebaeude(leser);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Reflection;
+using System.Xml;
 using NUnit.Framework;
 using PelroTro.GCRFileFormats;
 using PelroTro.SYBEVANFileFormats;
@@ -20,6 +21,38 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A station height set in metres is kept to the whole millimetre.
+		/// </summary>
+		[Test]
+		public void GsiFreieStation5Zeile_HöheAufDenMillimeter()
+		{
+			GsiFreieStation5Zeile zeile = new GsiFreieStation5Zeile("1", 1.015, 2.03);
+			Assert.AreEqual(1.015, zeile.InstrHöhe, 1e-9);
+			Assert.AreEqual(2.03, zeile.TafelHöhe, 1e-9);
+		}
+
+		/// <summary>
+		/// A point format that ends with the height field has no flags; its comment starts after the height.
+		/// </summary>
+		[Test]
+		public void ErweitertesPunktFormat_EndetMitHöhe()
+		{
+			Assert.AreEqual(61, new ErweitertesPunktFormat("(I1,1X,A14,2F14.4,F7.4,F10.4)").Kommentar_Von);
+		}
+
+		/// <summary>
+		/// The two measured values of a "2F8.3" token are eight columns wide each.
+		/// </summary>
+		[Test]
+		public void MesswertFormat_EinstelligeBreite()
+		{
+			MesswertFormat format = new MesswertFormat("(I1,2(1X,2I4,I1,F5.0),2F8.3,4F6.3)");
+			Assert.AreEqual(8, format.Mess1_Länge);
+			Assert.AreEqual(format.Mess1_Von + 8, format.Mess2_Von);
+			Assert.AreEqual(format.Mess1_Von + 16, format.Mess3_Von);
+		}
+
+		/// <summary>
 		/// The -99 line of a block of measured points ends that block, not the block of measured values.
 		/// </summary>
 		[Test]
@@ -37,6 +70,16 @@ namespace Tests
 			Assert.AreEqual(1, steuerdatei.GemessenePunkte.Count);
 			Assert.AreEqual(true, Flag(steuerdatei, "WarEndeGemessenePunkte"));
 			Assert.AreEqual(false, Flag(steuerdatei, "WarEndeMesswerte"));
+		}
+
+		/// <summary>
+		/// The layout of the documented example (15 blanks, then a 2F8.2 coordinate pair) gives the columns of east and north.
+		/// </summary>
+		[Test]
+		public void GemessenerpunktFormat_BeispielMit2F8p2()
+		{
+			GemessenerpunktFormat format = new GemessenerpunktFormat("(I2,1X,2I6,15X,2F8.2)");
+			Assert.AreEqual(new[] { 30, 8, 38, 8 }, new[] { format.Rechts_Von, format.Rechts_Länge, format.Hoch_Von, format.Hoch_Länge });
 		}
 
 		/// <summary>
@@ -64,6 +107,19 @@ namespace Tests
 			Punkte punkte = new Punkte();
 			new ArrayOfXML_Berechnung(new StringReader(datei)).Accept(punkte);
 			Assert.AreEqual(95.475, punkte.HEllip("1"), 1e-9);
+		}
+
+		/// <summary>
+		/// The distance of a bearing and distance step is read with a point or a comma as decimal separator.
+		/// </summary>
+		[TestCase("12.345")]
+		[TestCase("12,345")]
+		public void RiWi_Entfernung(string wert)
+		{
+			XmlDocument schritt = new XmlDocument();
+			schritt.LoadXml("<XML_Berechnungsschritt><Typ_Bezeichnung>Richtungswinkel_und_Entfernung</Typ_Bezeichnung>"
+				+ "<Werte><STRING>P1=1</STRING><STRING>P2=2</STRING><STRING>S=" + wert + "</STRING></Werte></XML_Berechnungsschritt>");
+			Assert.AreEqual(12.345, new BerechnungsschrittRiWi("Richtungswinkel_und_Entfernung", schritt.DocumentElement).S, 1e-9);
 		}
 
 		private sealed class Punkte : IxriTraXmlVisitorAbstract

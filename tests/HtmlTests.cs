@@ -19,7 +19,19 @@ namespace Tests
 			SVG svg = dokument.Body.AddSvg("200", "100");
 			svg.Viewbox_width = 200;
 			svg.Viewbox_height = 100;
-			StringAssert.Contains("viewbox=\"0 0 200 100\"", dokument.ToString());
+			StringAssert.Contains("viewBox=\"0 0 200 100\"", dokument.ToString());
+		}
+
+		/// <summary>
+		/// A rectangle in an SVG writes its measures with a decimal point.
+		/// </summary>
+		[Test]
+		public void Svg_RechteckMitDezimalpunkt()
+		{
+			HtmlDokument dokument = new HtmlDokument();
+			dokument.Body.AddSvg("200", "100").AddRect(1.5, 2, 10, 5, "none", "black", 0.25);
+			StringAssert.Contains("x=\"1.5\"", dokument.ToString());
+			StringAssert.Contains("stroke-width=\"0.25\"", dokument.ToString());
 		}
 
 		/// <summary>

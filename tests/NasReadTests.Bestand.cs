@@ -123,13 +123,9 @@ namespace Tests
             Assert.That(bestand.NamenDerKoordinatensysteme, Is.EqualTo(new[] { "DE_DHDN_3GK4" }));
         }
 
-        [Test]
-        public void Bestand_FilterWindowKeepsOnlyTheObjectsInside()
+        /// <summary> A read filter window from (900, 900) to (1200, 1200). </summary>
+        static IDXFAusgabeOptionen Fenster()
         {
-            string datei = Path.Combine(Ordner, "fenster.xml");
-            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
-                + Flurstück("DEBBAL0000000001", 1000, 1000) + Flurstück("DEBBAL0000000006", 5000, 5000)
-                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
             IDXFAusgabeOptionen config = new DXFAusgabeOptionen();
             config.MitEinlesefilter = true;
             config.MitEinleseFilterFenster = true;
@@ -137,10 +133,41 @@ namespace Tests
             config.Breite = 300;
             config.Unten = 900;
             config.Höhe = 300;
+            return config;
+        }
+
+        [Test]
+        public void Bestand_FilterWindowKeepsOnlyTheObjectsInside()
+        {
+            string datei = Path.Combine(Ordner, "fenster.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
+                + Flurstück("DEBBAL0000000001", 1000, 1000) + Flurstück("DEBBAL0000000006", 5000, 5000)
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
+            IDXFAusgabeOptionen config = Fenster();
 
             IAX_Bestandsdatenauszug bestand = Lese(config, datei);
 
             Assert.That(Alle(bestand.Flurstuecke).Select(o => o.id), Is.EqualTo(new[] { "DEBBAL0000000001" }));
+        }
+
+        /// <summary>
+        /// A name number that only refers to the parcel's booking sheet is read in the fourth filter pass, also when
+        /// the same window is read again and again.
+        /// </summary>
+        [Test]
+        public void Bestand_FilterWindowReadAgainKeepsTheObjectsOfTheFourthPass()
+        {
+            string datei = Path.Combine(Ordner, "fenster4.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
+                + Objekt("AX_Namensnummer", "DEBBAL0000000010", "<istBestandteilVon xlink:href=\"urn:adv:oid:DEBBAL0000000011\" />")
+                + Objekt("AX_Buchungsblatt", "DEBBAL0000000011", "")
+                + Objekt("AX_Buchungsstelle", "DEBBAL0000000012", "<istBestandteilVon xlink:href=\"urn:adv:oid:DEBBAL0000000011\" />")
+                + Objekt("AX_Flurstueck", "DEBBAL0000000001", Fläche(1000, 1000, 100) + "<flurstueckskennzeichen>123456001000010000__</flurstueckskennzeichen><istGebucht xlink:href=\"urn:adv:oid:DEBBAL0000000012\" />")
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
+            IDXFAusgabeOptionen config = Fenster();
+
+            for (int lesen = 1; lesen <= 7; lesen++)
+                Assert.That(Alle(Lese(config, datei).PersonenDaten).Select(o => o.id), Does.Contain("DEBBAL0000000010"), "Lesen " + lesen);
         }
 
         [Test]
@@ -158,6 +185,34 @@ namespace Tests
             Assert.That(Alle(bestand.AP_PTOExtras).Cast<IAP_PTO>().Where(p => p.art == "ZAE_NEN"), Is.Empty);
         }
 
+        /// <summary> An empty wfs:member before a member with an object: the object after it is read. </summary>
+        [Test, Timeout(60000)]
+        public void Bestand_EmptyMemberBeforeAnObject_TheObjectIsRead()
+        {
+            IAX_Bestandsdatenauszug bestand = new AX_Bestandsdatenauszug();
+            bestand.LeseBestand(Leser(Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n<wfs:member/>\r\n"
+                + Flurstück("DEBBAL0000000001", 1000, 1000).Replace("gml:featureMember", "wfs:member")
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n"), "leer.xml");
+            bestand.AbschlussAktion();
+
+            Assert.That(Alle(bestand.Flurstuecke).Select(o => o.id), Is.EqualTo(new[] { "DEBBAL0000000001" }));
+        }
+
+        /// <summary> A booking entry may point with "an" to a parcel; the entries pointing at an entry are still collected. </summary>
+        [Test]
+        public void Bestand_BookingEntryPointingAtAParcel_IsResolved()
+        {
+            string datei = Path.Combine(Ordner, "buchung.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n" + Flurstück("DEBBAL0000000001", 1000, 1000)
+                + Objekt("AX_Buchungsstelle", "DEBBAL0000000008", "<buchungsart>1100</buchungsart><an xlink:href=\"urn:adv:oid:DEBBAL0000000001\" />")
+                + Objekt("AX_Buchungsstelle", "DEBBAL0000000009", "<buchungsart>1100</buchungsart><an xlink:href=\"urn:adv:oid:DEBBAL0000000008\" />")
+                + "</wfs:FeatureCollection></enthaelt>\r\n</AX_Bestandsdatenauszug>\r\n");
+
+            IAX_Bestandsdatenauszug bestand = Lese(datei);
+
+            Assert.That(((AX_Buchungsstelle)bestand.getHat("DEBBAL0000000008")).Beherrscht.Keys, Is.EqualTo(new[] { "DEBBAL0000000009" }));
+        }
+
         [Test]
         public void Bestand_ReadsThroughItsBaseClassAndKeepsTheDefaultCrs()
         {
@@ -168,6 +223,27 @@ namespace Tests
 
             Assert.That(auszug.AbschlussAktion(), Is.EqualTo(5));
             Assert.That(AX_Bestandsdatenauszug.VorgabeKoordinatenSystem, Is.EqualTo("ETRS89_UTM33"));
+        }
+
+        /// <summary>
+        /// A wfs:Update of an object read before (a Fortfuehrung) gives the object the new value.
+        /// The update is read back as XML; when that fails, reading does not end, hence the timeout.
+        /// </summary>
+        [Test, Timeout(30000)]
+        public void Bestand_UpdateWithAnAmpersandInTheValueChangesTheObject()
+        {
+            string datei = Path.Combine(Ordner, "update.xml");
+            File.WriteAllText(datei, Kopf + "<enthaelt><wfs:FeatureCollection gml:id=\"FC\">\r\n"
+                + Objekt("AX_Gebaeude", "DEBBAL0000000002", Fläche(1010, 1010, 10) + "<gebaeudefunktion>2000</gebaeudefunktion><name>Haus Müller</name>")
+                + "</wfs:FeatureCollection></enthaelt>\r\n"
+                + "<geaenderteObjekte><wfs:Transaction><wfs:Update typeName=\"AX_Gebaeude\" xmlns:ogc=\"http://www.adv-online.de/namespaces/adv/gid/ogc\">"
+                + "<wfs:Property><wfs:Name>adv:name</wfs:Name><wfs:Value>Haus Müller &amp; Söhne</wfs:Value></wfs:Property>"
+                + "<ogc:Filter><ogc:FeatureId fid=\"DEBBAL0000000002\" /></ogc:Filter></wfs:Update></wfs:Transaction></geaenderteObjekte>\r\n"
+                + "</AX_Bestandsdatenauszug>\r\n");
+
+            IAX_Bestandsdatenauszug bestand = Lese(datei);
+
+            Assert.That(((IAX_GebaeudeBauwerk)Alle(bestand.Gebaeude).Single()).Name, Is.EqualTo("Haus Müller & Söhne"));
         }
 
         [Test]

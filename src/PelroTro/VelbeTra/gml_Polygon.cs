@@ -143,9 +143,9 @@ namespace PelroTro.VelbeTra
 		}
 		ISimplePoint Igml_Surface.FindPunktInPolygon()
 		{
-			// An empty hole array is passed, so the interiors are ignored and the point found may
-			// lie inside a hole.
-			ISimplePoint punktInPolygon = ExteriorPolygon.FindPunktInPolygon(new ISimplePolygon[0]);
+			// The interior polygons are passed as holes; without interiors an empty array is used.
+			ISimplePolygon[] holes = interiors != null ? ((Igml_Surface)this).GetInteriorPolygons() : new ISimplePolygon[0];
+			ISimplePoint punktInPolygon = ExteriorPolygon.FindPunktInPolygon(holes);
 			return punktInPolygon;
 		}
 		/// <summary>
@@ -166,8 +166,8 @@ namespace PelroTro.VelbeTra
 		}
 
 		/// <summary>
-		/// Only the exterior is null-checked; interiors must be non-null. A cached ExteriorPolygon
-		/// is not rebuilt here.
+		/// Only the exterior is null-checked; interiors must be non-null. The cached ExteriorPolygon
+		/// is rebuilt on its next read.
 		/// </summary>
 		public override void Schieben(double deltaR)
 		{
@@ -179,6 +179,7 @@ namespace PelroTro.VelbeTra
 			{
 				interior.Schieben(deltaR);
 			}
+			m_IsExteriorPolygon = false;
 		}
 
 		public override void Write_XML(StringBuilder xml_out, string tabs)
