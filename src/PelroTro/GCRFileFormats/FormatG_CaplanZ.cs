@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Collections.Generic;
@@ -276,7 +277,7 @@ namespace PelroTro.GCRFileFormats
                     _IP = eingabezeile.Substring(8, 2);
                     // Columns 10-14 hold HH in thousandths, so "1550" becomes 1.55. Trupp covers
                     // columns 8-14, which includes IP and the HH digits.
-                    double.TryParse(eingabezeile.Substring(10, 5).Replace('.', ','), out _HH);
+                    double.TryParse(eingabezeile.Substring(10, 5), NumberStyles.Float, CultureInfo.InvariantCulture, out _HH);
                     _Trupp = eingabezeile.Substring(8, 7);
                     _HH *= 0.001;
 
@@ -285,13 +286,13 @@ namespace PelroTro.GCRFileFormats
                     // The first digit of the code decides which of the three 12-character value
                     // columns exist. A value that is not read stays 0.
                     if ("2356".Contains(_CC.Substring(0, 1)))
-                        double.TryParse(eingabezeile.Substring(32, 12).Replace('.', ','), out _Messwert1);
+                        double.TryParse(eingabezeile.Substring(32, 12), NumberStyles.Float, CultureInfo.InvariantCulture, out _Messwert1);
 
                     if ("2589".Contains(_CC.Substring(0, 1)))
-                        double.TryParse(eingabezeile.Substring(44, 12).Replace('.', ','), out _Messwert2);
+                        double.TryParse(eingabezeile.Substring(44, 12), NumberStyles.Float, CultureInfo.InvariantCulture, out _Messwert2);
 
                     if ("2457".Contains(_CC.Substring(0, 1)))
-                        double.TryParse(eingabezeile.Substring(56, 12).Replace('.', ','), out _Messwert3);
+                        double.TryParse(eingabezeile.Substring(56, 12), NumberStyles.Float, CultureInfo.InvariantCulture, out _Messwert3);
 
                     AnalyseZusatzCodes(eingabezeile);
                     break;
@@ -320,13 +321,13 @@ namespace PelroTro.GCRFileFormats
 		private void AnalyseCode06(string Eingabezeile)
 		{
 			// A temperature of 900 or more encodes a negative value, so 905 becomes -5.
-			double.TryParse(Eingabezeile.Substring(24, 4).Replace('.', ','), out _Temperatur);
+			double.TryParse(Eingabezeile.Substring(24, 4), NumberStyles.Float, CultureInfo.InvariantCulture, out _Temperatur);
 			if (_Temperatur >= 900)
 			{
 				_Temperatur -= 900;
 				_Temperatur = -_Temperatur;
 			}
-			double.TryParse(Eingabezeile.Substring(28, 4).Replace('.', ','), out _Luftdruck);
+			double.TryParse(Eingabezeile.Substring(28, 4), NumberStyles.Float, CultureInfo.InvariantCulture, out _Luftdruck);
 		}
 
 		private void AnalyseCodeExzentrum(string Eingabezeile)
@@ -335,11 +336,11 @@ namespace PelroTro.GCRFileFormats
             // the 5 characters from column 10, the same columns as HH.
             if (Messcode == CaplanZMesscode.Exzentrum)
             {
-                double.TryParse(Eingabezeile.Substring(8, 7).Replace('.', ','), out _Exzentrum);// NNNXC.DDD;
+                double.TryParse(Eingabezeile.Substring(8, 7), NumberStyles.Float, CultureInfo.InvariantCulture, out _Exzentrum);// NNNXC.DDD;
             }
             else
             {
-                double.TryParse(Eingabezeile.Substring(10, 5).Replace('.', ','), out _Exzentrum);// NNNXC.DDD;
+                double.TryParse(Eingabezeile.Substring(10, 5), NumberStyles.Float, CultureInfo.InvariantCulture, out _Exzentrum);// NNNXC.DDD;
             }
 			_Exzentrum *= 0.001;// mm in m
 		}
