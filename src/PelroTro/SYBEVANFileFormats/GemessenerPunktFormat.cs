@@ -105,8 +105,8 @@ namespace PelroTro.SYBEVANFileFormats
 			{
 			#region "Initialisierung"
 				// Example "(I2,1X,2I6,15X,2F8.2)": I2 gives Kennung_Länge 2 and PKZ_Von 2, 1X
-				// makes PKZ_Von 3, 2I6 gives a PKZ of length 12 with Rechts_Von 14, and 15X makes
-				// it 29.
+				// makes PKZ_Von 3, 2I6 gives a PKZ of length 12 with Rechts_Von 15, and 15X makes
+				// it 30.
 				FormatString = formatstring;
 			TempString = FormatString;
 			// am Anfang die Klammern raus
