@@ -169,9 +169,9 @@ namespace PelroTro.VelbeTra
         {
             StringBuilder sbKoordString = new StringBuilder();
             // A 12-wide field with no padding is cut by two leading characters, so 32399123.456 becomes
-            // "32399123.456" and then "399123.456". A short value such as 123.456 loses only
-            // padding: "     123.456" becomes "   123.456", trimmed to "123.456". PadLeft makes
-            // the string at least 12 long, so Substring(2) never throws.
+            // "32399123.456" and then "399123.456". A short value such as 123.456 is padded to
+            // "     123.456", is not cut and only loses the padding by Trim, giving "123.456".
+            // PadLeft makes the string at least 12 long, so Substring(2) never throws.
             string strRechts = strP(rechts, 12, 3);
             sbKoordString.Append((strRechts.StartsWith(" ") ? strRechts : strRechts.Substring(2)).Trim());
             sbKoordString.Append(" ");
