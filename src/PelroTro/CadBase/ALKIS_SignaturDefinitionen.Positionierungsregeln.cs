@@ -213,7 +213,6 @@ namespace PelroTro.CadBase
             Add(alKIS_Linienpositionierung);
             alKIS_Linienpositionierung = new ALKIS_Linienpositionierung("2123", "3632", new ALKIS_LinienPositionierungAnordnung(365, 600, -340), true);
             Add(alKIS_Linienpositionierung);
-            // The second value is 600 here as in every other "3632" rule.
             alKIS_Linienpositionierung = new ALKIS_Linienpositionierung("2124", "3632", new ALKIS_LinienPositionierungAnordnung(590, 600, 340), true);
             Add(alKIS_Linienpositionierung);
             alKIS_Linienpositionierung = new ALKIS_Linienpositionierung("2125", "3632", new ALKIS_LinienPositionierungAnordnung(590, 600, -340), true);

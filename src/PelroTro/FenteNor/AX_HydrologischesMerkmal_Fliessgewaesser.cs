@@ -13,8 +13,6 @@ namespace PelroTro.FenteNor
         {
             Liste = new FM_NAS_SchlüsselWerte_WerteListe(1);
 
-            // This key is stored as "2000", so a lookup of "2000" matches
-            // it directly.
             Liste.Add("2000", "Nicht ständig Wasser führend", "'Nicht ständig Wasser führend' heißt, dass ein Gewässer nicht ganzjährig Wasser führt.");
         }
 
