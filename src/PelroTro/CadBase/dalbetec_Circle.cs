@@ -42,8 +42,7 @@ namespace PelroTro.CadBase
     	    this.ClassName = "AcDbCircle";
             this._Center = center;
             // _MittelPunkt is a separate point; Move shifts it and points Center at it, so after a
-            // move Center, DXF output, limits and offsets all use the moved
-            // one.
+            // move Center, DXF output, limits and offsets all use the moved one.
             this._MittelPunkt = new _AC_Punkt("0", center.Rechts, center.Hoch, center.Hoehe);
             this._Radius = radius;
             }
