@@ -272,12 +272,9 @@ namespace PelroTro.VelbeTra
                 {
                     xml_out.AppendLine(tabs + "\t<gml:surfaceMembers>");
                     // Writes each member by its own type, Surface or Polygon.
-                    foreach (Igml_Surface surfaceMember in this.m_surfaceMemberSurface)
+                    foreach (gml_ surfaceMember in this.m_surfaceMemberSurface)
                     {
-                        if (surfaceMember is gml_Polygon)
-                            ((gml_Polygon)surfaceMember).Write_XML(xml_out, tabs + "\t");
-                        else
-                            ((gml_Surface)surfaceMember).Write_XML(xml_out, tabs + "\t");
+                        surfaceMember.Write_XML(xml_out, tabs + "\t");
                     }
                     xml_out.AppendLine(tabs + "\t</gml:surfaceMembers>");
                 }
@@ -285,13 +282,10 @@ namespace PelroTro.VelbeTra
                 {
                     if (IsPolygon)
                     {
-                        foreach (Igml_Surface surfaceMember in this.m_surfaceMemberSurface)
+                        foreach (gml_ surfaceMember in this.m_surfaceMemberSurface)
                         {
                             xml_out.AppendLine(tabs + "\t<gml:surfaceMember>");
-                            if (surfaceMember is gml_Polygon)
-                                ((gml_Polygon)surfaceMember).Write_XML(xml_out, tabs + "\t\t");
-                            else
-                                ((gml_Surface)surfaceMember).Write_XML(xml_out, tabs + "\t\t");
+                            surfaceMember.Write_XML(xml_out, tabs + "\t\t");
                             xml_out.AppendLine(tabs + "\t</gml:surfaceMember>");
                         }
                     }
