@@ -149,9 +149,9 @@ namespace PelroTro.VelbeTra
                 UpdatePolygon(polygon);
                 // UpdatePolygon adds only start points, so an open curve's last end point is added here.
                 gml_Segments letzte = m_segments.Count > 0 ? m_segments[m_segments.Count - 1] as gml_Segments : null;
-                gml_LineStringSegment l = letzte != null && letzte.Segments.Count > 0 ? letzte.Segments[letzte.Segments.Count - 1] as gml_LineStringSegment : null;
-                if (l != null && l.LineString.Count > 0)
-                    polygon.Add(new SimplePoint(l.LineString[l.LineString.Count - 1].EndPunkt.Rechts, l.LineString[l.LineString.Count - 1].EndPunkt.Hoch, 0d));
+                gml_LineStringSegment letztesSegment = letzte != null && letzte.Segments.Count > 0 ? letzte.Segments[letzte.Segments.Count - 1] as gml_LineStringSegment : null;
+                if (letztesSegment != null && letztesSegment.LineString.Count > 0)
+                    polygon.Add(new SimplePoint(letztesSegment.LineString[letztesSegment.LineString.Count - 1].EndPunkt.Rechts, letztesSegment.LineString[letztesSegment.LineString.Count - 1].EndPunkt.Hoch, 0d));
                 return polygon.BoundingBox;
             }
         }
