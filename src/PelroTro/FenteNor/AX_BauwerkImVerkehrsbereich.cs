@@ -114,7 +114,7 @@ namespace PelroTro.FenteNor {
 		        xml_out.AppendLine("\t<adv:name>" + SecurityElement.Escape(name) + "</adv:name>");
 			if(bezeichnung != null)
 		        xml_out.AppendLine("\t<adv:bezeichnung>" + SecurityElement.Escape(bezeichnung) + "</adv:bezeichnung>");
-			if(zustand.Schlüssel != null && zustand.Schlüssel.Trim().Length > 0)
+			if(zustand.IsSchlüssel)
 				xml_out.AppendLine("\t<adv:zustand>" + zustand.Schlüssel + "</adv:zustand>");
 			xml_out.AppendLine("</adv:AX_BauwerkImVerkehrsbereich>");
 		}
