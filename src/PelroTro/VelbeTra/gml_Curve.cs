@@ -151,7 +151,10 @@ namespace PelroTro.VelbeTra
                 gml_Segments letzte = m_segments.Count > 0 ? m_segments[m_segments.Count - 1] as gml_Segments : null;
                 gml_LineStringSegment letztesSegment = letzte != null && letzte.Segments.Count > 0 ? letzte.Segments[letzte.Segments.Count - 1] as gml_LineStringSegment : null;
                 if (letztesSegment != null && letztesSegment.LineString.Count > 0)
-                    polygon.Add(new SimplePoint(letztesSegment.LineString[letztesSegment.LineString.Count - 1].EndPunkt.Rechts, letztesSegment.LineString[letztesSegment.LineString.Count - 1].EndPunkt.Hoch, 0d));
+                {
+                    IFM_NAS_Linie letzteLinie = letztesSegment.LineString[letztesSegment.LineString.Count - 1];
+                    polygon.Add(new SimplePoint(letzteLinie.EndPunkt.Rechts, letzteLinie.EndPunkt.Hoch, 0d));
+                }
                 return polygon.BoundingBox;
             }
         }
