@@ -187,7 +187,6 @@ namespace PelroTro.FenteNor
 		// ---------  Write_XML  ---------
         public override void Write_XML(System.Text.StringBuilder xml_out, string tabs)
         {
-            // The element is written under the tag AX_Fahrbahnachse, the class name.
             xml_out.AppendLine("<AX_Fahrbahnachse gml:id=\"" + id + "\">");
             base.Write_XML(xml_out, tabs);
             // Coded attributes are written unconditionally; the optional numeric and boolean ones
