@@ -133,6 +133,7 @@ namespace PelroTro.FenteNor
 			string ppo_wert = null;
 			switch (art)
             {
+                case "BWF":
                 case "ART": 
 					// The symbol depends on bauwerksfunktion only; zustand has no effect on it.
 					ppo_wert = bauwerksfunktion.Schlüssel;
