@@ -228,6 +228,13 @@ namespace PelroTro.FenteNor
 				// where that is the newline.
 				Assert.AreEqual(Zeile1_Output + Eingabe, xml_out.ToString());
 			}
+
+			[Test]
+			public void PpoSignatur_BauwerksfunktionUnterBWF()
+			{
+				InitReader();
+				Assert.AreEqual("KS_1022", _KS_BauwerkImGewaesserbereich.GetPpoSignatur("BWF").Signatur);
+			}
 		}
 		#endregion
 
