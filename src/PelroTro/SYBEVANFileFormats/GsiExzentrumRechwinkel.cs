@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelroTro.FenteNor;
 
 namespace PelroTro.SYBEVANFileFormats {
@@ -39,13 +40,13 @@ namespace PelroTro.SYBEVANFileFormats {
 
     /// <summary>
     /// Text without a dot is read as millimetres. Example: "250" gives 0.25 m. Text with a dot is
-    /// parsed as metres after the dot is swapped for a comma, which needs a comma-decimal culture.
+    /// parsed as metres with the invariant culture, so the machine's culture does not matter.
     /// Text that fails to parse gives 0.
     /// </summary>
     public double QuerExzentrum {
       get {
         double dVal = 0;
-        if (double.TryParse(Info1.Replace('.', ','), out dVal)) {
+        if (double.TryParse(Info1.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out dVal)) {
           if (!Info1.Contains(".")) {
             // Umrechnung in Meter
             dVal = dVal * 0.001;
@@ -53,8 +54,8 @@ namespace PelroTro.SYBEVANFileFormats {
         }
         return dVal;
       }
-      // Stored as whole millimetres with the fraction cut off. Example: 0.2507 is stored as "250".
-      set { Info1 = ((int)(value * 1000)).ToString(); }
+      // Stored rounded to whole millimetres. Example: 0.2503 is stored as "250".
+      set { Info1 = ((int)Math.Round(value * 1000)).ToString(); }
     }
 
     public bool IsLängsExzentrum {
@@ -67,7 +68,7 @@ namespace PelroTro.SYBEVANFileFormats {
     public double LängsExzentrum {
       get {
         double dVal = 0;
-        if (double.TryParse(Info2.Replace('.', ','), out dVal)) {
+        if (double.TryParse(Info2.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out dVal)) {
           if (!Info2.Contains(".")) {
             // Umrechnung in Meter
             dVal = dVal * 0.001;
@@ -75,7 +76,7 @@ namespace PelroTro.SYBEVANFileFormats {
         }
         return dVal;
       }
-      set { Info2 = ((int)(value * 1000)).ToString(); }
+      set { Info2 = ((int)Math.Round(value * 1000)).ToString(); }
     }
 
     public bool IsSignatur {
