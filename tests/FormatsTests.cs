@@ -32,6 +32,17 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A rectangular eccentricity set in metres is kept to the whole millimetre.
+		/// </summary>
+		[Test]
+		public void GsiExzentrumRechwinkel_AufDenMillimeter()
+		{
+			GsiExzentrumRechwinkel zeile = new GsiExzentrumRechwinkel(1.015, 2.03);
+			Assert.AreEqual(1.015, zeile.QuerExzentrum, 1e-9);
+			Assert.AreEqual(2.03, zeile.LängsExzentrum, 1e-9);
+		}
+
+		/// <summary>
 		/// A point format that ends with the height field has no flags; its comment starts after the height.
 		/// </summary>
 		[Test]
