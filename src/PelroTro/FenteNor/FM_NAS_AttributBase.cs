@@ -98,11 +98,11 @@ namespace PelroTro.FenteNor
                     _Text = xmlR.ReadContentAsString();
                 }
 
-                // Text counts only if it follows directly. If the element holds child elements
-                // instead, _Text stays null or whitespace.
+                // Text counts only if it follows directly or after a comment. If the element holds
+                // child elements instead, _Text stays null or whitespace.
                 if (xmlR.NodeType != XmlNodeType.EndElement)
                 {
-                    if (xmlR.NodeType == XmlNodeType.Text)
+                    if (xmlR.NodeType == XmlNodeType.Text || xmlR.NodeType == XmlNodeType.Comment)
                     {
                         _Text = xmlR.ReadContentAsString();
                     }

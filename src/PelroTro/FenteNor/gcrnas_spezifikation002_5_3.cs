@@ -58,6 +58,7 @@ namespace PelroTro.FenteNor
                     // that child and Text stays unset.
                     case XmlNodeType.Element://nicht belegt dann Whitespace
                         break;
+                    case XmlNodeType.Comment:
                     case XmlNodeType.Text:
                         try
                         {
