@@ -268,6 +268,19 @@ namespace Tests
             Assert.That(kurz, Is.Unique);
         }
 
+        // A comment before an attribute's text leaves the text to the attribute, and the object goes on behind it.
+        [Test]
+        public void StringAttribut_TextAfterACommentIsRead()
+        {
+            var xmlR = PelnoLix.CreateReader("<AX_Test><name><!-- Quelle -->Rathaus</name><next /></AX_Test>");
+            xmlR.Read();
+            xmlR.Read();
+            var name = new FM_NAS_StringAttribut(xmlR, "NAM");
+
+            Assert.That(name.Text, Is.EqualTo("Rathaus"));
+            Assert.That(xmlR.LocalName, Is.EqualTo("next"));
+        }
+
         [Test]
         public void BooleanAttribut_FromTrueKeepsTrue()
         {

@@ -318,6 +318,13 @@ namespace PelroTro.FenteNor
                     NUnit.Framework.Assert.That(this.FM_NAS_AttributBase.Text, NUnit.Framework.Is.EqualTo("Erhebung"));
                 }
                 [NUnit.Framework.Test]
+                public void PureReaderKommentar_Text_Erhebung()
+                {
+                    string input = @"<gmd:FM_NAS_Attribut xmlns:gmd=""http://www.isotc211.org/2005/gmd""><!-- Quelle -->Erhebung</gmd:FM_NAS_Attribut>" + "\r\n";
+                    FM_NAS_AttributBase = new FM_NAS_AttributBase.FM_NAS_Attribut(PelnoLix.CreateReader(input), "ATB");
+                    NUnit.Framework.Assert.That(this.FM_NAS_AttributBase.Text, NUnit.Framework.Is.EqualTo("Erhebung"));
+                }
+                [NUnit.Framework.Test]
                 public void PureReader_KurzBezeichnung()
                 {
                     InitPureReader();
