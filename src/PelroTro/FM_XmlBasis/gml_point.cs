@@ -243,11 +243,9 @@ namespace PelroTro.FM_XmlBasis
 				xml_out.Append(@"""");
 			}
             xml_out.Append(">");
-            // Only the Rechts text loses its first two characters before trimming. With the test
-            // values the output still reads "123.456" and "355148.209".
-            xml_out.Append(strP(Rechts, 12, 3).Substring(2).Trim());
-            xml_out.Append(" ");
-            xml_out.Append(strP(Hoch, 11, 3).Trim());
+            // Written as Koord2StringALKIS writes it. With the test values the output still reads
+            // "123.456" and "355148.209".
+            xml_out.Append(Koord2StringALKIS(Rechts, Hoch));
             xml_out.AppendLine("</gml:pos>");
 
             xml_out.AppendLine(tabs + "</gml:Point>");
