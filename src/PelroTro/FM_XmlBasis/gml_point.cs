@@ -347,6 +347,16 @@ namespace PelroTro.FM_XmlBasis
 				Assert.That(getLine(2), Is.EqualTo("\t\t\t<gml:pos>123.456 987.543</gml:pos>"));
 			}
 			[Test()]
+			public void Xml_Zeilepos_SiebenstelligerRechtswert()
+			{
+				gml_point = new gml_point(2599123.456, 5656987.876);
+				SB = new StringBuilder();
+				gml_point.Write_XML(SB, "");
+				// As in Koord2StringALKIS, only an easting that fills the twelve places loses its
+				// first two characters.
+				Assert.That(SB.ToString(), Does.Contain("<gml:pos>2599123.456 5656987.876</gml:pos>"));
+			}
+			[Test()]
 			public void Xml_Zeile3()
 			{
 				Init_Constructed();
