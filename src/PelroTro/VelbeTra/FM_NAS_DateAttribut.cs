@@ -7,8 +7,9 @@ using System.Xml;
 namespace PelroTro.FenteNor
 {
     /// <summary>
-    /// Date attribute: the text from the base class is parsed into Wert, and only Wert is written
-    /// back, so output is always normalised to Format whatever form the input text had.
+    /// Date attribute: the text from the base class is parsed into Wert, and Wert is written back
+    /// normalised to Format whatever form the input text had. A text that is not a date is
+    /// written as read.
     /// </summary>
     public class FM_NAS_DateAttribut : FM_NAS_StringAttribut
     {
@@ -77,8 +78,8 @@ namespace PelroTro.FenteNor
 
 
         /// <summary>
-        /// Only the value is written; the element has no attributes, and the text is not escaped.
-        /// A text that is not a date is written as read.
+        /// Only the value is written; the element has no attributes. A text that is not a date is
+        /// written as read.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
