@@ -52,16 +52,18 @@ namespace PelroTro.VelbeTra
                     // A second exterior replaces the first one, so only the last exterior read is
                     // written out.
                     exterior = new gml_exterior(xmlR);
-                    // Moves the reader to the closing exterior tag so that the base reading loop
-                    // carries on after it.
-                    SkipToElement(xmlR, "exterior");
+                    // Moves the reader past the closing exterior tag so that the base reading loop
+                    // carries on with the next child.
+                    SkipToEndElement(xmlR, "exterior");
+                    xmlR.Read();
 
                     break;
                 case "interior":
                     // Interiors are kept in document order and written after the exterior,
                     // whatever their order in the input.
                     interiors.Add(new gml_interior(xmlR));
-                    SkipToElement(xmlR, "interior");
+                    SkipToEndElement(xmlR, "interior");
+                    xmlR.Read();
 
                     break;
 
