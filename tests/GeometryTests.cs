@@ -82,21 +82,24 @@ namespace Tests
             Assert.That(PunktInFlächeNichtImLoch(fläche, fläche.FindPunktInPolygon()), Is.True);
         }
 
-        // A surfaceMembers wrapper gives every Surface and Polygon in it, and the feature goes on behind the geometry.
-        [Test]
-        public void MultiSurface_SurfaceMembers_JedeFläche()
+        // A surfaceMembers wrapper gives every Surface and Polygon in it, also written without line breaks, and the feature
+        // goes on behind the geometry.
+        [TestCase(false)]
+        [TestCase(true)]
+        public void MultiSurface_SurfaceMembers_JedeFläche(bool ohneZeilenumbruch)
         {
             System.Xml.XmlReader xmlR;
             Iadv_Position position = LesePosition(("<gml:MultiSurface gml:id=\"M1\"><gml:surfaceMembers>"
                 + "<gml:Surface gml:id=\"S1\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("0 0 10 0 10 10 0 10 0 0") + "</gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface>"
                 + "<gml:Surface gml:id=\"S2\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("20 0 30 0 30 10 20 10 20 0") + "</gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface>"
                 + "<gml:Polygon gml:id=\"P3\"><gml:exterior><gml:LinearRing><gml:posList>40 0 50 0 50 10 40 10 40 0</gml:posList></gml:LinearRing></gml:exterior></gml:Polygon>"
-                + "</gml:surfaceMembers></gml:MultiSurface>").Replace("><", ">\r\n<"), out xmlR);
+                + "<gml:Surface gml:id=\"S4\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("60 0 70 0 70 10 60 10 60 0") + "</gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface>"
+                + "</gml:surfaceMembers></gml:MultiSurface>").Replace("><", ohneZeilenumbruch ? "><" : ">\r\n<"), out xmlR);
 
             PelnoLix.SkipToNextElement(xmlR);
             Assert.That(xmlR.LocalName, Is.EqualTo("name"));
             Assert.That(position.MultiSurface.surfaceMember.Select(f => f.ExteriorPolygon.BoundingBox.LowerLeftCorner.Rechts),
-                Is.EqualTo(new[] { 0.0, 20.0, 40.0 }));
+                Is.EqualTo(new[] { 0.0, 20.0, 40.0, 60.0 }));
         }
 
         [Test]
