@@ -272,8 +272,7 @@ namespace Tests
         [Test]
         public void StringAttribut_TextAfterACommentIsRead()
         {
-            var xmlR = PelnoLix.CreateReader("<AX_Test><name><!-- Quelle -->Rathaus</name><next /></AX_Test>");
-            xmlR.Read();
+            var xmlR = Leser("<AX_Test><name><!-- Quelle -->Rathaus</name><next /></AX_Test>");
             xmlR.Read();
             var name = new FM_NAS_StringAttribut(xmlR, "NAM");
 
