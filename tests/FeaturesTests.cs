@@ -253,5 +253,17 @@ namespace Tests
             PelnoLix.SkipToNextElement(leser);
             return new AX_Gebaeude(leser);
         }
+
+        /// <summary> A power line labels its function: key 1110 as "Freileitung". </summary>
+        [Test]
+        public void Leitung_FunctionLabel_ShowsTheFunction()
+        {
+            AX_Leitung leitung = new AX_Leitung(PelnoLix.CreateReader(
+                "<AX_Leitung xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234LEIT0001\">\r\n"
+                + "\t<bauwerksfunktion>1110</bauwerksfunktion>\r\n"
+                + "</AX_Leitung>\r\n"));
+
+            Assert.That(leitung.GetPtoSignatur("BWF").Schriftinhalt, Is.EqualTo("Freileitung"));
+        }
     }
 }

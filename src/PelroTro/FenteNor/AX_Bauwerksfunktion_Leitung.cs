@@ -30,7 +30,7 @@ namespace PelroTro.FenteNor
             : this("    ")
         { }
         private AX_Bauwerksfunktion_Leitung(string schlüssel)
-            : base(schlüssel, "bauwerksfunktion", "BWT")
+            : base(schlüssel, "bauwerksfunktion", "BWF")
         { InterneListe = Liste; }
         #endregion
     }

@@ -44,7 +44,7 @@ namespace PelroTro.FenteNor
         {
             switch (xmlR.LocalName)
             {
-                case "bauwerksfunktion": bauwerksfunktion.Schlüssel = xmlR.ReadElementContentAsString(); break;
+                case "bauwerksfunktion": bauwerksfunktion.Schlüssel = xmlR.ReadElementContentAsString(); _AlleAttribute.Add(bauwerksfunktion); break;
                 case "spannungsebene": spannungsebene = xmlR.ReadElementContentAsString(); break;
                 default: base.AnalyseXML(xmlR); break;
             }
