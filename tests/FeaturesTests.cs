@@ -265,5 +265,19 @@ namespace Tests
 
             Assert.That(leitung.GetPtoSignatur("BWF").Schriftinhalt, Is.EqualTo("Freileitung"));
         }
+
+        /// <summary> The name label of a path shows its name, not its function. </summary>
+        [Test]
+        public void Weg_NameLabel_ShowsTheName()
+        {
+            AX_Weg weg = new AX_Weg(PelnoLix.CreateReader(
+                "<AX_Weg xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234WEG00001\">\r\n"
+                + "\t<funktion>5240</funktion>\r\n"
+                + "\t<name>Musterweg</name>\r\n"
+                + "</AX_Weg>\r\n"));
+            PTO_Signatur signatur = weg.GetPtoSignatur("WNAM");
+
+            Assert.That(signatur.Signatur + " " + signatur.Schriftinhalt, Is.EqualTo("4107 Musterweg"));
+        }
     }
 }

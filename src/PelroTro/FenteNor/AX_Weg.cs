@@ -394,10 +394,13 @@ namespace PelroTro.FenteNor
 
 		public void GetPtoSignatur_WNAM(ref PTO_Signatur _PtoSignatur)
 		{
-			// Unlike FKT, the symbol number is set even when the function is invalid; the text is
-			// then left unchanged.
+			// Unlike FKT, the symbol number is set even when the function is invalid. The text is
+			// the path's name; without a name it is the function text, and left unchanged when the
+			// function is invalid too.
 			_PtoSignatur.Signatur = "4107";
-			if (funktion.Valid)
+			if (name != null)
+				_PtoSignatur.Schriftinhalt = name.LageBezeichnung;
+			else if (funktion.Valid)
 			{
 				switch (funktion.Schlüssel)
 				{
