@@ -279,5 +279,20 @@ namespace Tests
 
             Assert.That(signatur.Signatur + " " + signatur.Schriftinhalt, Is.EqualTo("4107 Musterweg"));
         }
+
+        /// <summary> The soil valuation label puts the year on its own line when no other information stands before it. </summary>
+        [Test]
+        public void Bodenschaetzung_YearWithoutOtherInformation_StandsOnItsOwnLine()
+        {
+            AX_Bodenschaetzung flaeche = new AX_Bodenschaetzung(PelnoLix.CreateReader(
+                "<AX_Bodenschaetzung xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234BOD00001\">\r\n"
+                + "\t<bodenart>3100</bodenart>\r\n"
+                + "\t<bodenzahlOderGruenlandgrundzahl>45</bodenzahlOderGruenlandgrundzahl>\r\n"
+                + "\t<ackerzahlOderGruenlandzahl>43</ackerzahlOderGruenlandzahl>\r\n"
+                + "\t<jahreszahl>1952</jahreszahl>\r\n"
+                + "</AX_Bodenschaetzung>\r\n"));
+
+            Assert.That(flaeche.GetPtoSignatur("BSA").Schriftinhalt, Is.EqualTo("L\r\n45/43\r\n1952"));
+        }
     }
 }

@@ -488,8 +488,7 @@ namespace PelroTro.FenteNor
                         {
                             // Each entry adds a line break if it has a key or a year exists. The
                             // year is then appended to the last line. Example: no sonstigeAngaben
-                            // and year "1952" puts "1952" directly after the figures, with no
-                            // break.
+                            // and year "1952" puts "1952" on a line of its own after the figures.
                             if (so.IsSchlüssel || jahreszahl != null)
                                 txt += "\r\n";
                             
@@ -498,7 +497,11 @@ namespace PelroTro.FenteNor
                         }
 
                     if (jahreszahl != null)
+                    {
+                        if (sonstigeAngaben == null || sonstigeAngaben.Values.Count == 0)
+                            txt += "\r\n";
                         txt += jahreszahl.Text;
+                    }
 
                     // An empty string results when nothing above applies.
                     pto.Schriftinhalt = txt;
