@@ -294,5 +294,17 @@ namespace Tests
 
             Assert.That(flaeche.GetPtoSignatur("BSA").Schriftinhalt, Is.EqualTo("L\r\n45/43\r\n1952"));
         }
+
+        /// <summary> A road without a separation code gives its ADF label no text. </summary>
+        [Test]
+        public void Strasse_AdfLabelWithoutSeparation_HasNoText()
+        {
+            AX_Strasse strasse = new AX_Strasse(PelnoLix.CreateReader(
+                "<AX_Strasse xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234STR00001\">\r\n"
+                + "\t<name>Hauptstraße</name>\r\n"
+                + "</AX_Strasse>\r\n"));
+
+            Assert.That(strasse.GetPtoSignatur("ADF").IstSchrift, Is.False);
+        }
     }
 }

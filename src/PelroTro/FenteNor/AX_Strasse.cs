@@ -131,15 +131,13 @@ namespace PelroTro.FenteNor
 		// ---------  Signaturen  ---------
         public override bool IsPtoSignatur { get { return true; }}
         /// <summary>
-        /// Without a separation code the label falls back to a fixed text.
+        /// Without a separation code the label text stays as it was on the passed signature.
         /// </summary>
         public void GetPtoSignatur_ADF(ref PTO_Signatur _PtoSignatur)
         {
             _PtoSignatur.Signatur = "7861";
             if (fahrbahntrennung.IsSchlüssel)
                 _PtoSignatur.Schriftinhalt = fahrbahntrennung.Text;
-            else
-                _PtoSignatur.Schriftinhalt = "Wasserschutzgebiet";
         }
         public void GetPtoSignatur_BEZ(ref PTO_Signatur _PtoSignatur)
         {
