@@ -1,7 +1,10 @@
+using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Xml;
 using NUnit.Framework;
+using PelroTro;
 using PelroTro.GCRFileFormats;
 using PelroTro.SYBEVANFileFormats;
 
@@ -103,6 +106,25 @@ namespace Tests
 			GsiKoordinatenZeile zeile = new GsiKoordinatenZeile("110002+00000208 81..00+12345678 ");
 			Assert.AreEqual("208", zeile.PNR);
 			Assert.AreEqual(12345.678, zeile.Rechts, 1e-9);
+		}
+
+		/// <summary>
+		/// A number with a point or a comma as decimal separator reads the same where the culture's separator is a point.
+		/// </summary>
+		[TestCase("1.1")]
+		[TestCase("1,1")]
+		public void ValReal_UnterPunktKultur(string wert)
+		{
+			CultureInfo kultur = Thread.CurrentThread.CurrentCulture;
+			try
+			{
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+				Assert.AreEqual(1.1, wert.ValReal(), 1e-9);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentCulture = kultur;
+			}
 		}
 
 		/// <summary>

@@ -1150,14 +1150,11 @@ namespace PelroTro
 		public static double ValReal(this string wert)
 		{
 			double retval;
-			//Verwenden aller Ländern: natürlich würde man hier lieber CultureInfo.GetCultureInfo
-			// nutzen, aber eine neue (Unter-)Klasse der Klasse String wäre zu kompliziert, wegen
-			// der vielen Aufrufe an Methoden von Stringklasse, s. VM_4600_PhasenNutzFormArea.
-			wert = wert.Replace('.', ',');
-			// After '.' has become ',', the text is parsed with the current culture, so "1.1"
-			// reads as 1.1 only where that culture's decimal separator is ','. Unparsable text
-			// throws ArgumentException.
-			if(! double.TryParse(wert, out retval))
+			//Verwenden aller Ländern: ',' und '.' gelten beide als Dezimaltrenner.
+			wert = wert.Replace(',', '.');
+			// After ',' has become '.', the text is parsed with the invariant culture, so "1.1"
+			// and "1,1" read as 1.1 in every culture. Unparsable text throws ArgumentException.
+			if(! double.TryParse(wert, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out retval))
 			{
 				throw new ArgumentException("Could not convert '" + wert + "' into System.Double.", "wert");
 			}
