@@ -109,6 +109,16 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A value set in thousandths of a foot or in decimal degrees reads back as set.
+		/// </summary>
+		[TestCase(GsiMessWortMassEinheit.MilliFeet)]
+		[TestCase(GsiMessWortMassEinheit.GradDezimal)]
+		public void GsiMessWort_RealInfoWieGesetzt(GsiMessWortMassEinheit einheit)
+		{
+			Assert.AreEqual(100.123, new GsiMessWort(GsiMessWortInfo.Schrägstrecke, einheit, 100.123).RealInfo, 1e-9);
+		}
+
+		/// <summary>
 		/// A number with a point or a comma as decimal separator reads the same where the culture's separator is a point.
 		/// </summary>
 		[TestCase("1.1")]

@@ -233,13 +233,13 @@ namespace PelroTro.GCRFileFormats
                         this._Info = (betrag * 1e3).ToString("F0");
                         break;
                     case GsiMessWortMassEinheit.MilliFeet:
-                        this._Info = (betrag * 1e4).ToString("F0");
+                        this._Info = (betrag * 1e3).ToString("F0");
                         break;
                     case GsiMessWortMassEinheit.Gon:
                         this._Info = (betrag * 1e5).ToString("F0");
                         break;
                     case GsiMessWortMassEinheit.GradDezimal:
-                        this._Info = (betrag * 1e4).ToString("F0");
+                        this._Info = (betrag * 1e5).ToString("F0");
                         break;
                     case GsiMessWortMassEinheit.GradSexagesimal:
                         this._Info = (betrag * 1e4).ToString("F0");
