@@ -109,6 +109,17 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A GSI-16 line keeps its leading '*' when a GSI-8 line is read after it.
+		/// </summary>
+		[Test]
+		public void GsiKoordinatenZeile_Gsi16BleibtNachGsi8()
+		{
+			GsiKoordinatenZeile gsi16 = new GsiKoordinatenZeile("*110001+0000000000000001 ");
+			new GsiKoordinatenZeile("110002+00000208 ");
+			StringAssert.StartsWith("*110000", gsi16.ToString());
+		}
+
+		/// <summary>
 		/// A value set in thousandths of a foot or in decimal degrees reads back as set.
 		/// </summary>
 		[TestCase(GsiMessWortMassEinheit.MilliFeet)]

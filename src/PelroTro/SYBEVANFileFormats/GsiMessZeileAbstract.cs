@@ -6,12 +6,12 @@ namespace PelroTro.SYBEVANFileFormats
 	public class GsiMessZeileAbstract
 		{
 		#region "InfoVariablen"
-		#region "static"
+		#region "Gsi16"
 		/// <summary>
-		/// This field is static, so every line shares a single GSI16 flag: building or parsing one
-		/// line changes IsGsi16 for all the others.
+		/// Each line keeps its own GSI16 flag: building or parsing one line leaves the others as
+		/// they are.
 		/// </summary>
-		protected static bool _IsGsi16;
+		protected bool _IsGsi16;
 		public bool IsGsi16
 			{
 			get { return _IsGsi16; }
@@ -148,8 +148,7 @@ namespace PelroTro.SYBEVANFileFormats
 			StringBuilder sb = new StringBuilder();
 			if (_IsGsi16)
 				{
-				// The '*' is written whenever the shared static flag is set, so it reflects the
-				// last state set on any line.
+				// The '*' is written whenever this line's flag is set.
 				sb.Append("*");
 				}
 			if (_IsPNR)
