@@ -187,6 +187,25 @@ namespace Tests
         }
 
         [Test]
+        public void Helmert_Typ3_DrehungOhneMaßstab()
+        {
+            // Rotation by 30 gon, scale 1.0002, shift: type 3 keeps the rotation and takes the scale as 1.
+            double w = 30 * System.Math.PI / 200, m = 1.0002;
+            double[] ziel = new double[Quelle.Length];
+            for (int i = 0; i < Quelle.Length; i += 2)
+            {
+                ziel[i] = 7000 + m * (System.Math.Cos(w) * Quelle[i] + System.Math.Sin(w) * Quelle[i + 1]);
+                ziel[i + 1] = 9000 + m * (-System.Math.Sin(w) * Quelle[i] + System.Math.Cos(w) * Quelle[i + 1]);
+            }
+            IHelmerttransformation h = Passpunkte(Quelle, ziel);
+            h.ErmittleTransformationsparameter(3);
+            Helmerttransformation helmert = (Helmerttransformation)h;
+
+            Assert.That(helmert.A1, Is.EqualTo(System.Math.Cos(w)).Within(1e-9));
+            Assert.That(helmert.B1, Is.EqualTo(System.Math.Sin(w)).Within(1e-9));
+        }
+
+        [Test]
         public void Helmert_Vierparameter_RestklaffenVerteilt_PasspunkteTreffenZiel()
         {
             // Rotation by 30 gon, scale 1.0002, shift, plus small misfits at the pass points.

@@ -464,7 +464,7 @@ namespace PelroTro
 					double p = Math.Sqrt(xl2[2] * xl2[2] + xl2[3] * xl2[3]);
 					if (Math.Abs(1 - p) > 0.0000000001)
 					{
-						double w = Math.Atan2(xl2[2], xl2[3]);
+						double w = Math.Atan2(xl2[3], xl2[2]);
 						srneu = xl2[0];
 						shneu = xl2[1];
 						xl2[2] = Math.Cos(w);
