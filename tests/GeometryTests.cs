@@ -102,6 +102,21 @@ namespace Tests
                 Is.EqualTo(new[] { 0.0, 20.0, 40.0, 60.0 }));
         }
 
+        // The box of a MultiSurface encloses every member and leaves the first member's own box as it was.
+        [Test]
+        public void MultiSurface_BoundingBox_LässtDieBoxDerErstenFlächeStehen()
+        {
+            System.Xml.XmlReader xmlR;
+            Iadv_Position position = LesePosition("<gml:MultiSurface gml:id=\"M1\"><gml:surfaceMembers>"
+                + "<gml:Surface gml:id=\"S1\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("0 0 10 0 10 10 0 10 0 0") + "</gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface>"
+                + "<gml:Surface gml:id=\"S2\"><gml:patches><gml:PolygonPatch><gml:exterior>" + Ring("20 0 30 0 30 20 20 20 20 0") + "</gml:exterior></gml:PolygonPatch></gml:patches></gml:Surface>"
+                + "</gml:surfaceMembers></gml:MultiSurface>", out xmlR);
+
+            Assert.That(position.MultiSurface.BoundingBox.UpperRightCorner.Rechts, Is.EqualTo(30.0));
+            ISimpleBoundingBox erste = position.MultiSurface.surfaceMember.First().ExteriorPolygon.BoundingBox;
+            Assert.That(new[] { erste.UpperRightCorner.Rechts, erste.UpperRightCorner.Hoch }, Is.EqualTo(new[] { 10.0, 10.0 }));
+        }
+
         [Test]
         public void GmlxId_WirdGelesen()
         {

@@ -110,12 +110,12 @@ namespace PelroTro
         /// </summary>        
         public void Extend(ISimpleBoundingBox boundingBox)
         {
-            // For a box from the parameterless constructor, this adopts the other box's corner
-            // objects themselves. Later growth then writes into that box's points as well.
+            // For a box from the parameterless constructor, this copies the other box's corners
+            // into new points, so later growth never writes into that box's points.
             if (!IsInit)
             {
-                LowerLeftCorner = boundingBox.LowerLeftCorner;
-                UpperRightCorner = boundingBox.UpperRightCorner;
+                LowerLeftCorner = new SimplePoint(boundingBox.LowerLeftCorner.Rechts, boundingBox.LowerLeftCorner.Hoch);
+                UpperRightCorner = new SimplePoint(boundingBox.UpperRightCorner.Rechts, boundingBox.UpperRightCorner.Hoch);
                 IsInit = true;
             }
             else
