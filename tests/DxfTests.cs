@@ -176,6 +176,16 @@ namespace Tests
 		}
 
 		[Test]
+		public void XdataStringElement_SchreibtSeinenText()
+		{
+			StringBuilder sb = new StringBuilder();
+
+			new XdataStringElement { Inhalt = "Flur 1" }.DXF_String(sb);
+
+			Assert.That(sb.ToString(), Is.EqualTo("1000\r\nFlur 1\r\n"));
+		}
+
+		[Test]
 		public void SetAngleUnit_MATHGRAD_RechnetGradInRadiant()
 		{
 			dalbetec_Zeichnung zeichnung = new dalbetec_Zeichnung(2010);

@@ -6,7 +6,7 @@ namespace PelroTro.CadBase
     public sealed class XdataStringElement : XDataElements
     {
 
-        private string Inhalt { get; set; }
+        public string Inhalt { get; set; }
 
         /// <summary>
         /// Group 1000 holds a string value.
