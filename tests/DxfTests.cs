@@ -185,6 +185,25 @@ namespace Tests
 			Assert.That(sb.ToString(), Is.EqualTo("1000\r\nFlur 1\r\n"));
 		}
 
+		/// <summary>
+		/// A wipeout moved after its circle boundary was set: the insertion corner and the boundary move together.
+		/// </summary>
+		[Test]
+		public void Wipeout_Verschoben_UmringWandertMit()
+		{
+			dalbetec_WIPEOUT wipeout = (dalbetec_WIPEOUT)new dalbetec_Zeichnung(2010).ModelSpace.AddWIPEOUT(new DALBETEC_Triple(0, 0));
+			wipeout.UmringAusKreis(new DALBETEC_Triple(10, 10), 2);
+
+			wipeout.Move(100, 0, 0);
+
+			StringBuilder sb = new StringBuilder();
+			wipeout.DXF_StringBegin(sb);
+			string[] zeilen = sb.ToString().Split(new[] { "\r\n" }, StringSplitOptions.None);
+			Func<string, double> erster = code => double.Parse(zeilen[Array.FindIndex(zeilen, z => z.Trim() == code) + 1], System.Globalization.CultureInfo.InvariantCulture);
+			Assert.That(erster("10"), Is.EqualTo(108).Within(1e-9));
+			Assert.That(erster("14"), Is.EqualTo(112).Within(1e-9));
+		}
+
 		[Test]
 		public void SetAngleUnit_MATHGRAD_RechnetGradInRadiant()
 		{

@@ -148,6 +148,12 @@ namespace PelroTro.CadBase
         public void Move(double dR, double dH, double dho)
         {
             _Punkt.Move(dR, dH, dho);
+            foreach (IFM_AC_Triple p in _Umring)
+            {
+                p.Rechts += dR;
+                p.Hoch += dH;
+                p.Hoehe += dho;
+            }
         }
         #endregion
     }
