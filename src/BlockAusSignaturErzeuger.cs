@@ -53,8 +53,8 @@ public sealed class BlockAusSignaturErzeuger : IBlockAusSignaturErzeuger
         SigDefs = sigdefs;
         // The minimums start at +∞ and the maximums at −∞, so the first point registered sets all
         // four values. If no element adds a point, these infinities are what gets written back.
-        // The values are never reset, so later Erzeuge calls on the same instance widen the same
-        // extent.
+        // Erzeuge starts each symbol from the same values, so one symbol's extent does not widen
+        // the next one's.
         RMin = Double.PositiveInfinity;
         HMin = Double.PositiveInfinity;
         RMax = Double.NegativeInfinity;
@@ -67,6 +67,10 @@ public sealed class BlockAusSignaturErzeuger : IBlockAusSignaturErzeuger
     public Ifm_ac_Block Erzeuge(string name)
     {
         Name = name;
+        RMin = Double.PositiveInfinity;
+        HMin = Double.PositiveInfinity;
+        RMax = Double.NegativeInfinity;
+        HMax = Double.NegativeInfinity;
         return  _Erzeuge();
     }
     private Ifm_ac_Block _Erzeuge()

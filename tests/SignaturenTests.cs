@@ -108,6 +108,20 @@ namespace Tests
         }
 
         [Test]
+        public void Ein_Erzeuger_fuer_zwei_Symbole_gibt_jedem_seine_Ausdehnung()
+        {
+            ALKIS_SignaturDefinitionen katalog = new ALKIS_SignaturDefinitionen();
+            BlockAusSignaturErzeuger erzeuger = new BlockAusSignaturErzeuger(new dalbetec_Zeichnung(2010), katalog);
+            erzeuger.Erzeuge("3308");
+
+            erzeuger.Erzeuge("3460");
+
+            IALKIS_Symbolsignatur signatur = katalog.GetSymbolSignatur("3460");
+            Assert.That(new[] { erzeuger.RMin, erzeuger.HMin, erzeuger.RMax, erzeuger.HMax }, Is.EqualTo(new[] { -1.65, -2.0, 1.65, 2.0 }));
+            Assert.That(new[] { signatur.RMin, signatur.HMin, signatur.RMax, signatur.HMax }, Is.EqualTo(new[] { -1.65, -2.0, 1.65, 2.0 }));
+        }
+
+        [Test]
         public void Gelb_hat_Rotanteil_255()
         {
             dalbetec_TrueColor c = ALKIS_Signatur.GetTrueColorFromFarbName(ALKIS_FarbNamen.LinienfarbeGelb_0_10_100_0);
