@@ -280,6 +280,17 @@ namespace Tests
             Assert.That(xmlR.LocalName, Is.EqualTo("next"));
         }
 
+        // A CDATA value, which the program's reader gives as no node type, as the last value of the file: reading stops at the end of the file.
+        [Test, Timeout(10000)]
+        public void StringAttribut_CdataValueAtTheEndOfTheFile_ReadingEnds()
+        {
+            var xmlR = Leser("<AX_Test>\r\n <x>\r\n  <y>\r\n   <name><![CDATA[Rathaus]]></name>\r\n  </y>\r\n </x>\r\n</AX_Test>\r\n");
+            xmlR.ReadToDescendant("name");
+            new FM_NAS_StringAttribut(xmlR, "NAM");
+
+            Assert.That(xmlR.EOF, Is.True);
+        }
+
         [Test]
         public void BooleanAttribut_FromTrueKeepsTrue()
         {

@@ -115,12 +115,13 @@ namespace PelroTro.FenteNor
                         }
                         // The outer element's name is kept in decorator, and the inner element
                         // becomes the attribute's name and source of text. The reader then moves
-                        // forward until it reaches a node named like the outer element.
+                        // forward until it reaches a node named like the outer element, or the
+                        // end of the file.
                         decorator = xmlBezeichnung;
                         xmlBezeichnung = xmlR.LocalName;
                         ReadAttributes(xmlR);
                         Text = xmlR.ReadContentAsString();
-                        while (xmlR.LocalName != decorator)
+                        while (xmlR.LocalName != decorator && !xmlR.EOF)
                             xmlR.Read();
 
                         break;
