@@ -244,6 +244,21 @@ namespace Tests
             Assert.That(leer.FlächenSignaturName + "/" + leer.LinienSignaturName, Is.EqualTo(ohne.FlächenSignaturName + "/" + ohne.LinienSignaturName));
         }
 
+        /// <summary> The over-local traffic importance of a road axis is written back under its own name. </summary>
+        [Test]
+        public void Strassenachse_OverLocalTrafficImportance_IsWrittenBack()
+        {
+            System.Xml.XmlReader leser = PelnoLix.CreateReader(
+                "<AX_Strassenachse xmlns:gml=\"http://www.opengis.net/gml/3.2\" gml:id=\"DENW1234STR00001\">\r\n"
+                + "\t<verkehrsbedeutungUeberoertlich>1000</verkehrsbedeutungUeberoertlich>\r\n"
+                + "</AX_Strassenachse>\r\n");
+            PelnoLix.SkipToNextElement(leser);
+            StringBuilder xml = new StringBuilder();
+            new AX_Strassenachse(leser).Write_XML(xml, "");
+
+            Assert.That(xml.ToString(), Does.Contain("<verkehrsbedeutungUeberoertlich>1000</verkehrsbedeutungUeberoertlich>"));
+        }
+
         private static AX_Gebaeude LeseGebaeude(string attribute)
         {
             System.Xml.XmlReader leser = PelnoLix.CreateReader(

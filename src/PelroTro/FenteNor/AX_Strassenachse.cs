@@ -44,6 +44,7 @@ namespace PelroTro.FenteNor
         {
             verkehrsbedeutungInneroertlich = new AX_VerkehrsbedeutungInneroertlich();
             verkehrsbedeutungUeberoertlich = new AX_VerkehrsbedeutungInneroertlich();
+            verkehrsbedeutungUeberoertlich.xmlBezeichnung = "verkehrsbedeutungUeberoertlich";
             besondereVerkehrsbedeutung = new AX_BesondereVerkehrsbedeutung();
             besondereFahrstreifen = new AX_BesondereFahrstreifen();
 
@@ -253,14 +254,14 @@ namespace PelroTro.FenteNor
 
         #region XML-Schreibmethoden
         /// <summary>
-        /// Unlike the special area, this method does not indent child elements deeper. The
-        /// over-local traffic importance is not written here.
+        /// Unlike the special area, this method does not indent child elements deeper.
         /// </summary>
         public override void Write_XML(StringBuilder xml_out, string tabs)
         {
             xml_out.AppendLine("<AX_Strassenachse " + "gml:id=" + "\"" + id + "\"" + ">");
             base.Write_XML(xml_out, tabs);
                 verkehrsbedeutungInneroertlich.Write_XML(xml_out, tabs);
+                verkehrsbedeutungUeberoertlich.Write_XML(xml_out, tabs);
                 besondereVerkehrsbedeutung.Write_XML(xml_out, tabs);
                 besondereFahrstreifen.Write_XML(xml_out, tabs);
                 if (breiteDerFahrbahn != null)
