@@ -113,8 +113,8 @@ namespace PelroTro.FenteNor
             xml_out.AppendLine(tabs + "<" + xmlBezeichnung + ">");
             //LI_Lineage
             xml_out.AppendLine(tabs + "\t<gmd:LI_Lineage>");
-            // The lists are null only for objects built with the parameterless constructor; for
-            // those nothing is written inside LI_Lineage.
+            // Both constructors create the lists; a list is null only when a caller has set it so,
+            // and then nothing of it is written inside LI_Lineage.
             if (source != null)
             {
                 foreach (AX_LI_Source_MitDatenerhebung item in source)
