@@ -120,10 +120,12 @@ namespace Tests
 		}
 
 		/// <summary>
-		/// A value set in thousandths of a foot or in decimal degrees reads back as set.
+		/// A value set in thousandths of a foot, in decimal or sexagesimal degrees or in mil reads back as set.
 		/// </summary>
 		[TestCase(GsiMessWortMassEinheit.MilliFeet)]
 		[TestCase(GsiMessWortMassEinheit.GradDezimal)]
+		[TestCase(GsiMessWortMassEinheit.GradSexagesimal)]
+		[TestCase(GsiMessWortMassEinheit.Mil6400)]
 		public void GsiMessWort_RealInfoWieGesetzt(GsiMessWortMassEinheit einheit)
 		{
 			Assert.AreEqual(100.123, new GsiMessWort(GsiMessWortInfo.Schrägstrecke, einheit, 100.123).RealInfo, 1e-9);

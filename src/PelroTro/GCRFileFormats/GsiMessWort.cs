@@ -242,10 +242,10 @@ namespace PelroTro.GCRFileFormats
                         this._Info = (betrag * 1e5).ToString("F0");
                         break;
                     case GsiMessWortMassEinheit.GradSexagesimal:
-                        this._Info = (betrag * 1e4).ToString("F0");
+                        this._Info = (betrag * 1e5).ToString("F0");
                         break;
                     case GsiMessWortMassEinheit.Mil6400:
-                        this._Info = (betrag * 1e4).ToString("F0");
+                        this._Info = (betrag * 1e5).ToString("F0");
                         break;
                     case GsiMessWortMassEinheit.ZehntelMilliMeter:
                         this._Info = (betrag * 1e4).ToString("F0");
