@@ -24,6 +24,20 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A job built with a book number writes its header as line 0 and numbers the added lines from 1.
+		/// </summary>
+		[Test]
+		public void SybevanGsiAuftrag_KopfzeileHatNummer0()
+		{
+			SybevanGsiAuftrag auftrag = new SybevanGsiAuftrag("4711");
+			auftrag.AddNB1NB2("2556");
+			StringWriter writer = new StringWriter();
+			auftrag.AusgabeAuftragszeile(writer);
+			Assert.AreEqual("*410000+0000000000000000 42....+0000000000004711 " + writer.NewLine
+				+ "*410001+0000000000000001 42....+0000000000002556 " + writer.NewLine, writer.ToString());
+		}
+
+		/// <summary>
 		/// A station height set in metres is kept to the whole millimetre.
 		/// </summary>
 		[Test]

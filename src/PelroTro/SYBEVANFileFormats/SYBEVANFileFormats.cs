@@ -31,10 +31,10 @@ namespace PelroTro.SYBEVANFileFormats
 		{
 			Initialize();
 			AuftragsZeile = new GsiAuftragsZeile(gbNr);
-			// The header line takes number 1 from the counter, so the first added line gets 2. The
-			// GsiAuftragsZeile constructor does not take a number, so there the first added line
-			// gets 1, as in the tests with "410001" and then "410002".
-			AuftragsZeile.Zeilennummer = NeueZeilennummer;
+			// The header line takes number 0 without using up a number, so the first added line
+			// gets 1, as with the GsiAuftragsZeile constructor in the tests with "410001" and then
+			// "410002".
+			AuftragsZeile.Zeilennummer = Zeilennummer;
 		}
 
 		public SybevanGsiAuftrag(GsiAuftragsZeile auftragsZeile)
