@@ -38,6 +38,16 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A permanent target height added with a code gets the next line number, as one added without.
+		/// </summary>
+		[Test]
+		public void SybevanGsiAuftrag_TafelDauerhaftMitCodeHatZeilennummer()
+		{
+			SybevanGsiAuftrag auftrag = new SybevanGsiAuftrag(new GsiAuftragsZeile("4711"));
+			StringAssert.StartsWith("*410001+0000000000000013 ", auftrag.AddTafelDauerhaft(1.5, "7").ToString());
+		}
+
+		/// <summary>
 		/// A station height set in metres is kept to the whole millimetre.
 		/// </summary>
 		[Test]

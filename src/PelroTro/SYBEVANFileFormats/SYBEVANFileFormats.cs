@@ -302,9 +302,8 @@ namespace PelroTro.SYBEVANFileFormats
 
 		public GsiTafelDauerhaftZeile AddTafelDauerhaft(double tafelhöhe, string code)
 		{
-			// Unlike the one-argument form, this line gets no line number and keeps whatever its
-			// constructor gives it.
-			GsiTafelDauerhaftZeile gsicodezeile = new GsiTafelDauerhaftZeile(tafelhöhe, code);
+			// Like the one-argument form, this line gets the next line number.
+			GsiTafelDauerhaftZeile gsicodezeile = GetTafelDauerhaftZeile(tafelhöhe, code);
 			Zeilen.Add(gsicodezeile);
 			return gsicodezeile;
 		}
