@@ -24,6 +24,17 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A code word with a negative value keeps its minus sign when it is read and written, also when written twice.
+		/// </summary>
+		[Test]
+		public void GsiCodeWort_BehältMinuszeichen()
+		{
+			GsiCodeWort wort = new GsiCodeWort("42....-0000000000000005 ");
+			Assert.AreEqual("42....-0000000000000005 ", wort.ToString());
+			Assert.AreEqual("42....-0000000000000005 ", wort.ToString());
+		}
+
+		/// <summary>
 		/// A job built with a book number writes its header as line 0 and numbers the added lines from 1.
 		/// </summary>
 		[Test]

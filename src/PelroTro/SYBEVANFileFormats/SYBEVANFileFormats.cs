@@ -1317,9 +1317,10 @@ namespace PelroTro.SYBEVANFileFormats
 		  {
 			  // Only a 24-character word fills Info: the 15 characters from index 7 lose their
 			  // leading zeros and the character at index 22 is added back. For "+0000000000000001
-			  // " this gives "1", and an all-zero value gives "0", so zero survives. A word of
+			  // " this gives "1", and an all-zero value gives "0", so zero survives. A minus sign
+			  // at index 6 is put in front, so "-0000000000000005 " gives "-5". A word of
 			  // another length keeps Info null.
-			  _Info = input.Substring(7, 15).TrimStart(new char[] { '0' }) + input.Substring(22, 1);
+			  _Info = (input.Substring(6, 1) == "-" ? "-" : "") + input.Substring(7, 15).TrimStart(new char[] { '0' }) + input.Substring(22, 1);
 		  }
         }
 
@@ -1387,9 +1388,8 @@ namespace PelroTro.SYBEVANFileFormats
 				if (Info.Contains("-")) 
 				{ 
 					Vorzeichen = "-"; 
-					// The minus sign is removed from Info itself, so a second ToString writes "+"
-					// and the digits without the sign.
-					Info = Info.Replace("-", ""); 
+					// The minus sign is written in front and left out of the digits below; Info
+					// keeps it, so a second ToString writes the same text.
 				}
 				else 
 				{ 
@@ -1398,7 +1398,7 @@ namespace PelroTro.SYBEVANFileFormats
 
 				// Other words put "...." after the type and pad the value to 16 digits, e.g.
 				// "4713" gives "42....+0000000000004713 ".
-				return Ret + "...." + Vorzeichen + Info.PadLeft(16, '0') + " ";
+				return Ret + "...." + Vorzeichen + Info.Replace("-", "").PadLeft(16, '0') + " ";
 			}
 
 			#endregion Info
