@@ -144,6 +144,26 @@ namespace Tests
 			Assert.That(gruppen.Any(g => g.Key == 1 && g.Value == "unten"), Is.False);
 		}
 
+		/// <summary>
+		/// A second export of the same drawing, after a single-file or a split export, writes its whole file.
+		/// </summary>
+		[TestCase(false)]
+		[TestCase(true)]
+		public void Dxf2FileInEineDatei_NachEinerAusgabeDerselbenZeichnung_SchreibtDieGanzeDatei(bool aufgeteilt)
+		{
+			dalbetec_Zeichnung zeichnung = ErzeugeZeichnung(2010);
+			if (aufgeteilt)
+				zeichnung.Dxf2FileAufgeteiltNachDarstellungspriorität(Path.Combine(_Verzeichnis, "teil.dxf"));
+			else
+				zeichnung.Dxf2FileInEineDatei(Path.Combine(_Verzeichnis, "erste.dxf"));
+			string datei = Path.Combine(_Verzeichnis, "plan.dxf");
+
+			DXFResult ergebnis = zeichnung.Dxf2FileInEineDatei(datei);
+
+			Assert.That(ergebnis.Ok, Is.True);
+			Assert.That(Objekte(Gruppen(datei), "ENTITIES"), Is.EqualTo("LWPOLYLINE HATCH TEXT INSERT ATTRIB SEQEND"));
+		}
+
 		[Test]
 		public void DXFReader_LwPolyLine_GibtDasFilterpolygon()
 		{

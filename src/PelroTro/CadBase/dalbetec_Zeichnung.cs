@@ -534,6 +534,9 @@ namespace PelroTro.CadBase
 			}
 			finally
 			{
+				// The handler leaves with its writer, so a later export on this drawing writes only
+				// to its own file.
+				DxfTeilString -= new DXF_Write_StringEventHandler(dah.SchreibeDxfTeilString);
 				if (sw != null)
 				{
 					sw.Close();
@@ -600,6 +603,9 @@ namespace PelroTro.CadBase
 					}
 				}
 			}
+			// The handler leaves with the last writer, so a later export on this drawing writes
+			// only to its own file.
+			DxfTeilString -= new DXF_Write_StringEventHandler(dah.SchreibeDxfTeilString);
 			OnErzeugteDXFDateiMessage("Größe aller Dateien: " + (dxfresult.GrößeDerDatei/1024).ToString() + "kB");
 			return dxfresult;
 		}
