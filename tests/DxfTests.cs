@@ -164,6 +164,31 @@ namespace Tests
 			Assert.That(Objekte(Gruppen(datei), "ENTITIES"), Is.EqualTo("LWPOLYLINE HATCH TEXT INSERT ATTRIB SEQEND"));
 		}
 
+		/// <summary>
+		/// A hatch bounded by a polyline (line, arc, line, closed) writes it as one polyline path: its three vertices
+		/// with their bulges.
+		/// </summary>
+		[Test]
+		public void Hatch_PolylinieAlsUmring_SchreibtIhreEckpunkte()
+		{
+			dalbetec_Zeichnung zeichnung = new dalbetec_Zeichnung(2010);
+			Umgebungspfad pfad = new Umgebungspfad();
+			pfad.AddLine(new DALBETEC_Triple(0, 0), new DALBETEC_Triple(10, 0));
+			pfad.AddArc(new DALBETEC_Triple(10, 0), new DALBETEC_Triple(15, 5), new DALBETEC_Triple(10, 10));
+			pfad.AddLine(new DALBETEC_Triple(10, 10), new DALBETEC_Triple(0, 0));
+			Umgebungspfad umring = new Umgebungspfad { zeichnung.ModelSpace.AddLwPolyLine(pfad) };
+			DALBETEC_Hatch hatch = (DALBETEC_Hatch)zeichnung.ModelSpace.AddHatch(AcPatternType.acHatchPatternTypePreDefined, "SOLID", false, umring);
+
+			StringBuilder sb = new StringBuilder();
+			hatch.DXF_StringBegin(sb);
+
+			string[] zeilen = sb.ToString().Split(new[] { "\r\n" }, StringSplitOptions.None);
+			List<string> codes = Enumerable.Range(0, zeilen.Length / 2).Select(i => zeilen[2 * i].Trim()).ToList();
+			int anfang = codes.IndexOf("91"), ende = codes.IndexOf("75");
+			Assert.That(string.Join(" ", codes.Skip(anfang).Take(ende - anfang)), Is.EqualTo("91 92 72 73 93 10 20 42 10 20 42 10 20 42 97"));
+			Assert.That(zeilen[2 * codes.IndexOf("93") + 1].Trim(), Is.EqualTo("3"));
+		}
+
 		[Test]
 		public void DXFReader_LwPolyLine_GibtDasFilterpolygon()
 		{

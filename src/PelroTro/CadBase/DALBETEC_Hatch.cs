@@ -218,9 +218,10 @@ namespace PelroTro.CadBase {
 					_Document.OnFehlermeldungMessageOnce("PELROTRO.CADBASE.DALBETEC_HATCH.DXF_STRINGBEGIN Kein Entity in Pfad, Pfad Count: " + updummy.Count.ToString());
 					continue;
 				}
-				// A path whose first element is a POLYLINE writes no 92/93/97 block here, but
-				// group 91 above still counts it.
-				if ( Entity.ElementTyp != "POLYLINE") {
+				// A path whose first element is a polyline (POLYLINE in version 12, LWPOLYLINE
+				// above) is written as a polyline boundary from that polyline alone; any other
+				// path is written edge by edge.
+				if ( Entity.ElementTyp != "POLYLINE" && Entity.ElementTyp != "LWPOLYLINE") {
 					//092 mit Wert/Typ 1: aussenring, 16: innenring
 					str.AppendLine(" 92\r\n        1");
 					//093 Anzahl Umgebungselemente
@@ -250,6 +251,24 @@ namespace PelroTro.CadBase {
 								break;
 							default:
 								break;
+						}
+					}
+					//097 Anzahl Quellobjekt-Grenzen
+					str.AppendLine(" 97\r\n        0");
+				}
+				else {
+					DALBETEC_LwPolyLine polylinie = (DALBETEC_LwPolyLine)Entity;
+					// 092 mit Wert 3: aussenring (1) als Polyline (2); 072 mit Bögen, 073 geschlossen
+					bool mitBogen = polylinie.Vertices.Exists(v => v.Triple.Hoehe != 0);
+					str.AppendLine(" 92\r\n        3");
+					str.AppendLine(" 72\r\n     " + (mitBogen ? "1" : "0"));
+					str.AppendLine(" 73\r\n     " + (polylinie.Geschlossen ? "1" : "0"));
+					//093 Anzahl Eckpunkte, je Eckpunkt 10/20 und bei Bögen 42 (Bulge, im dritten Wert)
+					str.AppendLine(" 93\r\n" + polylinie.Count.ToString().PadLeft(9));
+					foreach (Vertex v in polylinie.Vertices) {
+						new _AC_Punkt("0", v.Triple.Rechts, v.Triple.Hoch, 0).DXF_String(_Document.DECI_K1, str, false);
+						if (mitBogen) {
+							str.AppendLine(" 42\r\n" + DALBETEC_BasisFunktionen._DALBETEC_StrP(v.Triple.Hoehe));
 						}
 					}
 					//097 Anzahl Quellobjekt-Grenzen
