@@ -206,6 +206,22 @@ namespace Tests
 		}
 
 		/// <summary>
+		/// A closed LWPOLYLINE of 3 by 4 read back measures its four sides.
+		/// </summary>
+		[Test]
+		public void DXFReader_LwPolyLine_HatDieLängeIhrerSeiten()
+		{
+			string dxf = "  0\r\nSECTION\r\n  2\r\nENTITIES\r\n"
+				+ "  0\r\nLWPOLYLINE\r\n  8\r\nFilter\r\n 90\r\n4\r\n 70\r\n1\r\n"
+				+ " 10\r\n0.0\r\n 20\r\n0.0\r\n 10\r\n3.0\r\n 20\r\n0.0\r\n 10\r\n3.0\r\n 20\r\n4.0\r\n 10\r\n0.0\r\n 20\r\n4.0\r\n"
+				+ "  0\r\nENDSEC\r\n  0\r\nEOF\r\n";
+
+			IFM_AC_LwPolyLine polylinie = (IFM_AC_LwPolyLine)Lies(new StringReader(dxf)).Entities.GetItem(1);
+
+			Assert.That(new[] { polylinie.Length, polylinie.Length2D }, Is.EqualTo(new[] { 14.0, 14.0 }).Within(1e-9));
+		}
+
+		/// <summary>
 		/// DXF group 420 holds R·65536 + G·256 + B; read back, it must give the same colour.
 		/// </summary>
 		[Test]

@@ -220,6 +220,7 @@ namespace PelroTro.CadBase
                             // The group-0 record belongs to the next entity. Stepping back leaves
                             // it as the reader's current group, so the caller can dispatch it.
                             dXFReader.StepBack();
+                            BaueElementketteAusVertices();
                             return;
                         }
                         break;
@@ -286,6 +287,25 @@ namespace PelroTro.CadBase
 
                 // AC??-indenpendant Daten (Ebenfalls in Oberklasse verfügbar; von GMP nicht unterstützt)
                 ReadDXF(group);
+            }
+            BaueElementketteAusVertices();
+        }
+
+        /// <summary>
+        /// Builds the element chain of a read polyline, which Length, Length2D and
+        /// GetPointAtStation walk: a line from each vertex to the next and, when closed, back to
+        /// the first. Bulges are not read, so every segment is straight.
+        /// </summary>
+        private void BaueElementketteAusVertices()
+        {
+            this.Original_VerticesList = new Umgebungspfad();
+            for (int i = 1; i < this.New_VerticesList.Count; i++)
+            {
+                this.Original_VerticesList.Add(new dalbetec_Linie(this.New_VerticesList[i - 1].Triple, this.New_VerticesList[i].Triple, this._Document));
+            }
+            if (this.Geschlossen && this.New_VerticesList.Count > 1)
+            {
+                this.Original_VerticesList.Add(new dalbetec_Linie(this.New_VerticesList[this.New_VerticesList.Count - 1].Triple, this.New_VerticesList[0].Triple, this._Document));
             }
         }
 
@@ -655,8 +675,9 @@ namespace PelroTro.CadBase
             get
             {
                 double Length = 0.0;
-                // This works only on the element chain handed to the constructor. Example from the
-                // tests: line 21.989924 + arc 3.262108 + arc 3.259605 = 28.511637.
+                // This works on the element chain: the one handed to the constructor, or for a read
+                // polyline the lines between its vertices. Example from the tests: line 21.989924 +
+                // arc 3.262108 + arc 3.259605 = 28.511637.
                 foreach (Ifm_ac_LinearElement element in this.Original_VerticesList)
                 {
                     switch (element.ElementTyp)
