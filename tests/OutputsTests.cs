@@ -267,6 +267,22 @@ namespace Tests
                 Is.EqualTo(new[] { "07;1001;;1001", "07;2001;;2001" }));
         }
 
+        // An object that cannot be written (a parcel without area, a booking without running number) is skipped;
+        // the objects read after it stand in their files.
+        [TestCase("AX_Flurstueck", "\"DENW44AL0000FS01\";")]
+        [TestCase("AX_Buchungsstelle", "\"DENW44AL0000BS01\";")]
+        [TestCase("AX_Person", "\"DENW44AL0000PE01\";")]
+        public void StrukturiertSchreibtDieObjekteNachEinemFehlerhaften(string tabelle, string zeile)
+        {
+            var bestand = Bestand(t => Eigentümer(t + TestBestand.Flurstück("DENW44AL0000FS00", "07256600000009______", "9", "2013-01-31T04:33:53Z", "")
+                    .Replace("\t\t\t\t\t<amtlicheFlaeche uom=\"urn:adv:uom:m2\">6229.00</amtlicheFlaeche>\r\n", "")
+                + TestBestand.Objektbeginn("AX_Buchungsstelle", "DENW44AL0000BS00") + "\t\t\t\t\t<buchungsart>1100</buchungsart>\r\n"
+                + TestBestand.Objektende("AX_Buchungsstelle")));
+            new EigentümerVerzeichnisSchreiber(new Mediator(Basis), Optionen("EigentümerStruct"), bestand).DoIt();
+
+            Assert.That(File.ReadAllLines(Basis + "." + tabelle + ".txt", Encoding.Default), Has.Some.StartsWith(zeile));
+        }
+
         [Test]
         public void OhneDateinamenWirdNichtsGeschrieben()
         {

@@ -477,27 +477,36 @@ namespace PelroTro.FenteNor
                 // Only objects from Bestand.Flurstuecke are looked at here.
                 foreach (AA_Objekt o in Bestand.Flurstuecke)
                 {
-                    // Only the class name decides which row layout is used. Objects of any other
-                    // class are skipped without output.
-                    switch (o.Objekt_Klassenname)
+                    // An object that cannot be written is logged and skipped; the objects after it
+                    // are still written.
+                    try
                     {
-                        case "AX_Flurstueck":
-                            if (!Flurstueck)
-                            {
-                                // Creating the file and writing the header happen only for the
-                                // first matching object. Every later object is appended below that
-                                // header.
-                                swAX_Flurstueck = CreateStreamWriter("AX_Flurstueck");
-                                Flurstueck = true;
-                                SchreibeFlurstueckÜberschrift(swAX_Flurstueck);
-                            }
-                            AX_Flurstueck F = (AX_Flurstueck)o;
-                            SchreibeFlurstueck(swAX_Flurstueck, F);
-                            break;
+                        // Only the class name decides which row layout is used. Objects of any other
+                        // class are skipped without output.
+                        switch (o.Objekt_Klassenname)
+                        {
+                            case "AX_Flurstueck":
+                                if (!Flurstueck)
+                                {
+                                    // Creating the file and writing the header happen only for the
+                                    // first matching object. Every later object is appended below that
+                                    // header.
+                                    swAX_Flurstueck = CreateStreamWriter("AX_Flurstueck");
+                                    Flurstueck = true;
+                                    SchreibeFlurstueckÜberschrift(swAX_Flurstueck);
+                                }
+                                AX_Flurstueck F = (AX_Flurstueck)o;
+                                SchreibeFlurstueck(swAX_Flurstueck, F);
+                                break;
 
-                        default:
-                            break;
+                            default:
+                                break;
 
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.ToString());
                     }
                 }
             }
@@ -834,64 +843,73 @@ namespace PelroTro.FenteNor
                 // one mixed list. The class name sends each object to its own file and row layout.
                 foreach (AA_Objekt o in Bestand.PersonenDaten)
                 {
-                    switch (o.Objekt_Klassenname)
+                    // An object that cannot be written is logged and skipped; the objects after it
+                    // are still written.
+                    try
                     {
-                        case "AX_Buchungsstelle":
-                            if (!Buchungsstelle)
-                            {
-                                // As with Flurstück, the file and its header are created when the
-                                // first object of this class appears, so classes that do not occur
-                                // leave no empty files.
-                                swAX_Buchungsstelle = CreateStreamWriter("AX_Buchungsstelle");
-                                Buchungsstelle = true;
-                                SchreibeBuchungsStelleÜberschrift(swAX_Buchungsstelle);
-                            }
-                            AX_Buchungsstelle B = (AX_Buchungsstelle)o;
-                            SchreibeBuchungsStelle(swAX_Buchungsstelle, B);
-                            break;
-                        case "AX_Buchungsblatt":
-                            if (!Buchungsblatt)
-                            {
-                                swAX_Buchungsblatt = CreateStreamWriter("AX_Buchungsblatt");
-                                Buchungsblatt = true;
-                                SchreibeBuchungsBlattÜberschrift(swAX_Buchungsblatt);
-                            }
-                            AX_Buchungsblatt bb = (AX_Buchungsblatt)o;
-                            SchreibeBuchungsBlatt(swAX_Buchungsblatt, bb);
-                            break;
-                        case "AX_Namensnummer":
-                            if (!Namensnummer)
-                            {
-                                swAX_Namensnummer = CreateStreamWriter("AX_Namensnummer");
-                                Namensnummer = true;
-                                SchreibeNamensnummerÜberschrift(swAX_Namensnummer);
-                            }
-                            AX_Namensnummer nn = (AX_Namensnummer)o;
-                            SchreibeNamensnummer(swAX_Namensnummer, nn);
-                            break;
-                        case "AX_Anschrift":
-                            if (!Anschrift)
-                            {
-                                swAX_Anschrift = CreateStreamWriter("AX_Anschrift");
-                                Anschrift = true;
-                                SchreibeAnschriftÜberschrift(swAX_Anschrift);
-                            }
-                            AX_Anschrift an = (AX_Anschrift)o;
-                            SchreibeAnschrift(swAX_Anschrift, an);
-                            break;
-                        case "AX_Person":
-                            if (!Person)
-                            {
-                                swAX_Person = CreateStreamWriter("AX_Person");
-                                Person = true;
-                                SchreibePersonÜberschrift(swAX_Person);
-                            }
-                            AX_Person p = (AX_Person)o;
-                            SchreibePerson(swAX_Person, p);
-                            break;
-                        default:
-                            break;
+                        switch (o.Objekt_Klassenname)
+                        {
+                            case "AX_Buchungsstelle":
+                                if (!Buchungsstelle)
+                                {
+                                    // As with Flurstück, the file and its header are created when the
+                                    // first object of this class appears, so classes that do not occur
+                                    // leave no empty files.
+                                    swAX_Buchungsstelle = CreateStreamWriter("AX_Buchungsstelle");
+                                    Buchungsstelle = true;
+                                    SchreibeBuchungsStelleÜberschrift(swAX_Buchungsstelle);
+                                }
+                                AX_Buchungsstelle B = (AX_Buchungsstelle)o;
+                                SchreibeBuchungsStelle(swAX_Buchungsstelle, B);
+                                break;
+                            case "AX_Buchungsblatt":
+                                if (!Buchungsblatt)
+                                {
+                                    swAX_Buchungsblatt = CreateStreamWriter("AX_Buchungsblatt");
+                                    Buchungsblatt = true;
+                                    SchreibeBuchungsBlattÜberschrift(swAX_Buchungsblatt);
+                                }
+                                AX_Buchungsblatt bb = (AX_Buchungsblatt)o;
+                                SchreibeBuchungsBlatt(swAX_Buchungsblatt, bb);
+                                break;
+                            case "AX_Namensnummer":
+                                if (!Namensnummer)
+                                {
+                                    swAX_Namensnummer = CreateStreamWriter("AX_Namensnummer");
+                                    Namensnummer = true;
+                                    SchreibeNamensnummerÜberschrift(swAX_Namensnummer);
+                                }
+                                AX_Namensnummer nn = (AX_Namensnummer)o;
+                                SchreibeNamensnummer(swAX_Namensnummer, nn);
+                                break;
+                            case "AX_Anschrift":
+                                if (!Anschrift)
+                                {
+                                    swAX_Anschrift = CreateStreamWriter("AX_Anschrift");
+                                    Anschrift = true;
+                                    SchreibeAnschriftÜberschrift(swAX_Anschrift);
+                                }
+                                AX_Anschrift an = (AX_Anschrift)o;
+                                SchreibeAnschrift(swAX_Anschrift, an);
+                                break;
+                            case "AX_Person":
+                                if (!Person)
+                                {
+                                    swAX_Person = CreateStreamWriter("AX_Person");
+                                    Person = true;
+                                    SchreibePersonÜberschrift(swAX_Person);
+                                }
+                                AX_Person p = (AX_Person)o;
+                                SchreibePerson(swAX_Person, p);
+                                break;
+                            default:
+                                break;
 
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        Console.WriteLine(ex.ToString());
                     }
                 }
             }
