@@ -101,5 +101,16 @@ namespace Tests
             Assert.That(LeseAlle(provider), Is.EqualTo(new[] { "gut.xml=G" }));
             provider.Dispose();
         }
+
+        // A decimal attribute made from text keeps its unit and value, so it is written with both.
+        [Test]
+        public void RealAttribut_FromTextKeepsUnitAndValue()
+        {
+            var flaeche = new PelroTro.FenteNor.FM_NAS_RealAttribut("6229.5", "amtlicheFlaeche", "AFL", "m2");
+            var xml = new StringBuilder();
+            flaeche.Write_XML(xml, "");
+
+            Assert.That(xml.ToString(), Is.EqualTo("<amtlicheFlaeche uom=\"urn:adv:uom:m2\">6229.50</amtlicheFlaeche>\r\n"));
+        }
     }
 }

@@ -46,12 +46,14 @@ namespace PelroTro.FenteNor
         }
 
         /// <summary>
-        /// The uom argument is not stored here, so uom stays null and _Format too. ToString(null)
-        /// on a decimal behaves like "G".
+        /// The unit is stored as in the other constructors, so it picks _Format, and Wert is parsed
+        /// from the text with the invariant culture; when parsing fails Wert stays 0.
         /// </summary>
         public FM_NAS_RealAttribut(string Text, string xmlBezeichnung, string kurzbezeichnung, string uom)
             : base(Text, xmlBezeichnung, kurzbezeichnung)
         {
+            this.uom = uom;
+            decimal.TryParse(Text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out this._Wert);
         }
 
         #endregion
