@@ -161,6 +161,18 @@ namespace Tests
             Assert.That(teile[1].BoundingBox.LowerLeftCorner.Rechts, Is.EqualTo(20));
         }
 
+        [Test]
+        public void Polygon_PunktNachFläche_SetztDenRingFort()
+        {
+            // The area query closes the triangle; the vertex added after it makes a square.
+            SimplePolygon polygon = Polygon(0, 0, 10, 0, 10, 10);
+            Assert.That(polygon.Area, Is.EqualTo(50));
+            polygon.AddPoint(0, 10);
+
+            Assert.That(polygon.Area, Is.EqualTo(100));
+            Assert.That(polygon.IsPunktInPolygon(new SimplePoint(2, 8)), Is.True);
+        }
+
         static IHelmerttransformation Passpunkte(double[] quelle, double[] ziel)
         {
             IHelmerttransformation h = new Helmerttransformation();

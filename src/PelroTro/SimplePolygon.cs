@@ -10,7 +10,7 @@ namespace PelroTro
 	/// <summary>
 	/// Planar polygon in Rechts/Hoch coordinates, stored as its vertex list. The first point is
 	/// repeated at the end once ClosePolygon has run, and most queries call it, so they can grow
-	/// the list by one point.
+	/// the list by one point. AddPoint takes that point away again before it adds the new vertex.
 	/// </summary>
 	public sealed class SimplePolygon : List<ISimplePoint>, ISimplePolygon
 	{
@@ -27,6 +27,8 @@ namespace PelroTro
 
 		private double _Area;
 		private bool _IsArea;
+
+		private ISimplePoint _Schlusspunkt;
 
 		#endregion
 
@@ -73,6 +75,8 @@ namespace PelroTro
 			// Clears both caches so the next BoundingBox or Area read recomputes them.
 			_IsBoundingBox = false;
 			_IsArea = false;
+			// A closing point that ClosePolygon appended is taken away, so the vertex continues the ring.
+			if (this.Count > 0 && (object)this[this.Count - 1] == _Schlusspunkt) this.RemoveAt(this.Count - 1);
 			this.Add(new SimplePoint(rechts, hoch, höhe));
 		}
 
@@ -85,6 +89,7 @@ namespace PelroTro
 		{
 			_IsBoundingBox = false;
 			_IsArea = false;
+			if (this.Count > 0 && (object)this[this.Count - 1] == _Schlusspunkt) this.RemoveAt(this.Count - 1);
 			this.Add(new SimplePoint(rechts, hoch));
 		}
 
@@ -92,6 +97,7 @@ namespace PelroTro
 		{
 			_IsBoundingBox = false;
 			_IsArea = false;
+			if (this.Count > 0 && (object)this[this.Count - 1] == _Schlusspunkt) this.RemoveAt(this.Count - 1);
 			this.Add(point);
 		}
 
@@ -619,8 +625,9 @@ namespace PelroTro
 				if (addPunkt)
 				{
 					// This goes through AddPoint, so it also invalidates the cached area and
-					// bounding box.
+					// bounding box. The point is kept so that the next AddPoint takes it away.
 					this.AddPoint(this[0].Rechts, this[0].Hoch, this[0].Höhe);
+					_Schlusspunkt = this[this.Count - 1];
 				}
 				// Every caller that reads _RMin/_RMax/_HMin/_HMax relies on this refresh,
 				// including GetMidpoint and FindPunktInPolygon. On an empty list the fields keep
