@@ -173,6 +173,15 @@ namespace Tests
             Assert.That(polygon.IsPunktInPolygon(new SimplePoint(2, 8)), Is.True);
         }
 
+        [Test]
+        public void Punkte_Sortiert_NachRechtsDannHoch()
+        {
+            var punkte = new System.Collections.Generic.List<ISimplePoint> { new SimplePoint(1, 5), new SimplePoint(2, 0), new SimplePoint(1, 2), new SimplePoint(3, 1) };
+            punkte.Sort();
+
+            Assert.That(punkte.Select(p => p.Rechts * 10 + p.Hoch), Is.EqualTo(new[] { 12.0, 15.0, 20.0, 31.0 }));
+        }
+
         static IHelmerttransformation Passpunkte(double[] quelle, double[] ziel)
         {
             IHelmerttransformation h = new Helmerttransformation();

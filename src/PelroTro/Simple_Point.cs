@@ -121,7 +121,7 @@ namespace PelroTro
         /// <summary>
         /// vergleiche zwei Punkte
         /// </summary>        
-        /// <returns>Returns 0 if both are the same otherwise 1 is returned</returns>
+        /// <returns>Orders by Rechts, then Hoch, then Höhe; 0 if all three are the same</returns>
         public int CompareTo(object obj)
         {
             if (obj == null)
@@ -136,13 +136,13 @@ namespace PelroTro
             {
                 return 0;
             }
-            return 1;
+            return CompareTo(p);
         }
 
         /// <summary>
         /// vergleiche zwei Punkte
         /// </summary>
-        /// <returns>Returns 0 if both are the same otherwise 1 is returned</returns>
+        /// <returns>Orders by Rechts, then Hoch, then Höhe; 0 if all three are the same</returns>
         public int CompareTo(ISimplePoint point)
         {
             if (point == null)
@@ -156,7 +156,11 @@ namespace PelroTro
             {
                 return 0;
             }
-            return 1;
+            // Otherwise ordered by Rechts, then Hoch, then Höhe, so a < b exactly when b > a.
+            int ret = this.Rechts.CompareTo(point.Rechts);
+            if (ret == 0) ret = this.Hoch.CompareTo(point.Hoch);
+            if (ret == 0) ret = this.Höhe.CompareTo(point.Höhe);
+            return ret;
         }
         #endregion
 
