@@ -46,5 +46,17 @@ namespace Tests
 				new CSS_Maßangaben("3", MaßeinheitAbsolut.pt), new CSS_Maßangaben("4", MaßeinheitAbsolut.pt));
 			StringAssert.Contains(" clip:rect(1pt, 2pt, 3pt, 4pt);", dokument.ToString());
 		}
+
+		/// <summary>
+		/// Each XHTML 1.1 variant writes the one XHTML 1.1 doctype.
+		/// </summary>
+		[TestCase(DocTypes.TransionalX11)]
+		[TestCase(DocTypes.StrictX11)]
+		public void DocType_Xhtml11(DocTypes variante)
+		{
+			HtmlDokument dokument = new HtmlDokument();
+			dokument.DocTypeVariante = variante;
+			StringAssert.Contains("\"-//W3C//DTD XHTML 1.1//EN\" \"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\">", dokument.ToString());
+		}
 	}
 }

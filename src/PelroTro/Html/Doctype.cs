@@ -52,6 +52,9 @@ namespace PelroTro.Html
 						_DocTypeDesc = "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.0 Frameset//EN\"";
 						_DocTypeLink = "\"http://www.w3.org/TR/xhtml1/DTD/xhtml1-frameset.dtd\"";
 						break;
+					// XHTML 1.1 has a single DTD, so all three 1.1 members write it.
+					case DocTypes.TransionalX11:
+					case DocTypes.StrictX11:
 					case DocTypes.FramesetX11:
 						_DocTypeDesc = "<!DOCTYPE html PUBLIC \"-//W3C//DTD XHTML 1.1//EN\"";
 						_DocTypeLink = "\"http://www.w3.org/TR/xhtml11/DTD/xhtml11.dtd\"";
